@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Realms;
+
+namespace ZalriNor.Models.Realm
+{
+    /// <summary>
+    /// Only members marked JsonProperty are serialized, so Name and Value round-trip and nothing
+    /// else does.
+    /// </summary>
+    [JsonObject(MemberSerialization.OptIn)]
+    [Preserve(AllMembers = true)]
+    public class UserAttribute : RealmObject
+    {
+        [Required]
+        [JsonProperty]
+        [MapTo("name")]
+        public string Name { get; set; }
+        [Required]
+        [JsonProperty]
+        [MapTo("value")]
+        public string Value { get; set; }
+
+        public UserAttribute() { /*for json*/ }
+
+        public UserAttribute(string name, string val)
+        {
+            Name = name;
+            Value = val;
+        }
+
+        /// <summary>
+        /// Returns defaultValue when Value does not parse, for example "abc" with default 0 gives
+        /// 0, so callers never see a parse exception.
+        /// </summary>
+        public double VaDo(double defaultValue)
+        {
+            try
+            {
+                // Parses with the current culture, so "1.5" may not read as one and a half on
+                // devices whose decimal separator is a comma.
+                return double.Parse(Value);
+            }
+            catch
+            {
+                return defaultValue;
+            }
+        }
+
+        public static List<UserAttribute> FromJson(string json)
+        {
+            return JsonConvert.DeserializeObject<List<UserAttribute>>(json);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZalriNor
+{
+    [XamlFilePath("SharedXamlResources.xaml")]
+    public partial class SharedXamlResources : ResourceDictionary
+    {
+        public SharedXamlResources()
+        {
+            // Loads the resources defined in markup; without this call the dictionary stays empty.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using ZalriNor.Models.Question;
+using ZalriNor.Resources;
+using ZalriNor.ReusableViews;
+using ZalriNor.Surveys;
+using ZalriNor.Surveys.Events;
+using ZalriNor.Utils;
+using ZalriNor.ViewModels.Forms;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace ZalriNor.ViewModels.Question
+{
+    public class PelvomexDoubleQuestionViewViewModel : PelvomexQuestionViewViewModel
+    {
+        public string PlaceholderText
+        {
+            get
+            {
+                // A placeholder set on the question wins. The sample format is used only when
+                // GetPlaceholder returns null, so an empty string is kept.
+                return Question.GetPlaceholder(Survey.Language) ?? "ex. 00.00";
+            }
+        }
+
+        public PelvomexDoubleQuestionViewViewModel(PelvomexQuestion question, PelvomexForm form, PelvomexSurvey survey) : base(question, form, survey) { }
+    }
+}

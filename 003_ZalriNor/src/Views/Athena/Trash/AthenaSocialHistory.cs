@@ -1,0 +1,54 @@
+using System;
+
+using ZalriNor;
+using ZalriNor.Engine.Locale;
+using ZalriNor.Extensions;
+using ZalriNor.Helpers;
+using ZalriNor.Models;
+using ZalriNor.Services.Athena;
+using ZalriNor.Services.Athena.AthenaModels;
+using ZalriNor.Services.Athena.AthenaServiceModels;
+using ZalriNor.Surveys;
+using ZalriNor.Validation;
+using ZalriNor.Views.Athena;
+using ZalriNor.Views.Athena.Trash.Medications;
+using ZalriNor.Views.Core;
+using ZalriNor.Views.Core.Cells;
+using ZalriNor.Views.Core.Components;
+using Xamarin.Forms;
+
+namespace ZalriNor.Views.Athena.Trash
+{
+    /// <summary>
+    /// Social history page built on the questionnaire base with the given survey, form and Next
+    /// callback.
+    /// </summary>
+    [Obsolete]
+    public class AthenaSocialHistory : QuestionnaireBasePage
+    {
+        public AthenaSocialHistory(PelvomexSurvey survey, PelvomexForm form, Action<PelvomexSurvey> callback)
+        {
+            Init(new QuestionnaireBasePageOptions()
+            {
+                CurrentForm = form,
+                NextButtonCallback = callback,
+                PageTitle = "Social History",
+                Survey = survey,
+            });
+
+            // The page is marked as already navigated straight after Init.
+            this.NavigatedOnce = true;
+
+            PullSocialHistory();
+        }
+
+        /// <summary>
+        /// The history load does nothing yet, so the page shows only what the base page provides.
+        /// </summary>
+        private void PullSocialHistory()
+        {
+
+        }
+
+    }
+}

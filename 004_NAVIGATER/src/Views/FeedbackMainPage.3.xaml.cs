@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace NAVIGATER.Views
+{
+	public partial class FeedbackMainPage : ContentPage
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using ZalriNor.Views.Core;
+using NAVIGATER.Views.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
+using Xamarin.Forms.Xaml;
+
+namespace NAVIGATER.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MainTabbedPage
+    {
+        readonly PelvomexNavigationPage navPage1, navPage2;
+        public MainTabbedPage()
+        {
+            InitializeComponent();
+
+            navPage1 = new PelvomexNavigationPage(new CareUpdatesMainPage())
+            {
+                IconImageSource = "ic_person",
+                Title = "Updates"
+            };
+            navPage2 = new PelvomexNavigationPage(new GlossaryMainPage())
+            {
+                IconImageSource = "ic_glossary",
+                Title = "Glossary"
+            };
+
+            // The order of adding sets the tab order, so Updates comes first.
+            Children.Add(navPage1);
+            Children.Add(navPage2);
+
+            // Moves the Android tab bar from its default top position to the bottom, and is set
+            // here, before the page is shown.
+            On<Xamarin.Forms.PlatformConfiguration.Android>().SetToolbarPlacement(Xamarin.Forms.PlatformConfiguration.AndroidSpecific.ToolbarPlacement.Bottom);
+        }
+    }
+}
