@@ -9,7 +9,7 @@ namespace Pelvomex.IdentityServer.Shared.Models.UserCredential
     /// </summary>
     public class GarlariaGreenwayCredentials: UserCredentialsDto
     {
-        public override Guid TenantEMSId => TenantEMSConstants.GarlariaGreenway;
+        public override Guid TenantEMSId => TenantEMSConstants.CacGreenway;
         public Guid? ProviderId { get; set; }
     }
 }
