@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZalriNor
 {
-    [XamlFilePath("SharedXamlResources.xaml")]
     public partial class SharedXamlResources : ResourceDictionary
     {
         public SharedXamlResources()

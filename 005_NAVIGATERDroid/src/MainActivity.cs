@@ -7,8 +7,6 @@ using Android.OS;
 using Android.Widget;
 using Xamarin.Forms;
 using ZalriNor.Data;
-using ZalriNor.BasePages;
-using ZalriNor.PopUp;
 using Xamarin.Forms.Platform.Android;
 using ZalriNor.Droid.Helpers;
 using Plugin.LocalNotifications;

@@ -1,2 +1,21 @@
-// Stand-in for the Android device: starts the app (work in progress).
-System.Console.WriteLine("AndroidHost");
+// Stand-in for the Android device: reads tap/type/back/sleep/resume/quit and shows the screen after each.
+using System;
+
+namespace AndroidHost
+{
+	static class Program
+	{
+		static void Main()
+		{
+			Phone.Start();
+			Console.Write(Phone.Screen());
+			string line;
+			while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+			{
+				Console.Write(Phone.Do(line));
+				if (Phone.Activity.IsFinishing)
+					break;
+			}
+		}
+	}
+}

@@ -24,9 +24,6 @@ using Newtonsoft.Json;
 using Syncfusion.Licensing;
 using Xamarin.Forms.Internals;
 using XLabs.Platform.Device;
-using XLabs.Platform.Services;
-using Xamarin.CommunityToolkit.Extensions;
-using Xamarin.CommunityToolkit.UI.Views;
 using ZalriNor.Interfaces;
 using Newtonsoft.Json.Linq;
 

@@ -23,6 +23,11 @@ namespace ZalriNor.Extensions
         }
 
         /// <summary>
+        /// The token as the given token type; throws InvalidCastException when it is another kind.
+        /// </summary>
+        public static T As<T>(this JToken token) where T : JToken => (T)token;
+
+        /// <summary>
         /// Returns the object so calls can be chained; the JToken overload below returns nothing.
         /// </summary>
         public static JObject Upsert(this JObject json, string key, string value)

@@ -1,6 +1,5 @@
 using System;
 using ZalriNor.Helpers;
-using ZalriNor.Questionnaire;
 using ZalriNor.Extensions;
 
 namespace ZalriNor.Models

@@ -10,7 +10,6 @@ using ZalriNor.Helpers;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.Surveys;
-using ZalriNor.Views.FormPage;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -168,7 +167,7 @@ namespace ZalriNor.QuestionHandlers
         }
 
         public string GetAggregatedMulti(Assessment a, string startsWith, string defaultValue,
-            List<string> extraTextQuestions)
+            List<string> extraTextQuestions = null)
         {
             var s = "";
             // Measurements are chosen by ordinal name prefix, so startsWith must cover exactly the
@@ -279,7 +278,7 @@ namespace ZalriNor.QuestionHandlers
             return Questions.First(q => q.Id.Equals(id)).GetText(lang);
         }
 
-        public string GetAnswerTextForSubs(Measurement m, string defaultValue)
+        public string GetAnswerTextForSubs(Measurement m, string defaultValue = "N/A")
         {
             if (m == null) return defaultValue;
             var q = GetQuestion(m.Name);

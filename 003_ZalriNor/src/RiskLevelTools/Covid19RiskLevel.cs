@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZalriNor.Constants;
 using ZalriNor.Helpers;
 using ZalriNor.QuestionHandlers;
 
@@ -88,7 +89,7 @@ namespace ZalriNor.RiskLevelTools
 
             foreach (var m in travelMeasurements)
             {
-                RiskFactors.Add($"Travel: {questionHandler.GetAnswerTextForSubsOfMulti(m)}");
+                RiskFactors.Add($"Travel: {questionHandler.GetAnswerTextForSubsOfMulti(m, "", LANG.EN)}");
             }
 
             // add flu vaccination
@@ -127,7 +128,7 @@ namespace ZalriNor.RiskLevelTools
             // add travel measurement
             if (assessment.MeVaDo("COVID19TRAVEL01") == 1)
             {
-                RiskFactors.Add($"Travel: {questionHandler.GetAnswerTextForSubsOfMulti(assessment.Me("COVID19TRAVEL01"))}");
+                RiskFactors.Add($"Travel: {questionHandler.GetAnswerTextForSubsOfMulti(assessment.Me("COVID19TRAVEL01"), "", LANG.EN)}");
             }
 
             // add health measurements
@@ -137,7 +138,7 @@ namespace ZalriNor.RiskLevelTools
                                             && m.VaDo() == 1).ToList();
             foreach (var m in healthConditionsMeasurements)
             {
-                RiskFactors.Add($"Condition: {questionHandler.GetAnswerTextForSubsOfMulti(m)}");
+                RiskFactors.Add($"Condition: {questionHandler.GetAnswerTextForSubsOfMulti(m, "", LANG.EN)}");
             }
 
             // if the patient has specified "other" add it to the risk factors
@@ -172,7 +173,7 @@ namespace ZalriNor.RiskLevelTools
             foreach (var extreme in ExtremeSymptomsList)
             {
                 if (assessment.MeVaDo(extreme) != 1) continue;
-                RiskFactors.Add($"Symptom: {questionHandler.GetAnswerTextForSubsOfMulti(assessment.Me(extreme))}");
+                RiskFactors.Add($"Symptom: {questionHandler.GetAnswerTextForSubsOfMulti(assessment.Me(extreme), "", LANG.EN)}");
 
                 RiskLevelText = "Higher Risk - Based on your report of emergency warning signs for COVID-19, get medical attention immediately.";
             }

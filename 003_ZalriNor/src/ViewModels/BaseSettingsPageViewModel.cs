@@ -35,7 +35,7 @@ namespace ZalriNor.ViewModels
         /// each time the property is read.
         /// </summary>
         public string NotSyncedAssessmentCountText =>
-            $"Not Synced Assessment Count: {User.SI.Assessments.Count(a => a.Status != (int) Status.Synced)}";
+            $"Not Synced Assessment Count: {User.SI.Assessments.Count(a => a.Status != (int) MeasurementStatus.NONE)}";
 
         public List<LanguageOption> LanguageOptions => LanguageOption.GetList();
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Constants;
 using ZalriNor.Helpers;
 using ZalriNor.Interfaces;

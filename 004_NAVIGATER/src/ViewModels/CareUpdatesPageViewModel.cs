@@ -92,7 +92,7 @@ namespace NAVIGATER.ViewModels
             // Newest first, so the first discharge message found below is the latest one.
             list = list.OrderByDescending(item => item.DateTime).ToList();
 
-            if (list.FirstOrDefault(c => c.Category == CareUpdateCategories.DISCHARGE_MESSAGE) is CareUpdateItem dischargeMessage)
+            if (list.FirstOrDefault(c => c.Category == CareUpdateCategories.Discharge) is CareUpdateItem dischargeMessage)
             {
                 // The reminder goes above everything, outside the time ordering.
                 list.Insert(0, new SignOutReminderItem(dischargeMessage));
@@ -114,7 +114,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleDispositionSurvey(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var dispoMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.UPDATE_DISPOSITION);
+            var dispoMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.Disposition);
 
             if (dispoMessage == null)
             {
@@ -145,7 +145,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleSecondProviderSurveyQuestion(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var providerUpdates = list.Where(item => item.Category == CareUpdateCategories.UPDATE_NOTE_FROM_PROVIDER).OrderBy(item => item.DateTime).ToList();
+            var providerUpdates = list.Where(item => item.Category == CareUpdateCategories.FirstProviderEvaluation).OrderBy(item => item.DateTime).ToList();
 
             if(providerUpdates.Count() < 2)
             {
@@ -178,8 +178,8 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleFirstProviderSurveyQuestionTwo(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var providerUpdates = list.Where(item => item.Category == CareUpdateCategories.UPDATE_NOTE_FROM_PROVIDER).OrderBy(item => item.DateTime).ToList();
-            var providerMessage = list.FirstOrDefault(item => item.Category == CareUpdateCategories.UPDATE_NOTE_FROM_PROVIDER);
+            var providerUpdates = list.Where(item => item.Category == CareUpdateCategories.FirstProviderEvaluation).OrderBy(item => item.DateTime).ToList();
+            var providerMessage = list.FirstOrDefault(item => item.Category == CareUpdateCategories.FirstProviderEvaluation);
 
             if (providerUpdates.Count != 1)
             {
@@ -210,7 +210,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleFirstProviderSurveyQuestionOne(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var providerMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.UPDATE_NOTE_FROM_PROVIDER);
+            var providerMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.FirstProviderEvaluation);
 
             if (providerMessage == null)
             {
@@ -241,7 +241,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleLabOrderSurvey(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var labOrderSubmittedMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.UPDATE_LAB_ORDER_SUBMITTED);
+            var labOrderSubmittedMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.LabOrder);
 
             if (labOrderSubmittedMessage == null)
             {
@@ -271,7 +271,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void HandleTriageSurvey(List<CareUpdateItem> list, List<Assessment> assessments)
         {
-            var triageMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.UPDATE_TRIAGE_STATUS);
+            var triageMessage = list.LastOrDefault(item => item.Category == CareUpdateCategories.TriageStarted);
 
             if (triageMessage == null)
             {
@@ -310,7 +310,7 @@ namespace NAVIGATER.ViewModels
                 DateTime = message.DateTime.AddMinutes(delayInMinutes),
                 QuestionId = questionId,
                 Title = "We have a question for you!",
-                SubTitle = question.GetExtra("TITLE").FirstCharToUpperRestToLower()
+                SubTitle = question.GetExtra("TITLE", LANG.DEFAULT).FirstCharToUpperRestToLower()
             };
 
             // Inserting at the anchor index shifts the anchor down by one; later handlers look
@@ -325,7 +325,7 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private async void HandleDischargeSurvey(List<CareUpdateItem> list)
         {
-            var dischargeMessage = list.FirstOrDefault(item => item.Category == CareUpdateCategories.DISCHARGE_MESSAGE);
+            var dischargeMessage = list.FirstOrDefault(item => item.Category == CareUpdateCategories.Discharge);
 
             if(dischargeMessage == null)
             {

@@ -12,11 +12,11 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         public List<GlossaryItemViewModel> All => GlossaryStore.GlossaryItems.Where(g => g.Visible).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
 
-        public List<GlossaryItemViewModel> CareTerms => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.CARE_TERMS).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
+        public List<GlossaryItemViewModel> CareTerms => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.CareTerms).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
 
-        public List<GlossaryItemViewModel> Acronyms => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.ACRONYMS).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
+        public List<GlossaryItemViewModel> Acronyms => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.Acronyms).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
 
-        public List<GlossaryItemViewModel> MedicalPersonel => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.MEDICAL_PERSONNEL).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
+        public List<GlossaryItemViewModel> MedicalPersonel => GlossaryStore.GlossaryItems.Where(g => g.Visible).Where(g => g.Category == GlossaryCategories.MedicalPersonnel).Select(g => new GlossaryItemViewModel { Item = g }).ToList();
 
         /// <summary>
         /// Reload is fire-and-forget, so the lists may still be empty when first bound.

@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using NAVIGATER.Views;
 using NAVIGATER.Views.CsnInput;
 using System;
-using static NavigaterConstants;
+using static NAVIGATER.NavigaterConstants;
 
 namespace NAVIGATER.ViewModels
 {

@@ -7,10 +7,9 @@ using NAVIGATER.ViewModels;
 
 using System.Net.NetworkInformation;
 
-using ZalriNor.Data.MobileData;
 using NAVIGATER.Resources;
 using ZalriNor;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 
 
 namespace NAVIGATER.Views
@@ -35,7 +34,7 @@ namespace NAVIGATER.Views
 			EventLogger.LogEvent($"{GetType().Name} LogOutButton_Tapped");
 
 			// Sends the user back to sign-in without forcing a password reset.
-			App.InitiateLoginProcess(forcePasswordReset: false);
+			ZalriNor.Data.Utils.App.InitiateLoginProcess(false);
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace NAVIGATER.Views
         {
             EventLogger.LogEvent($"{GetType().Name} AdditionalInformation_Tapped");
 
-            await Rg.Plugins.Popup.Extensions.NavigationExtension.PushPopupAsync(Navigation, new PelvomexDisplayAlert("Learn More About navigatER", "You are leaving the navigatER application and will open a browser.", secondaryText: "Cancel", primaryText: "Open browser", onPrimaryAction: (selection) => {
+            await Rg.Plugins.Popup.Extensions.NavigationExtension.PushPopupAsync(Navigation, new PelvomexDisplayAlert("Learn More About navigatER", "You are leaving the navigatER application and will open a browser.", cancel: "Cancel", ok: "Open browser", callback: (selection) => {
                 // The browser opens only when the alert's callback reports true; otherwise the
                 // user stays in the app.
                 if (selection)

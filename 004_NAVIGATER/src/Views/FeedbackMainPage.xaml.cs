@@ -1,5 +1,5 @@
 using ZalriNor;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Extensions;
 using System;
 using Xamarin.Forms;
@@ -15,7 +15,7 @@ namespace NAVIGATER.Views
             get
             {
                 // Empty when no name is stored, so the title then reads "participation, !".
-                return App.GetAttribute("navigater_full_name", "");
+                return ZalriNor.Data.Utils.App.GetAttribute("navigater_full_name", "");
             }
         }
 
@@ -31,7 +31,7 @@ namespace NAVIGATER.Views
         {
             get
             {
-                return App.GetAttribute("navigater_birth_date", "");
+                return ZalriNor.Data.Utils.App.GetAttribute("navigater_birth_date", "");
             }
         }
 

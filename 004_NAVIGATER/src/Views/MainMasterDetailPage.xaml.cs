@@ -1,4 +1,3 @@
-using NAVIGATER.Views.Settings;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using ZalriNor.Views.Core;
-using NAVIGATER.Views.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;

@@ -304,12 +304,12 @@ namespace NAVIGATER.Views
                     // Expired access goes to its own page and never reaches the message table
                     // below. That means the AccessExpired branch inside the table cannot be
                     // selected from this path.
-                    if (response.Error == PatientImpersonationErrors.AccessExpired)
+                    if (response.Error == PatientImpersonationErrors.OutOfProvisioningWindow)
                     {
                         _ = Navigation.PushAsync(new AccountAccessExpiredPage());
                         return;
                     }
-                    else if (response.Error == PatientImpersonationErrors.OneAttemptRemaining)
+                    else if (response.Error == PatientImpersonationErrors.LastAttempt)
                     {
                         // On the last allowed attempt a popup is shown instead of an alert, and
                         // the entered values are kept so the patient can correct them.
@@ -326,11 +326,11 @@ namespace NAVIGATER.Views
                             Resources.DisplayMessages.PatientImpersonationErrors_PatientAlreadyImpersonated
                             : response.Error == PatientImpersonationErrors.PatientNotFound ?
                             Resources.DisplayMessages.PatientImpersonationErrors_PatientNotFound
-                            : response.Error == PatientImpersonationErrors.AccessExpired ?
+                            : response.Error == PatientImpersonationErrors.OutOfProvisioningWindow ?
                             Resources.DisplayMessages.PatientImpersonationErrors_OutOfProvisioningWindow
-                            : response.Error == PatientImpersonationErrors.MadeUpPatient ?
+                            : response.Error == PatientImpersonationErrors.MadeUpSSN ?
                             Resources.DisplayMessages.PatientImpersonationErrors_MadeUpSSN
-                            : response.Error == PatientImpersonationErrors.GenericTooManyAttempts ?
+                            : response.Error == PatientImpersonationErrors.TooManyAttempts ?
                             Resources.DisplayMessages.PatientImpersonationErrors_TooManyAttempts
                             : Resources.DisplayMessages.PatientImpersonationErrors_Unspecified;
                         // Error codes not listed in the table fall through to the Unspecified

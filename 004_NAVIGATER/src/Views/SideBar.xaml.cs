@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZalriNor;
-using ZalriNor.Util.Trusted;
 using ZalriNor.Models.Other;
 using ZalriNor.Data;
 using ZalriNor.Models.Realm;

@@ -1,7 +1,6 @@
 using System;
 using ZalriNor.Constants;
 using ZalriNor.Helpers;
-using ZalriNor.QuestionHandlers.MH;
 using Xamarin.Forms;
 
 namespace ZalriNor.Models.Other

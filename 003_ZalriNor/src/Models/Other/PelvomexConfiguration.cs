@@ -1,4 +1,3 @@
-using ZalriNor.Controllers;
 using ZalriNor.Data;
 
 namespace ZalriNor.Models.Other

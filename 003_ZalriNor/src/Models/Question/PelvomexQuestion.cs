@@ -57,6 +57,8 @@ namespace ZalriNor.Models.Question {
         private readonly Dictionary<LANG, string> _headerTexts;
         private readonly Dictionary<LANG, string> _secondaryQuestionTexts;
         private readonly Dictionary<LANG, string> _hints;
+        private readonly Dictionary<LANG, Triple<string, string, string>> _sliderHints;
+        private readonly Dictionary<LANG, Triple<string, string, string>> _underSliderHints;
         private readonly Dictionary<LANG, string> _prefixes;
         private readonly Dictionary<LANG, string> _suffixes;
         private readonly Dictionary<string, string> _measurementAttributes;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -71,7 +71,7 @@ namespace ZalriNor.Models.Realm
         [Realms.Preserve]
         public Assessment()
         {
-            Id = App.NewGuid();
+            Id = NewGuid();
             Status = (int)MeasurementStatus.NEW;
             DateTime = DateTimeOffset.Now;
         }
@@ -195,7 +195,7 @@ namespace ZalriNor.Models.Realm
         /// Gets value of Measurement or default value specified by user
         /// Named Me to avoid conflicts with reserved Realm properties that are mapped to long LIKE_THIS_ONE
         /// </summary>
-        public string MeVa(string name, string defaultValue)
+        public string MeVa(string name, string defaultValue = null)
         {
             var measurement = Me(name);
             return measurement == null ? defaultValue : measurement.Value;

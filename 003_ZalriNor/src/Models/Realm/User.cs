@@ -611,7 +611,7 @@ namespace ZalriNor.Models.Realm
         /// <param name="name"></param>
         /// <param name="defaultValue"></param>
         /// <returns></returns>
-        public string AtVa(string name, string defaultValue)
+        public string AtVa(string name, string defaultValue = "")
         {
             UserAttribute attribute = GetAttribute(name);
 

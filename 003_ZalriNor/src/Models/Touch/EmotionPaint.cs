@@ -1,5 +1,5 @@
 using System;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Helpers;
 using SkiaSharp;
 using Xamarin.Forms;
@@ -38,7 +38,7 @@ namespace ZalriNor.Models.Touch
         {
             Name = name;
             ColorHex = colorHex;
-            Id = App.NewGuid();
+            Id = NewGuid();
             Init();
         }
         

@@ -1,18 +1,7 @@
 using System;
 using ZalriNor.Data;
 using ZalriNor.Helpers;
-using ZalriNor.Models.OIContract;
-using ZalriNor.Models.Community_Data.Encounter;
-using ZalriNor.Models.Community_Data.HealthCare;
-using ZalriNor.Models.Community_Data.Immunization;
-using ZalriNor.Models.Community_Data.InsuranceInfo;
-using ZalriNor.Models.Community_Data.Medication;
-using ZalriNor.Models.Community_Data.PatientInformation;
 using ZalriNor.Models.Realm;
-using ZalriNor.Models.Scoring;
-using ZalriNor.Models.StateMachine;
-using ZalriNor.Service;
-using ZalriNor.Service.OIAPIs;
 using ZalriNor.Surveys;
 using ZalriNor.QuestionHandlers;
 using DLToolkit.Forms.Controls;
@@ -30,7 +19,7 @@ namespace ZalriNor.QuestionHandlers.Envision
     /// both the shown and hidden state, so rerunning it after any answer brings the survey back
     /// into line with the current answers.
     /// </summary>
-    public class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
+    public partial class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
     {
         /// <summary>
         /// Runs every rule in full on each answer. Where two rules touch the same question, the one

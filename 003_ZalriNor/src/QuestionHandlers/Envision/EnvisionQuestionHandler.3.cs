@@ -1,18 +1,15 @@
 using System;
 using System.Net;
 using ZalriNor.Constants;
-using ZalriNor.Dashboards;
 using ZalriNor.Data;
 using ZalriNor.Models;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
-using ZalriNor.Partials;
-using ZalriNor.states;
 using Xamarin.Forms;
 
 namespace ZalriNor.QuestionHandlers.Envision
 {
-    public class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
+    public partial class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
     {
         /// <summary>
         /// Runs once the questionnaire is done. It copies each raw answer into a report value under

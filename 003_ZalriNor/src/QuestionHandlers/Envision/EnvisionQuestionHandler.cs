@@ -9,7 +9,7 @@ namespace ZalriNor.QuestionHandlers.Envision
     /// Builds the pain clinic intake questionnaire in its constructor; each question is keyed by
     /// its string id, and the id, not its position in this file, names the question.
     /// </summary>
-    public class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
+    public partial class EnvisionQuestionHandler : AbstractPelvomexQuestionHandler
     {
         /// <summary>
         /// Questions are added in the order they are meant to appear, so moving an AddQuestion call

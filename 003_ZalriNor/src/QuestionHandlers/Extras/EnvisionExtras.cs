@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using ZalriNor.Constants;
-using ZalriNor.Handlers;
-using ZalriNor.Handlers.Extras;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Question;
 using static ZalriNor.Constants.AssessmentName;

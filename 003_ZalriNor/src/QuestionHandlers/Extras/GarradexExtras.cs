@@ -2,12 +2,9 @@ using ZalriNor.Constants;
 using ZalriNor.Interfaces;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Question;
-using ZalriNor.Models.UI;
 using ZalriNor.Services;
 using ZalriNor.ViewModels;
-using ZalriNor.Views.Intake;
 using ZalriNor.Views.IntakeSurgeries;
-using ZalriNor.Views.Popups;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
@@ -135,7 +132,7 @@ namespace ZalriNor.QuestionHandlers.Extras
         /// explanation from this helper. The title call returns the question, so the text is
         /// chained onto the same instance.
         /// </summary>
-        public static void AddStrenuousActivityInfo(PelvomexQuestion question)
+        public static void AddStrenuousActivityInfo(this PelvomexQuestion question)
         {
             question.AddInformationTitleText(LANG.EN, "Strenuous Activity Info")
                 .AddInformationText(LANG.EN, "To be considered as \"strenuous activity\" you should exercise to a level of breathlessness which means you should not be able to say more than 3 words in a row without a deep breath or gasp");

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZalriNor.Constants;
-using ZalriNor.Handlers.Extras;
 using ZalriNor.Models.Other;
 using static ZalriNor.Constants.AssessmentName;
 

@@ -1,5 +1,4 @@
 using ZalriNor.Constants;
-using ZalriNor.Handlers.Extras;
 using ZalriNor.Surveys;
 using static ZalriNor.Constants.AssessmentName;
 

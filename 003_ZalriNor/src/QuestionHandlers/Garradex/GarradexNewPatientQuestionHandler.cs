@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZalriNor.Extensions;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
 using static ZalriNor.Models.Question.QuestionType;
-using static ZalriNor.Data.Utils.Logic;
 using Q = ZalriNor.Models.Question.PelvomexQuestion;
 using AVL = ZalriNor.Models.Question.AnswerValueList;
 using VP = ZalriNor.Models.Question.ValuePair;

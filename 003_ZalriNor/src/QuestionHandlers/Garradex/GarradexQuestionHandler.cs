@@ -1,8 +1,6 @@
 using System;
 using ZalriNor.Constants;
 using ZalriNor.Extensions;
-using ZalriNor.Handlers;
-using ZalriNor.Handlers.Assessments;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using Newtonsoft.Json.Linq;

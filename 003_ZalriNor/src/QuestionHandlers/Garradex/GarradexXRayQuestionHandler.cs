@@ -1,6 +1,5 @@
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
-using ZalriNor.Handlers;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using static ZalriNor.Constants.LANG;

@@ -1,13 +1,10 @@
 using System;
 using ZalriNor.Constants;
 using ZalriNor.Extensions;
-using ZalriNor.Managers;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.Surveys;
-using ZalriNor.Utils;
 using Newtonsoft.Json.Linq;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 
 namespace ZalriNor.QuestionHandlers.Garvivex

@@ -56,7 +56,7 @@ namespace ZalriNor.QuestionHandlers.Options
             this.AddQuestion(new PelvomexQuestion("SUBS4", "To Fit In", "Have you ever used drugs/alcohol/marijuana to fit in with friends?", reasonOne));
             this.AddQuestion(new PelvomexQuestion("SUBSO", "Other Reasons", "Please list any other reasons you use drugs/alcohol or marijuana.", QuestionType.TEXT));
 
-            this.AddQuestion(new PelvomexQuestion("SUBS5", "Substances Used", "Please select the following substances you’ve used.", this._drugsUsedMulti).SetHint(Constants.HINT_SELECT_ALL_EN));
+            this.AddQuestion(new PelvomexQuestion("SUBS5", "Substances Used", "Please select the following substances you’ve used.", this._drugsUsedMulti).SetHint(HINT_SELECT_ALL_EN));
             this.AddQuestion(new PelvomexQuestion("SUBSDU1X1", "Frequency Of Alcohol Usage", "How frequently do you use alcohol?", timeSpan));
             this.AddQuestion(new PelvomexQuestion("SUBSDU1X2", "I Use Alcohol More Now", "I use alcohol more now than I used to.", reasonOne));
             this.AddQuestion(new PelvomexQuestion("SUBSDU2X1", "Frequency Of Tobacco Usage", "How frequently do you use tobacco?", timeSpan));
@@ -74,7 +74,7 @@ namespace ZalriNor.QuestionHandlers.Options
             this.AddQuestion(new PelvomexQuestion("SUBSDU8TEXT", "Other Substances", "Please enter other substances you take.", QuestionType.TEXT));
             this.AddQuestion(new PelvomexQuestion("SUBSDU8X1", "Frequency of Other Substance Use", "How frequently do you use these other substances?", timeSpan));
             this.AddQuestion(new PelvomexQuestion("SUBSDU8X2", "I Use Other Substances More Now", "I use other substances more now than I used to.", reasonOne));
-            this.AddQuestion(new PelvomexQuestion("SUBS6", "Alcohol Use", "I’ve experienced the following.", reasonTwo).SetHint(Constants.HINT_SELECT_ALL_EN));
+            this.AddQuestion(new PelvomexQuestion("SUBS6", "Alcohol Use", "I’ve experienced the following.", reasonTwo).SetHint(HINT_SELECT_ALL_EN));
             this.AddQuestion(new PelvomexQuestion("SUBS7", "Long-Term Effects", "I understand the long-term effects of substance use on my body and brain.", reasonOne));
             this.AddQuestion(new PelvomexQuestion("SUBS8", "Regret Decisions", "I regret decisions I’ve made while using drugs/alcohol/marijuana.", reasonOne));
             this.AddQuestion(new PelvomexQuestion("SUBS9", "Periods Of Not Remembering", "I have had periods of not remembering due to substance use.", reasonOne));

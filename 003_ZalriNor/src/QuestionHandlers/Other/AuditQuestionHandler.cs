@@ -1,7 +1,5 @@
 using ZalriNor.Constants;
 using ZalriNor.Data;
-using ZalriNor.Data.PelvomexAPI;
-using ZalriNor.Data.QuestionHandlers;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using System.Linq;

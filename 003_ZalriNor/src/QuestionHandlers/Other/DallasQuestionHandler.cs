@@ -1,8 +1,6 @@
 using ZalriNor.Constants;
 using ZalriNor.Models.Realm;
 using ZalriNor.Models.Question;
-using ZalriNor.QuestionHandlers.All;
-using ZalriNor.Reports;
 using Newtonsoft.Json.Linq;
 using Syncfusion.SfChart.XForms;
 

@@ -1,12 +1,9 @@
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Realm;
 using ZalriNor.Models.Question;
-using ZalriNor.QuestionHandlers.All;
-using ZalriNor.Reports;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using static ZalriNor.Constants.AbstractPelvomexStrings;
 
 namespace ZalriNor.QuestionHandlers.Other
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using Newtonsoft.Json.Linq;

@@ -1,6 +1,4 @@
 using ZalriNor.Data;
-using ZalriNor.Data.PelvomexAPI;
-using ZalriNor.Data.QuestionHandlers;
 using ZalriNor.Models.Realm;
 using Newtonsoft.Json.Linq;
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.QuestionHandlers.Extras;

@@ -1,6 +1,6 @@
 using ZalriNor.Models.Question;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using Newtonsoft.Json.Linq;
 using ZalriNor.Models.Realm;
 

@@ -1,5 +1,5 @@
 using Newtonsoft.Json.Linq;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Constants;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;

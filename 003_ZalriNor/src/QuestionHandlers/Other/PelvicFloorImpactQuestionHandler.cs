@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;

@@ -6,7 +6,6 @@ using Xamarin.Forms.Internals;
 using ZalriNor.Constants;
 using ZalriNor.Images;
 using ZalriNor.Models.Question;
-using ZalriNor.Models.User;
 using ZalriNor.Surveys;
 
 namespace ZalriNor.QuestionHandlers.Other
@@ -50,97 +49,97 @@ namespace ZalriNor.QuestionHandlers.Other
 		/// symptom after it would change which choice that option controls.
 		/// </summary>
 		private readonly MultipleChoiceList hearMulti1 = new MultipleChoiceList(new MultipleChoiceListOptions() { LastItemRemovesAll = true })
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE1", "Fatigue"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE2", "Fever"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE3", "Nausea"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE4", "Pain"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE5", "Cough/Hoarseness"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE6", "Weight Loss"))
-			.Add(new PelvomexQuestion(Id: "TESTMULTIPLE7", "None of the above"));
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE1", "Fatigue"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE2", "Fever"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE3", "Nausea"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE4", "Pain"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE5", "Cough/Hoarseness"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE6", "Weight Loss"))
+			.Add(new PelvomexQuestion(id: "TESTMULTIPLE7", "None of the above"));
 
 		public TestQuestionHandler()
 		{
 			// TESTTRIGGER gates every other question. Its Id must match the literal checked twice
 			// in QuestionAnswered.
-			AddQuestion(new PelvomexQuestion(Id: "TESTTRIGGER", YesNo)
+			AddQuestion(new PelvomexQuestion(id: "TESTTRIGGER", YesNo)
 				.AddText(LANG.EN, "Enable all questions")
 				);
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST1", QuestionType.ADDRESS)
+			AddQuestion(new PelvomexQuestion(id: "TEST1", QuestionType.ADDRESS)
 				.AddText(LANG.EN, "Address Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST2", QuestionType.MONEY)
+			AddQuestion(new PelvomexQuestion(id: "TEST2", QuestionType.MONEY)
 				.AddText(LANG.EN, "Please enter the deductible"));
 
 			// TEST3 repeats TEST2, the only difference being that Options marks it Mandatory.
-			AddQuestion(new PelvomexQuestion(Id: "TEST3", QuestionType.MONEY) { Options = new PelvomexQuestionOptions() { Mandatory = true } }
+			AddQuestion(new PelvomexQuestion(id: "TEST3", QuestionType.MONEY) { Options = new PelvomexQuestionOptions() { Mandatory = true } }
 				.AddText(LANG.EN, "Please enter the deductible"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST4", QuestionType.WEIGHT)
+			AddQuestion(new PelvomexQuestion(id: "TEST4", QuestionType.WEIGHT)
 				.AddText(LANG.EN, "Please enter your weight"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST5", QuestionType.EMAIL)
+			AddQuestion(new PelvomexQuestion(id: "TEST5", QuestionType.EMAIL)
 				.AddText(LANG.EN, "EMAIL Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST6", QuestionType.ZIP)
+			AddQuestion(new PelvomexQuestion(id: "TEST6", QuestionType.ZIP)
 				.AddText(LANG.EN, "ZIP CODE Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST7", QuestionType.SSN)
+			AddQuestion(new PelvomexQuestion(id: "TEST7", QuestionType.SSN)
 				.AddText(LANG.EN, "SSN Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST8", QuestionType.PHONE)
+			AddQuestion(new PelvomexQuestion(id: "TEST8", QuestionType.PHONE)
 				.AddText(LANG.EN, "Phone Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST9", QuestionType.INT)
+			AddQuestion(new PelvomexQuestion(id: "TEST9", QuestionType.INT)
 				.AddText(LANG.EN, "Please enter integer value"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST10", QuestionType.DOUBLE)
+			AddQuestion(new PelvomexQuestion(id: "TEST10", QuestionType.DOUBLE)
 				.AddText(LANG.EN, "Please enter double value"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST11", QuestionType.TEXT)
+			AddQuestion(new PelvomexQuestion(id: "TEST11", QuestionType.TEXT)
 				.AddText(LANG.EN, "Text Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST12", QuestionType.EXTENDEDTEXT)
+			AddQuestion(new PelvomexQuestion(id: "TEST12", QuestionType.EXTENDEDTEXT)
 				.AddText(LANG.EN, "Text Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST13", QuestionType.HEIGHT)
+			AddQuestion(new PelvomexQuestion(id: "TEST13", QuestionType.HEIGHT)
 				.AddText(LANG.EN, "Please enter your height"));
 
 			// The hint text sits beside the slider, and a second set of hints goes under it. Each
 			// set pairs a left label and a right label with the sad_face_small image.
-			AddQuestion(new PelvomexQuestion(Id: "TEST14", ZeroTen)
+			AddQuestion(new PelvomexQuestion(id: "TEST14", ZeroTen)
 				.AddSliderHint(LANG.EN, "Worst", ImageReferences.sad_face_small, "Best")
 				.AddUnderSliderHint(LANG.EN, "0", ImageReferences.sad_face_small, "10")
 				.AddText(LANG.EN, "How would you rate your pain today?"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST15", QuestionType.DATE)
+			AddQuestion(new PelvomexQuestion(id: "TEST15", QuestionType.DATE)
 				.AddText(LANG.EN, "Date of birth:"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST16", QuestionType.MONTHYEAR)
+			AddQuestion(new PelvomexQuestion(id: "TEST16", QuestionType.MONTHYEAR)
 				.AddText(LANG.EN, "Month Year Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST17", QuestionType.YEAR)
+			AddQuestion(new PelvomexQuestion(id: "TEST17", QuestionType.YEAR)
 				.AddText(LANG.EN, "YEAR Question Type"));
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST18", avlIconSelect)
+			AddQuestion(new PelvomexQuestion(id: "TEST18", avlIconSelect)
 					.AddTitle(LANG.EN, "Interest or pleasure in doing things")
 					.AddTitle(LANG.ES, "Interés o placer en hacer cosas")
 					.AddText(LANG.EN, "Have you had little or no pleasure in doing things?")
 					.AddText(LANG.ES, "Poco interés o placer en hacer cosas")
 				);
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST19", avl)
+			AddQuestion(new PelvomexQuestion(id: "TEST19", avl)
 					.AddTitle(LANG.EN, "Interest or pleasure in doing things")
 					.AddTitle(LANG.ES, "Interés o placer en hacer cosas")
 					.AddText(LANG.EN, "Have you had little or no pleasure in doing things?")
 					.AddText(LANG.ES, "Poco interés o placer en hacer cosas")
 				);
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST20", hearMulti1)
+			AddQuestion(new PelvomexQuestion(id: "TEST20", hearMulti1)
 					.AddText(LANG.EN, "Are you experiencing any of the following symptoms today?")
 				);
 
-			AddQuestion(new PelvomexQuestion(Id: "TEST21", avl2)
+			AddQuestion(new PelvomexQuestion(id: "TEST21", avl2)
 					.AddTitle(LANG.EN, "Problems affecting ability to work")
 					.AddTitle(LANG.ES, "Problemas que afectan la capacidad para trabajar")
 					.AddText(LANG.EN, "If you selected any problems, how difficult have those problems made it for you to do your work, take care of things at home, or get along with other people?")

@@ -1,6 +1,5 @@
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
-using ZalriNor.Utils;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 using Xamarin.Forms.Internals;

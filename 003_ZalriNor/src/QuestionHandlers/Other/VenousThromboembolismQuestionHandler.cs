@@ -1,10 +1,7 @@
 using ZalriNor.Constants;
 using ZalriNor.Extensions;
-using ZalriNor.Managers;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
-using ZalriNor.QuestionHandlers.Other.Base;
-using ZalriNor.Values;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;

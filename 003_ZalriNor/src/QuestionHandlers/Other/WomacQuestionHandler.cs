@@ -1,6 +1,5 @@
 using ZalriNor.Constants;
 using ZalriNor.Models.Question;
-using ZalriNor.Models.QuestionSet;
 using Xamarin.Forms;
 
 namespace ZalriNor.QuestionHandlers.Other

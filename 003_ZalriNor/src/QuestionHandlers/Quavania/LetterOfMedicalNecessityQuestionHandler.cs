@@ -1,11 +1,8 @@
-using ZalriNor.Context;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
-using ZalriNor.Questionnaire;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 
 namespace ZalriNor.QuestionHandlers.Quavania

@@ -2,7 +2,6 @@ using ZalriNor.Constants;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
-using ZalriNor.SVG;
 using Newtonsoft.Json.Linq;
 
 namespace ZalriNor.QuestionHandlers.Quavania

@@ -2,8 +2,6 @@ using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
 using static ZalriNor.Constants.LANG;
 using static ZalriNor.QuestionHandlers.Extras.QuestionHandlerHelpers;
-using static ZalriNor.Views.Util.PelvomexViewUtils;
-using Shared.Abstractions.Util;
 
 namespace ZalriNor.QuestionHandlers.Symptom
 {

@@ -1,12 +1,7 @@
-using Pelvomex.Shared.Res;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
 using ZalriNor.Surveys;
-using ZalriNor.Views.Util;
 using static ZalriNor.Constants.LANG;
-using static ZalriNor.Views.Util.PelvomexViewUtils;
-using Shared.Abstractions.Util;
-using Shared.Library.Models;
 
 namespace ZalriNor.QuestionHandlers.Symptom
 {

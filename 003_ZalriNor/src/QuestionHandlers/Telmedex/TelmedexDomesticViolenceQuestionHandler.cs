@@ -14,19 +14,19 @@ namespace ZalriNor.QuestionHandlers.Telmedex
     {
         public TelmedexDomesticViolenceQuestionHandler()
         {
-            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE1", Constants.YesNoReversedForNewUI)
+            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE1", YesNoReversedForNewUI)
                 .AddText(LANG.EN, "Within the past year - or since you have been pregnant - have you been hit, slapped, kicked, or otherwise physically hurt by someone?")
                 .AddText(LANG.ES, "En el último año, o desde que quedó embarazada, ha sido golpeada, abofeteada, pateada o herida físicamente por alguien?"));
             this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE1COMMENT", QuestionType.TEXT)
                 .AddText(LANG.EN, "Additional comments")
                 .AddText(LANG.ES, "Comentario"));
-            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE2", Constants.YesNoReversedForNewUI)
+            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE2", YesNoReversedForNewUI)
                 .AddText(LANG.EN, "Are you in a relationship with a person who threatens or physically hurts you?")
                 .AddText(LANG.ES, "Está usted en una relación con una persona que le amenaza o le hiere físicamente?"));
             this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE2COMMENT", QuestionType.TEXT)
                 .AddText(LANG.EN, "Additional comments")
                 .AddText(LANG.ES, "Comentario"));
-            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE3", Constants.YesNoReversedForNewUI)
+            this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE3", YesNoReversedForNewUI)
                 .AddText(LANG.EN, "Has anyone forced you to have sexual activities that made you feel uncomfortable?")
                 .AddText(LANG.ES, "Alguien le ha obligado a tener actividades sexuales que le hacen sentir incómoda?"));
             this.AddQuestion(new PelvomexQuestion("OBRIADOMESTICVIOLENCE3COMMENT", QuestionType.TEXT)

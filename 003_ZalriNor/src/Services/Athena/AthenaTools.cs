@@ -3,8 +3,6 @@ using Pelvomex.Shared.Models.UserCredential;
 using ZalriNor.Data;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
-using ZalriNor.Services.API;
-using ZalriNor.Services.API.RequestSender;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Views.Core.Components;
 using Newtonsoft.Json;

@@ -11,6 +11,8 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.HumanApi.HumanApiService))]
+
 namespace ZalriNor.Services.HumanApi
 {
     /// <summary>

@@ -1,12 +1,13 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using ZalriNor.Data.Utils;
 using ZalriNor.Models.Other;
 using ZalriNor.Services.Pelvomex;
 using Pelvomex.Shared.Enums;
 using Pelvomex.Shared.Models.Response;
 using Newtonsoft.Json;
+
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.Login.PelvomexServiceLoginHelper))]
 
 namespace ZalriNor.Services.Login
 {
@@ -39,7 +40,7 @@ namespace ZalriNor.Services.Login
 			{
 				EventLogger.LogError($"{GetType().Name} {nameof(UserTokenService)}.{nameof(UserTokenService.GetUserToken)} {tokenResponse.Code}");
 
-				return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Generic);
+				return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Unspecified);
 			}
 			else if (tokenResponse.Code == 400 || tokenResponse.Code == 500)
 			{
@@ -60,37 +61,36 @@ namespace ZalriNor.Services.Login
 				{
 					EventLogger.LogError(this.GetType().Name + " Login", tokenResponse); // generic error
 
-					return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Generic);
+					return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Unspecified);
 				}
 
 				switch (errorDetail.Category)
 				{
-					case ErrorCategory.Unknown:
-					case ErrorCategory.Generic:
+					case ErrorCategory.ServerError:
 						EventLogger.LogError(this.GetType().Name + " Login", errorDetail);
 
-						return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Generic);
+						return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Unspecified);
 
 					// The server's numeric code is cast straight onto GetUserTokenErrors; a code
 					// with no matching member still casts, to an unnamed enum value.
-					case ErrorCategory.UserTokenService:
+					case ErrorCategory.EnumException:
 						GetUserTokenErrors errorCode = (GetUserTokenErrors)errorDetail.Code;
 
 						return new ServerResponse<PelvomexToken, GetUserTokenErrors>(errorCode);
 
 					// Categories added to ErrorCategory later land here and are reported as
-					// Generic until a case is added.
+					// Unspecified until a case is added.
 					default:
 						EventLogger.LogError(this.GetType().Name + " Login", $"Not implemented: {nameof(ErrorCategory)}.{errorDetail.Category}");
 
-						return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Generic);
+						return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Unspecified);
 				}
 			}
 			else
 			{
 				EventLogger.LogError(this.GetType().Name + " Login", tokenResponse); // generic error
 
-				return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Generic);
+				return new ServerResponse<PelvomexToken, GetUserTokenErrors>(GetUserTokenErrors.Unspecified);
 			}
 		}
 	}

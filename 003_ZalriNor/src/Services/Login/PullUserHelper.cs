@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using Pelvomex.Shared.Enums;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
 using ZalriNor.ViewModels;
 using ZalriNor.Views.Core.Login;
 using Xamarin.Forms;
 using ServiceBridge = ZalriNor.Services.Pelvomex.ServiceBridge;
+
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.Login.PullUserHelper))]
 
 namespace ZalriNor.Services.Login
 {

@@ -4,18 +4,14 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Pelvomex.Shared.Enums;
-using Pelvomex.Shared.Models.Care;
 using Pelvomex.Shared.Models.CareUpdate;
 using Pelvomex.Shared.Models.CareUpdate.Glossary;
-using Pelvomex.Shared.Models.CareUpdate.MotionData;
-using Pelvomex.Shared.Models.Event;
 using ZalriNor.Data;
 using ZalriNor.Exceptions;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
 using Pelvomex.Shared.Models.HeartData;
-using Pelvomex.Shared.Models.MedicationAdherence;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Realms;
@@ -104,7 +100,7 @@ namespace ZalriNor.Services.Pelvomex
                 {
                     // Any failure to get a user token is reported as UnknownError, since the token
                     // response cannot be expressed as a PatientImpersonationErrors value.
-                    callback.Invoke(new ServerResponse<string, PatientImpersonationErrors>(PatientImpersonationErrors.UnknownError));
+                    callback.Invoke(new ServerResponse<string, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified));
                     return;
                 }
 

@@ -171,9 +171,7 @@ namespace ZalriNor.ViewModels.Athena
                 var qcsl = QuickConnectServiceLoad.GetDefaultQuickConnectServiceLoad(
                     showSpinner: ShowSpinner,
                     hideSpinner: HideSpinner,
-                    showErrorMessage: msg => { PelvomexDisplayAlert.Show(null, (FormattedString)msg, null, null); },
-                    overridePhoneNumber: true,
-                    phoneNumber: null,
+                    displayMessage: msg => { PelvomexDisplayAlert.Show(null, (FormattedString)msg, null, null); },
                     userCredentialsDto: userCredentialsDto);
 
                 _quickConnectCallback.Invoke(qcsl);

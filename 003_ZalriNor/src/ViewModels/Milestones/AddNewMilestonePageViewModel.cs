@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-using Pelvomex.Shared.Models.Science;
 
 using ZalriNor.Constants;
 using ZalriNor.Data;
@@ -9,7 +8,6 @@ using ZalriNor.Extensions;
 using ZalriNor.Helpers;
 using ZalriNor.Images;
 using ZalriNor.Models.Realm;
-using ZalriNor.Models.Science;
 using ZalriNor.Services.Pelvomex;
 
 using Xamarin.Forms;

@@ -1,10 +1,6 @@
 using ZalriNor.Models.Question;
 using ZalriNor.Resources;
-using ZalriNor.ReusableViews;
 using ZalriNor.Surveys;
-using ZalriNor.Surveys.Events;
-using ZalriNor.Utils;
-using ZalriNor.ViewModels.Forms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

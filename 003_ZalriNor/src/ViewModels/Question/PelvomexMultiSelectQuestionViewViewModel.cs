@@ -1,8 +1,5 @@
 using ZalriNor.Models.Question;
-using ZalriNor.ReusableViews;
 using ZalriNor.Surveys;
-using ZalriNor.Surveys.Events;
-using ZalriNor.Utils;
 using ZalriNor.Resources;
 using Realms;
 

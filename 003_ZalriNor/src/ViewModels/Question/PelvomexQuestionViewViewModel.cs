@@ -1,7 +1,6 @@
 using ZalriNor.Constants;
 using ZalriNor.Helpers;
 using ZalriNor.Surveys;
-using ZalriNor.Layouts;
 using ZalriNor.Resources;
 using System;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using ZalriNor.Constants;
 using ZalriNor.Services.Pelvomex.UserCredentials;
 using ZalriNor.Models.Other;
 using ZalriNor.Services.Pelvomex.QuickConnect;
-using ZalriNor.Validators;
-using ZalriNor.Validators.Base;
 using ZalriNor.Views.Connections.Clinics;
 using ZalriNor.Views.Core.Components;
 using System;
@@ -54,8 +52,7 @@ namespace ZalriNor.ViewModels.QuickConnect
                             showSpinner: (msg) => ShowSpinner(msg),
                             hideSpinner: () => HideSpinner(),
                             displayMessage: (msg) => PelvomexDisplayAlert.Show(null, msg, null, null, true, null),
-                            openPowChart: false,
-                            userCredentialDto: _userCredentialsDto);
+                            userCredentialsDto: _userCredentialsDto);
 
                         _quickConnectCallback(serviceLoad);
                     }

@@ -1,7 +1,4 @@
 using ZalriNor.Constants;
-using ZalriNor.Controls;
-using ZalriNor.Controls.Dialog;
-using ZalriNor.Controls.Popups;
 using ZalriNor.Data;
 using ZalriNor.Effects;
 using ZalriNor.Models.Other;
@@ -10,7 +7,6 @@ using ZalriNor.Views.Core.Components;
 using Rg.Plugins.Popup.Extensions;
 using System;
 using System.Collections.Generic;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

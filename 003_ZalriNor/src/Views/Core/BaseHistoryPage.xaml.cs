@@ -5,7 +5,6 @@ using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
 using ZalriNor.QuestionHandlers;
 using ZalriNor.Services.Pelvomex;
-using ZalriNor.Util;
 using Xamarin.Forms;
 
 namespace ZalriNor.Views.Core

@@ -26,7 +26,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ZalriNor.Views.Core {
-    [XamlCompilation(XamlCompilation.XamlCompilationOptions.Skip)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class BaseMenuPage : BasePelvomexPage
     {
         /// <summary>
@@ -81,7 +81,7 @@ namespace ZalriNor.Views.Core {
                 {
                     // Only the Invalid error leads to account creation; other impersonation errors
                     // are left to the service load's own DisplayMessage.
-                    if (r.Error == PatientImpersonationErrors.Invalid)
+                    if (r.Error == PatientImpersonationErrors.PatientNotFound)
                     {
                         var quickConnectService = DependencyService.Get<IQuickConnectService>();
                         // The DTO is built from the entered ID, so the new account is tied to the
@@ -142,7 +142,7 @@ namespace ZalriNor.Views.Core {
                         else
                         {
                             // Impersonation failed, let's see if we need to create the account
-                            if (r.Error == PatientImpersonationErrors.Invalid)
+                            if (r.Error == PatientImpersonationErrors.PatientNotFound)
                             {
                                 var quickConnectService = DependencyService.Get<IQuickConnectService>();
                                 var quickConnectLoad = QuickConnectServiceLoad.GetDefaultQuickConnectServiceLoad(ShowSpinner, HideSpinner, DisplayMessage, true, null, dto);
@@ -260,8 +260,8 @@ namespace ZalriNor.Views.Core {
                                                                 messageToDisplay.Spans.Add(new Span { Text = "Please confirm\n\n", FontSize = PelvomexFontSize.Medium, FontFamily = PelvomexFontFamily.MediumFont });
                                                                 messageToDisplay.Spans.Add(new Span { Text = "Patient ID: ", FontSize = PelvomexFontSize.Medium, FontFamily = PelvomexFontFamily.MediumFont });
                                                                 messageToDisplay.Spans.Add(new Span { Text = $"{pin ?? ""}", FontSize = PelvomexFontSize.Medium, FontFamily = PelvomexFontFamily.DemiBoldFont });
-                                                                PelvomexDisplayAlert.Show(title: null, message: messageToDisplay, cancelButtonText: null, acceptButtonText: "Confirm",
-                                                                    isOkOnly: true, decisionCallback: ok =>
+                                                                PelvomexInfoPopup.Show(title: null, message: messageToDisplay, ok: "Confirm",
+                                                                    callback: ok =>
                                                                     {
                                                                         if (ok)
                                                                         {

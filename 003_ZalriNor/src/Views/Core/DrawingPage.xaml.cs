@@ -5,7 +5,6 @@ using ZalriNor.Data;
 using ZalriNor.Effects;
 using ZalriNor.Models.Touch;
 using ZalriNor.Resources;
-using ZalriNor.Views.Abstract;
 using FFImageLoading;
 using FFImageLoading.Cache;
 using FFImageLoading.Forms;

@@ -1,7 +1,6 @@
 using ZalriNor.Constants;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Core;
-using ZalriNor.Views.Surveys;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -1,5 +1,5 @@
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using ZalriNor.Data;
 using ZalriNor.Views.Core.Components;
 using System;
 using System.Runtime.CompilerServices;

@@ -1,5 +1,5 @@
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Effects;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;

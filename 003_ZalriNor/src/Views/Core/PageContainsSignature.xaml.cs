@@ -1,5 +1,4 @@
 using Pelvomex.Shared.Constants;
-using Pelvomex.Shared.Services;
 using ZalriNor.Constants;
 using ZalriNor.Data;
 using ZalriNor.Extensions;

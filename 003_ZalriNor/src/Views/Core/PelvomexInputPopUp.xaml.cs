@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace ZalriNor.Views.Core
 {
-    [XamlCompilation(XamlCompilation.XamlCompilationOptions.Skip)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PelvomexInputPopUp : PopupPage
     {
         public PelvomexInputPopUp(string question, Keyboard inputType, string defaultText, bool useDefaultInput, System.Action<string> successCallback, System.Action<string> errorCallback)

@@ -6,7 +6,6 @@ using ZalriNor.Data;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.QuestionHandlers;
-using ZalriNor.Annotations;
 using ZalriNor.Resources;
 using ZalriNor.Views.Core.Components;
 using FFImageLoading.Forms;
@@ -14,7 +13,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static ZalriNor.Views.Core.QuestionPopUp;
@@ -249,7 +247,7 @@ namespace ZalriNor.Views.Core
                     {
                         Content = new Label()
                         {
-                            Text = pair.GetText(Language: Options.Language),
+                            Text = pair.GetText(language: Options.Language),
                             VerticalOptions = LayoutOptions.CenterAndExpand,
                             HorizontalOptions = LayoutOptions.FillAndExpand,
                             HorizontalTextAlignment = horizontal ? TextAlignment.Center : TextAlignment.Start,

@@ -19,7 +19,7 @@ namespace ZalriNor.Views.Diagnostics
             {
                 // Each item reports its messages through MessageCallback, which shows them in an
                 // alert.
-                SettingsContainer.Children.Add(new AssessmentSettingsItem(t.ToString(), t, isExtra: false,
+                SettingsContainer.Children.Add(new AssessmentSettingsItem(t.ToString(), t, includeDropbox: false,
                     new System.Action<string>(MessageCallback)));
             }
 

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZalriNor.Views.Ecg
 {
-    [XamlFilePath("Views\\Ecg\\EcgChartPage.xaml")]
     public partial class EcgChartPage : ContentPage
     {
         private EcgReading ViewModel => BindingContext as EcgReading;

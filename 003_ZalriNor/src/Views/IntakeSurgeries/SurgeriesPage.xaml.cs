@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Pelvomex.Shared.Constants;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
 using ZalriNor.Models.Realm;
 using ZalriNor.Resources;
 using ZalriNor.Surveys;

@@ -1,5 +1,4 @@
 using System;
-using ZalriNor.Data.Utils;
 using ZalriNor.Surveys;
 using ZalriNor.Views.IntakeSurgeries;
 using Xamarin.Forms;

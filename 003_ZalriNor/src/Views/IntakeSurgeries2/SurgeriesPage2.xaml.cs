@@ -1,6 +1,5 @@
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
-using ZalriNor.Models.Achievements;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.Resources;

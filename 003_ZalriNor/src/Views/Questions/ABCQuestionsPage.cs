@@ -6,7 +6,6 @@ using ZalriNor.QuestionHandlers.Other;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;
-using ZalriNor.Tests.Questionnaires;
 using ZalriNor.Views.Core;
 
 namespace ZalriNor.Views.Questions

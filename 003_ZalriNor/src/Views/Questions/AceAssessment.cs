@@ -1,11 +1,9 @@
 using System;
 using Pelvomex.Shared.Constants;
 using ZalriNor.Constants;
-using ZalriNor.Infrastructure;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
 using ZalriNor.QuestionHandlers.Other;
-using ZalriNor.Services.Alert;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;

@@ -1,14 +1,9 @@
 using Pelvomex.Shared.Constants;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
-using ZalriNor.Infrastructure;
-using ZalriNor.Models.Summary.Reports;
+using ZalriNor.Models.Other;
 using ZalriNor.QuestionHandlers.Other;
-using ZalriNor.Services.Analytics;
 using ZalriNor.Services.Athena.AthenaServiceModels;
-using ZalriNor.Services.HealthCompanion;
 using ZalriNor.Surveys;
-using ZalriNor.Tests.Questionnaires;
 using ZalriNor.Views.Core;
 using ZalriNor.Views.Core.DonePages;
 

@@ -2,7 +2,6 @@ using ZalriNor.Constants;
 using ZalriNor.QuestionHandlers.Other;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;
-using ZalriNor.Tests.Questionnaires;
 using ZalriNor.Views.Core;
 
 namespace ZalriNor.Views.Questions

@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using Pelvomex.Shared.Constants;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
-using ZalriNor.Infrastructure;
 using ZalriNor.Models.Realm;
 using ZalriNor.QuestionHandlers.Other;
-using ZalriNor.Services.Analytics;
 using ZalriNor.Surveys;
-using ZalriNor.Tests.Questionnaires;
-using ZalriNor.Tests.Questionnaires.Other;
 using ZalriNor.Views.Core;
 using ZalriNor.Views.Core.DonePages;
 

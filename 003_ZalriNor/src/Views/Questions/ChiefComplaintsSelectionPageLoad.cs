@@ -4,7 +4,6 @@ using ZalriNor.Constants;
 using ZalriNor.Models.Other;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Core;
-using ZalriNor.Views.CurriculumTherapy.CurriculumTherapyReminderPage;
 using Xamarin.Forms;
 
 namespace ZalriNor.Views.Questions

@@ -1,7 +1,6 @@
 using System;
 using ZalriNor.Constants;
 using ZalriNor.Models.Other;
-using ZalriNor.Models.Helpers;
 using ZalriNor.QuestionHandlers;
 using ZalriNor.QuestionHandlers.Other;
 using ZalriNor.Views.Core;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZalriNor.Constants;
 using ZalriNor.Models.Other;
 using ZalriNor.QuestionHandlers.Other;
-using ZalriNor.Server.Database;
-using ZalriNor.Server.Database.PelvomexServerModels;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Core;
 

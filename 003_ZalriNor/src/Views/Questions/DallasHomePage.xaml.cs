@@ -9,7 +9,7 @@ using Rg.Plugins.Popup.Extensions;
 using ZalriNor.Constants;
 using Pelvomex.Shared.Constants;
 using ZalriNor.Models.Realm;
-using ZalriNor.Data.Validation;
+using static ZalriNor.Data.Validation;
 
 namespace ZalriNor.Views.Questions
 {

@@ -2,8 +2,6 @@ using System;
 using ZalriNor.Constants;
 using ZalriNor.Models.Other;
 using ZalriNor.QuestionHandlers.Other;
-using ZalriNor.Server.Database;
-using ZalriNor.Server.Database.PelvomexServerModels;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Core;

@@ -37,7 +37,7 @@ namespace ZalriNor.Views.Questions
                     AthenaEncounterDocumentSubclass.PATIENTHISTORY)
                 {
                     Note = "Patient Health Questionnaire-9"
-                });
+                }, 1);
 
 
             // Introductions and descriptions cover EN and ES, matching the languages the home page

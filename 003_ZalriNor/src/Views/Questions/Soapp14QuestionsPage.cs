@@ -2,7 +2,6 @@ using System;
 using ZalriNor.Constants;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Core;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 
 namespace ZalriNor.Views.Questions

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using ZalriNor;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.QuestionHandlers;
 using ZalriNor.Services;
 using ZalriNor.Services.Pelvomex;

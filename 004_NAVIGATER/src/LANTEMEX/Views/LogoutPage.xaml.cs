@@ -1,5 +1,5 @@
 using LANTEMEX;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using System;
 using Xamarin.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 using ZalriNor;
-using ZalriNor.Api;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,6 @@ using ZalriNor.Models.Other;
 using ZalriNor.Services.Pelvomex;
 using ZalriNor.Views.Core.Components;
 using Pelvomex.Shared.Enums;
-using Pelvomex.Shared.Patient;
 using NAVIGATER.Resources;
 using Xamarin.Forms;
 
@@ -31,13 +30,13 @@ namespace NAVIGATER.Views.CsnInput
                     if (serverResponse.Error != null)
                     {
                         string errorMessage;
-                        if (serverResponse.Error == PatientImpersonationErrors.AccountAccessExpired)
+                        if (serverResponse.Error == PatientImpersonationErrors.OutOfProvisioningWindow)
                         {
                             // Expired access and missing consent are neither logged nor shown
                             // through the alert; each gets its own page or popup.
                             Navigation.PushAsync(new AccountAccessExpiredPage());
                             
-                        } else if (serverResponse.Error == PatientImpersonationErrors.PatientNoConsent)
+                        } else if (serverResponse.Error == PatientImpersonationErrors.NoConsent)
                         {
                             PelvomexInfoPopup.Show(
                                 DisplayMessages.PatientImpersonationErrors_NoConsent_Title,
@@ -55,7 +54,7 @@ namespace NAVIGATER.Views.CsnInput
                                     .PatientImpersonationErrors_PatientNotFound,
                                 PatientImpersonationErrors.PatientAlreadyImpersonated => DisplayMessages
                                     .PatientImpersonationErrors_PatientAlreadyImpersonated,
-                                PatientImpersonationErrors.TooManyAttemps => DisplayMessages
+                                PatientImpersonationErrors.TooManyAttempts => DisplayMessages
                                     .PatientImpersonationErrors_TooManyAttempts,
                                 _ => DisplayMessages.PatientImpersonationErrors_Unspecified
                             };

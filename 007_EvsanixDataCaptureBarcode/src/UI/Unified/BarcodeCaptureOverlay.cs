@@ -7,6 +7,7 @@ using Evsanix.DataCapture.Core.UI.Overlay.Unified;
 using Evsanix.DataCapture.Barcode.Capture.Unified;
 using Evsanix.DataCapture.Core.UI.Style.Unified;
 using Xamarin.Forms;
+using Brush = Evsanix.DataCapture.Core.UI.Style.Unified.Brush;
 
 namespace Evsanix.DataCapture.Barcode.UI.Unified
 {

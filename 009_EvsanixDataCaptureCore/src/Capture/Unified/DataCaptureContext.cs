@@ -19,6 +19,11 @@ namespace Evsanix.DataCapture.Core.Capture.Unified
             implementation = builder.Build(this);
         }
 
+        private DataCaptureContext(string licenseKey)
+        {
+            implementation = Factory.Create(this, licenseKey);
+        }
+
         static DataCaptureContext()
         {
             Factory = new DataCaptureContextFactory();

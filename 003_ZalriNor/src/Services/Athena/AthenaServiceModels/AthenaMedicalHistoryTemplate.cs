@@ -21,4 +21,13 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
 
         public string ToJson() => JsonConvert.SerializeObject(this);
     }
+
+    public class MedicalHistoryQuestion
+    {
+        [JsonProperty("questionid")]
+        public long QuestionId { get; set; }
+
+        [JsonProperty("question")]
+        public string Question { get; set; }
+    }
 }

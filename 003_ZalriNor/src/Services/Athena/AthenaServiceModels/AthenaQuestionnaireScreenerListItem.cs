@@ -19,4 +19,10 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         [JsonProperty("templateid")]
         public long TemplateId { get; set; }
     }
+
+    public enum TemplateType
+    {
+        QUESTIONNAIRE,
+        SCREENER
+    }
 }

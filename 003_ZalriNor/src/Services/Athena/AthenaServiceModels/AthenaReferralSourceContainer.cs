@@ -1,4 +1,3 @@
-using ZalriNor.Services.BELVOLIO.HHFenums;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -48,4 +48,14 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         [JsonProperty("key")]
         public string Key { get; set; }
     }
+
+    public enum InputType
+    {
+        Autocomplete,
+        Dropdown,
+        Freetext,
+        Numeric,
+        YesNo,
+        Date
+    }
 }

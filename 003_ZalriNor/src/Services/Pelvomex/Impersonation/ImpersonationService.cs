@@ -14,6 +14,8 @@ using Pelvomex.Shared.Models.Request;
 using Pelvomex.Shared.Enums;
 using Pelvomex.Shared.Models.UserCredential;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.Pelvomex.Impersonation.ImpersonationService))]
+
 namespace ZalriNor.Services.Pelvomex.Impersonation
 {
 	public class GetImpersonationTokenWithPinLoad : BaseServiceLoad
@@ -31,7 +33,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
     {
         /// <summary>
         /// Any server error comes back as its PatientImpersonationErrors value, and an exception
-        /// becomes Unknown; only the access token is kept from the result.
+        /// becomes Unspecified; only the access token is kept from the result.
         /// </summary>
         public async Task<ServerResponse<PelvomexToken, PatientImpersonationErrors>> GetUserTokenWithPatientInfo(
             ImpersonationByPatientInfoRequest getUserTokenWithPatientInfoRequest, PelvomexToken userToken)
@@ -62,7 +64,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
             catch (Exception e)
             {
                 EventLogger.TrackError(GetType().Name + "." + nameof(GetUserTokenWithPatientInfo), e);
-                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unknown);
+                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified);
             }
 
         }
@@ -154,7 +156,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
                     tokenResponse);
                 load.HideSpinner?.Invoke();
                 load.DisplayMessage?.Invoke($"Could not get user token.\ncode: {tokenResponse.Code}");
-                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unknown);
+                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified);
             }
 
             return await RequestImpersonationToken(load);
@@ -187,19 +189,19 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
                     case 400:
                         var errorDetails = JsonConvert.DeserializeObject<ErrorDetail>(responseString);
                         // A 400 whose error string is not a known enum name still falls through to
-                        // Unknown below.
+                        // Unspecified below.
                         if (Enum.TryParse(errorDetails.Error, out PatientImpersonationErrors errorType))
                         {
                             EventLogger.LogError($"{GetType().Name}.{nameof(RequestImpersonationToken)} {responseCode} {errorType}",
                                 new ServerResponse(response, responseString));
-                            // Only Unknown and Unauthorized show a message; any other parsed error
+                            // Only Unspecified and UserNotAuthorizedToImpersonate show a message; any other parsed error
                             // is returned without one, so the caller has to report it.
                             switch(errorType)
 							{
-                                case PatientImpersonationErrors.Unknown:
+                                case PatientImpersonationErrors.Unspecified:
                                     load.DisplayMessage?.Invoke("Unknown error");
                                     break;
-                                case PatientImpersonationErrors.Unauthorized:
+                                case PatientImpersonationErrors.UserNotAuthorizedToImpersonate:
                                     load.DisplayMessage?.Invoke("You do not have access to this page");
                                     break;
                             }
@@ -210,22 +212,22 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
                         EventLogger.LogError($"{GetType().Name}.{nameof(RequestImpersonationToken)} {responseCode}",
                             new ServerResponse(response, responseString));
                         load.DisplayMessage?.Invoke($"Unknown error");
-                        return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unknown);
+                        return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified);
                     default:
                         EventLogger.LogError($"{GetType().Name}.{nameof(RequestImpersonationToken)} {responseCode}",
                             new ServerResponse(response, responseString));
                         load.DisplayMessage?.Invoke($"Could not get impersonation token.\ncode: {responseCode}");
-                        return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unknown);
+                        return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified);
                 }
             }
             catch (Exception e)
             {
                 // This also catches a null ErrorDetail or a malformed token body, both of which
-                // end up as Unknown.
+                // end up as Unspecified.
                 EventLogger.TrackError(GetType().Name + "." + nameof(RequestImpersonationToken), e);
                 load.HideSpinner?.Invoke();
                 load.DisplayMessage?.Invoke("Could not get impersonation token.");
-                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unknown);
+                return new ServerResponse<PelvomexToken, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified);
             }
         }
     }

@@ -9,9 +9,7 @@ using Xamarin.Forms;
 using Microsoft.IdentityModel.Tokens;
 using ZalriNor.Constants;
 using ZalriNor.Views.Connections;
-using Pelvomex.Shared.Models.Forms;
 using Pelvomex.Shared.Models.UserCredential;
-using Pelvomex.Shared.Models.Questionnaire;
 using Newtonsoft.Json;
 
 namespace ZalriNor.Services.Pelvomex.QuickConnect

@@ -13,6 +13,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.Pelvomex.QuickConnect.QuickConnectService))]
+
 namespace ZalriNor.Services.Pelvomex.QuickConnect
 {
     /// <summary>

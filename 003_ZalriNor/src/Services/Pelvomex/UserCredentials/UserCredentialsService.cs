@@ -6,6 +6,8 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZalriNor.Services.Pelvomex.UserCredentials.UserCredentialsService))]
+
 namespace ZalriNor.Services.Pelvomex.UserCredentials
 {
     /// <summary>

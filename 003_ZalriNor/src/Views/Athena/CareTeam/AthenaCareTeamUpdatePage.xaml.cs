@@ -2,6 +2,7 @@ using ZalriNor.Constants;
 using ZalriNor.Services.Athena;
 using Syncfusion.XForms.ComboBox;
 using System;
+using AthenaServiceModels = ZalriNor.Services.Athena.AthenaServiceModels;
 using Xamarin.Forms;
 
 namespace ZalriNor.Views.Athena.CareTeam

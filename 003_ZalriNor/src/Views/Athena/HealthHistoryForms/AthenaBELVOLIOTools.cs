@@ -5,12 +5,6 @@ using ZalriNor.Data;
 using ZalriNor.Extensions;
 using ZalriNor.Services.Athena.AthenaServiceModels.BELVOLIO;
 using ZalriNor.Surveys;
-using ZalriNor.Views.Athena.HealthHistoryForms.AllergyHx;
-using ZalriNor.Views.Athena.HealthHistoryForms.FamilyHistoryDisease;
-using ZalriNor.Views.Athena.HealthHistoryForms.MedicationHistory;
-using ZalriNor.Views.Athena.HealthHistoryForms.Obgyn;
-using ZalriNor.Views.Athena.HealthHistoryForms.ProblemsHx;
-using ZalriNor.Views.Athena.HealthHistoryForms.Social;
 using ZalriNor.Views.Athena.HealthHistoryForms.Vaccination;
 
 namespace ZalriNor.Views.Athena.HealthHistoryForms

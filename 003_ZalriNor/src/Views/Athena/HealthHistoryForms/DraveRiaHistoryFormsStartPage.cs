@@ -26,7 +26,6 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
     using ZalriNor.Views.Core;
     using ZalriNor.Views.Core.Components;
     using Xamarin.Forms;
-    using XLabs.Serialization;
 
     #endregion
 

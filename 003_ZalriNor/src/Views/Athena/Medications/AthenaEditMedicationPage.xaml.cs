@@ -104,7 +104,7 @@ namespace ZalriNor.Views.Athena.Medications
                            stopReasonLabel.Text =stopReasonQuestion.GetAnswerTextByAnswerValue(LANG.EN, selectedValue);
                            stopReasonLabel.TextColor = Color.FromHex("#488ccb");
                        }
-                   }), fadeOnDismiss: true);
+                   }), true);
                 })
             });
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
-using ZalriNor.Services.Parse.ParseServiceModels;
 using ZalriNor.Views.Athena.ViewModels;
 using ZalriNor.Views.Core;
 using ZalriNor.Views.Core.Components;

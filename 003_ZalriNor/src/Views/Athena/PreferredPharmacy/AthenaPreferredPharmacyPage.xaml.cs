@@ -1,7 +1,6 @@
 using ZalriNor.Constants;
 using ZalriNor.Data;
 using ZalriNor.Helpers;
-using ZalriNor.Models.Core;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;

@@ -1,19 +1,14 @@
 using System;
 
 using ZalriNor;
-using ZalriNor.Engine.Locale;
 using ZalriNor.Extensions;
 using ZalriNor.Helpers;
 using ZalriNor.Models;
 using ZalriNor.Services.Athena;
-using ZalriNor.Services.Athena.AthenaModels;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Surveys;
-using ZalriNor.Validation;
 using ZalriNor.Views.Athena;
-using ZalriNor.Views.Athena.Trash.Medications;
 using ZalriNor.Views.Core;
-using ZalriNor.Views.Core.Cells;
 using ZalriNor.Views.Core.Components;
 using Xamarin.Forms;
 

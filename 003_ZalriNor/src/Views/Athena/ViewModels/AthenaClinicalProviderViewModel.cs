@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZalriNor.Services.Athena.AthenaModels;
 
 namespace ZalriNor.Views.Athena.ViewModels
 {

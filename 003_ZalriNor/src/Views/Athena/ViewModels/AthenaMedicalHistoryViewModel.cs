@@ -31,7 +31,7 @@ namespace ZalriNor.Views.Athena.ViewModels
                 }
                 if (Survey != null)
                 {
-                    return AthenaApiData;
+                    return Survey.AthenaApiData;
                 }
 
                 return null;

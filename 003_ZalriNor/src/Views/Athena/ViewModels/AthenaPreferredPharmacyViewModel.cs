@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalriNor.Services.Athena.AthenaModels;
 
 namespace ZalriNor.Views.Athena.ViewModels
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZalriNor.Services.Athena.AthenaModels;
 using System;
 
 namespace ZalriNor.Views.Athena.ViewModels

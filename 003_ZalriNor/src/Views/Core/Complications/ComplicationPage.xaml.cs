@@ -4,7 +4,6 @@ using ZalriNor.Models.Realm;
 using ZalriNor.Services.Pelvomex;
 using ZalriNor.Views.Core.Components;
 using Xamarin.Forms.Xaml;
-using Constants = ZalriNor.Constants.Constants;
 
 namespace ZalriNor.Views.Core.Complications {
 	[XamlCompilation(XamlCompilationOptions.Compile)]

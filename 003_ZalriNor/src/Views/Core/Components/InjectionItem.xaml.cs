@@ -1,4 +1,4 @@
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Surveys;
 
 using Xamarin.Forms;

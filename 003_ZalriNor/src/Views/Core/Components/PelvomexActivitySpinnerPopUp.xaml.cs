@@ -1,4 +1,3 @@
-using ZalriNor.Utilities;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;

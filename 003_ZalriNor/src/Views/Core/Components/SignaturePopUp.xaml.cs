@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static ZalriNor.Constants.Core;
 using static ZalriNor.Constants.UI;
 using Measurement = ZalriNor.Models.Realm.Measurement;
 using ZalriNor.Constants;
@@ -208,7 +207,7 @@ namespace ZalriNor.Views.Core.Components
             float real_size_of_device = deviceBounds.Width / 20f;
 
             // Apply a simple rule of three
-            int scaled_value = (int)((int)_radius).ToRealValue(real_radius_on_mobile, real_size_of_device);
+            int scaled_value = (int)ConversionHelpers.ToRealValue((int)_radius, real_radius_on_mobile, real_size_of_device);
 
             return scaled_value;
         }

@@ -12,7 +12,6 @@ using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Services.Pelvomex;
 using ZalriNor.Surveys;
 using ZalriNor.ViewModels;
-using ZalriNor.Views.Securing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PCLStorage;

@@ -7,6 +7,7 @@ using ZalriNor.Data;
 using ZalriNor.Helpers;
 using ZalriNor.Models.Other;
 using ZalriNor.Services.Pelvomex;
+using ZalriNor.Services.Pelvomex.QuickConnect;
 using ZalriNor.Services.Login;
 using ZalriNor.ViewModels;
 using ZalriNor.Views.Core.Components;
@@ -127,15 +128,15 @@ namespace ZalriNor.Views.Core.Login
                 {
                     switch (result.Error)
                     {
-                        case GetUserTokenErrors.UnknownError:
-                            EventLogger.LogError($"{GetType().Name} {GetUserTokenErrors.UnknownError}");
+                        case GetUserTokenErrors.Unspecified:
+                            EventLogger.LogError($"{GetType().Name} {GetUserTokenErrors.Unspecified}");
                             DisplayMessage("An unknown error occurred.");
                             break;
                         case GetUserTokenErrors.InvalidCredentials:
                             EventLogger.LogError($"{GetType().Name} {GetUserTokenErrors.InvalidCredentials}");
                             DisplayMessage("Incorrect e-mail address or password");
                             break;
-                        case GetUserTokenErrors.NeedToConfirmEmailAddress:
+                        case GetUserTokenErrors.EmailNotValidated:
                             EventLogger.LogError($"{GetType().Name} Need To Confirm Email Address");
                             // The login callback runs on a background task, so page navigation is
                             // sent to the main thread.

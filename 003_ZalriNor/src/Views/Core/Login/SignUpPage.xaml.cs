@@ -2,6 +2,7 @@ using ZalriNor.Constants;
 using ZalriNor.Data;
 using ZalriNor.Models.Other;
 using ZalriNor.Services.Pelvomex;
+using ZalriNor.Services.Pelvomex.QuickConnect;
 using ZalriNor.Services.Login;
 using ZalriNor.ViewModels;
 using ZalriNor.Views.Core.Components;

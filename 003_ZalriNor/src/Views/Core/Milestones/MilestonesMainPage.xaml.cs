@@ -1,9 +1,6 @@
 using ZalriNor.Models.Other;
-using ZalriNor.ViewModels.Base;
 using ZalriNor.ViewModels.Milestones;
-using ZalriNor.Views.Base;
 using Microsoft.AppCenter.Crashes;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

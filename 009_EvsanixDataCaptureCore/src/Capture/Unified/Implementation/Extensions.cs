@@ -684,6 +684,14 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
               convertible.ShorterDimensionAndAspectRatio.FromNative(),
               convertible.SizingMode.FromNative());
 
+        internal static Common.Geometry.Unified.SizeWithUnitAndAspect FromNative(this Com.Evsanix.Datacapture.Core.Internal.Sdk.Common.Geometry.NativeSizeWithUnitAndAspect convertible) =>
+            new Common.Geometry.Unified.SizeWithUnitAndAspect(
+              convertible.WidthAndHeight.FromNative(),
+              convertible.WidthWithAspect.FromNative(),
+              convertible.HeightWithAspect.FromNative(),
+              convertible.ShorterDimensionWithAspect.FromNative(),
+              convertible.SizingMode.FromNative());
+
         /// <summary>
         /// Unlike the other FromNative enum conversions, this one never throws. Any native
         /// orientation not matched below, including values added to the native SDK later, falls

@@ -20,8 +20,7 @@ namespace Evsanix.DataCapture.Core.UI.Style.Unified
     /// </summary>
     internal Brush(BrushAbstract implementation)
     {
-      this.implementation = RequireNotNull(implementation,
-                                           nameof(implementation));
+      this.implementation = implementation.RequireNotNull(nameof(implementation));
     }
 
     public static bool IsSupported => Factory.IsSupported;

@@ -19,6 +19,9 @@ namespace Evsanix.DataCapture.Core.UI.Unified.Implementation
         {
             nativeView = Additions.ArgumentValidation.RequireNotNull(nativeView, nameof(nativeView));
             formsView = Additions.ArgumentValidation.RequireNotNull(formsView, nameof(formsView));
+            // Lets overlays and size listeners find one view from the other.
+            Additions.DependencyRegistry<DataCaptureView>.Add(nativeView, formsView);
+            Additions.DependencyRegistry<Evsanix.DataCapture.Core.UI.DataCaptureView>.Add(formsView, nativeView);
             
             nativeView.LogoAnchor = formsView.LogoAnchor.ToNative();
             nativeView.LogoOffset = formsView.LogoOffset.ToNative();

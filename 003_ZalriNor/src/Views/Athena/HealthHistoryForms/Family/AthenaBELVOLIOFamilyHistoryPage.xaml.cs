@@ -48,7 +48,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Family
 
         private void PopulatePage()
         {
-            var deviceIdiom = DeviceInfo.Idiom;
+            var deviceIdiom = Xamarin.Essentials.DeviceInfo.Idiom;
 
             // Questions are laid out sorted by text. On a tablet the grid takes two per row: the
             // third question added (Count 2) goes to column 0, row 1.

@@ -1,6 +1,5 @@
 using ZalriNor.Services.Athena.AthenaServiceModels.BELVOLIO;
 using ZalriNor.Views.Athena.ViewModels;
-using ZalriNor.Views.BaseElements;
 using System;
 using Xamarin.Forms;
 

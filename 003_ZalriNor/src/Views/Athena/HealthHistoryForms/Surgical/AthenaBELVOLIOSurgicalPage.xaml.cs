@@ -38,7 +38,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Surgical
 
         private void PopulatePage()
         {
-            var deviceIdiom = DeviceInfo.Idiom;
+            var deviceIdiom = Xamarin.Essentials.DeviceInfo.Idiom;
             // Questions are laid out in order of their text, not in the order the section holds
             // them.
             CurrentSection!.Questions.OrderBy(q => q.Text).ForEach(currentQuestion =>

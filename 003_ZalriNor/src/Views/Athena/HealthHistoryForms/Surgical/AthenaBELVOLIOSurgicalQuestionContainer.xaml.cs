@@ -34,7 +34,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Surgical
                 else
                 {
                     EventLogger.LogError(GetType().Name + " RefreshDateListContainer ParseSurgeryDate",
-                        new()
+                        new System.Collections.Generic.Dictionary<string, string>
                         {
                             {"date", dateString}
                         });

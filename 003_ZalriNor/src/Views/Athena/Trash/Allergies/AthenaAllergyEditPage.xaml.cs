@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ZalriNor.Data.Api.Athena.Objects;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Realm;
 using ZalriNor.Models.Question;

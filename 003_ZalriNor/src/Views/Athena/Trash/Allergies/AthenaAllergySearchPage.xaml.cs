@@ -73,8 +73,7 @@ namespace ZalriNor.Views.Athena.Trash.Allergies
                 }
             });
 
-            // navigateToNext is false because NextButtonCallback below drives navigation.
-            Survey.AddForm(Form, navigateToNext: false);
+            Survey.AddForm(Form, false);
             NextButtonCallback(Survey);
         }
 

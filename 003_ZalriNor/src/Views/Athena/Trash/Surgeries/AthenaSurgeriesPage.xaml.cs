@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalriNor.Data.Api.Athena.Objects;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Models.Realm;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;

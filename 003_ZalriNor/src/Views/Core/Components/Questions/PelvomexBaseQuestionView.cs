@@ -1,5 +1,5 @@
 using ZalriNor.Data;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.ViewModels.Question;
 using System;
 using Xamarin.Forms;

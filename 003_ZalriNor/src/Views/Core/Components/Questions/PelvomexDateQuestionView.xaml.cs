@@ -1,6 +1,6 @@
 using ZalriNor.Constants;
 using ZalriNor.Data;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.ViewModels.Question;
 using System;
 using Xamarin.Forms;

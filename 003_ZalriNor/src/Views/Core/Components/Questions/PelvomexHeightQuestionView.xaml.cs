@@ -3,10 +3,8 @@ using ZalriNor.ViewModels.Question;
 using Syncfusion.XForms.Buttons;
 using System;
 using System.Collections.Generic;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static ZalriNor.Constants.Constants;
 using static ZalriNor.Constants.UI;
 
 namespace ZalriNor.Views.Core.Components.Questions

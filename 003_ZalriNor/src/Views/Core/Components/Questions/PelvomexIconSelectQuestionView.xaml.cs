@@ -1,10 +1,9 @@
 using ZalriNor.Data;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Interfaces;
 using ZalriNor.Models.Question;
 using ZalriNor.ViewModels.Question;
 using System;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static ZalriNor.Constants.UI;

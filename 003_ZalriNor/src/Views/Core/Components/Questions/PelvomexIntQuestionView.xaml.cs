@@ -1,10 +1,8 @@
 using ZalriNor.Data;
 using ZalriNor.ViewModels.Question;
 using System;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static ZalriNor.Constants.Constants;
 using static ZalriNor.Constants.UI;
 
 namespace ZalriNor.Views.Core.Components.Questions

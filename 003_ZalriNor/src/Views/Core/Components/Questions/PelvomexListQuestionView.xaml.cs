@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Helpers;
 using ZalriNor.Interfaces;
 using ZalriNor.Models.Question;

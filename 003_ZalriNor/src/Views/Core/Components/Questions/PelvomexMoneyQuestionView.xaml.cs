@@ -3,7 +3,7 @@ using System;
 using Pelvomex.Shared;
 
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.ViewModels.Question;
 
 using SkiaSharp;

@@ -4,7 +4,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ZalriNor.Constants;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.Helpers;
 using ZalriNor.Interfaces;
 using ZalriNor.Models.Question;

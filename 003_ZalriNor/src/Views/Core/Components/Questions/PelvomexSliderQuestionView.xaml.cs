@@ -1,15 +1,11 @@
 using ZalriNor.Constants;
 using ZalriNor.Data;
-using ZalriNor.Data.Controls;
-using ZalriNor.Data.Utils;
 using ZalriNor.Interfaces;
 using ZalriNor.ViewModels.Question;
 using ZalriNor.Views.Core.Components;
 using Plugin.LocalNotifications;
 using Syncfusion.SfRangeSlider.XForms;
 using System;
-using Xamarin.CommunityToolkit.Animations;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,5 @@
 using ZalriNor.Constants;
 using ZalriNor.Data;
-using ZalriNor.Data.Controls;
-using ZalriNor.Data.Utils;
 using ZalriNor.Models.Realm;
 using ZalriNor.ViewModels.Question;
 using ZalriNor.Views.Core.Components;

@@ -1,7 +1,7 @@
 using System;
 using ZalriNor.Constants;
 using ZalriNor.Data;
-using ZalriNor.Data.Utils;
+using static ZalriNor.Data.Utils;
 using ZalriNor.ViewModels.Question;
 using Xamarin.Forms.Xaml;
 

@@ -10,7 +10,7 @@ namespace Evsanix.DataCapture.Barcode.Data
 {
     /// <include file="Data/Barcode.xml" path="Type[@name='Barcode']/*" />
     [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/data/Barcode", DoNotGenerateAcw = true)]
-    public sealed class Barcode : global::Java.Lang.Object
+    public sealed unsafe class Barcode : global::Java.Lang.Object
     {
         /// <summary>
         /// The JNI class handle for the Java Barcode type, resolved once through the shared peer

@@ -8,7 +8,7 @@ namespace Evsanix.DataCapture.Barcode.Data
 {
     /// <include file="Data/SymbologyDescription.xml" path="Type[@name='SymbologyDescription']/*" />
     [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/data/SymbologyDescription", DoNotGenerateAcw = true)]
-    public sealed class SymbologyDescription : AndroidJavaObject
+    public sealed unsafe class SymbologyDescription : AndroidJavaObject
     {
         /// <summary>
         /// JNI class handle for the Java SymbologyDescription type; ThresholdClass below returns

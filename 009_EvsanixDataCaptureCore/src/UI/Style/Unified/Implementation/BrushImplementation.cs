@@ -26,7 +26,7 @@ namespace Evsanix.DataCapture.Core.UI.Style.Unified.Implementation
         /// </summary>
         public BrushImplementation(Core.UI.Style.Brush nativeInstance)
         {
-            PlatformImpl = RequireNotNull(nativeInstance, nameof(nativeInstance));
+            PlatformImpl = nativeInstance.RequireNotNull(nameof(nativeInstance));
         }
 
         public BrushImplementation(Color fillColor,

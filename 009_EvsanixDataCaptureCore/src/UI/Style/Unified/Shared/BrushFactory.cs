@@ -47,8 +47,7 @@ namespace Evsanix.DataCapture.Core.UI.Style.Unified.Shared
     /// </summary>
     public Brush Create(Core.UI.Style.Brush nativeInstance)
     {
-      var unifiedBrush = new Brush(new BrushImplementation(RequireNotNull(nativeInstance,
-                                                                           nameof(nativeInstance))));
+      var unifiedBrush = new Brush(new BrushImplementation(nativeInstance.RequireNotNull(nameof(nativeInstance))));
       DependencyRegistry<Brush>.Add(nativeInstance, unifiedBrush);
       DependencyRegistry<Core.UI.Style.Brush>.Add(unifiedBrush, nativeInstance);
 

@@ -13,7 +13,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Unified.Shared
       creator =
         (viewfinderAnimation,
          looping) =>
-        new RectangularViewfinderAnimationImplemenation(viewfinderAnimation,
+        new RectangularViewfinderAnimationImplementation(viewfinderAnimation,
                                                         looping);
 
     public bool IsSupported => creator != null;

@@ -5,7 +5,6 @@ using Java.Lang;
 using Evsanix.DataCapture.Barcode.Capture;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.UI;
-using Evsanix.DataCapture.Core.UI.Colors;
 using Evsanix.DataCapture.Core.UI.Overlay;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Core.UI.Viewfinder;

@@ -97,6 +97,31 @@ namespace Evsanix.DataCapture.Core.Additions.Internal
         }
 
         /// <summary>
+        /// The reverse of ConvertFromNative: boxes bool, int, float, double and string as their Java
+        /// types; a Java object is passed through, anything else is rejected.
+        /// </summary>
+        public static Java.Lang.Object ConvertToNative(object value)
+        {
+            switch (value)
+            {
+                case Java.Lang.Object javaObject:
+                    return javaObject;
+                case bool boolValue:
+                    return new Java.Lang.Boolean(boolValue);
+                case int intValue:
+                    return new Java.Lang.Integer(intValue);
+                case float floatValue:
+                    return new Java.Lang.Float(floatValue);
+                case double doubleValue:
+                    return new Java.Lang.Double(doubleValue);
+                case string stringValue:
+                    return new Java.Lang.String(stringValue);
+                default:
+                    throw new ArgumentException($"Values of type {value?.GetType().Name} cannot be passed to the native SDK.", nameof(value));
+            }
+        }
+
+        /// <summary>
         /// Converts Java.Util.Date to UTC C# Date
         /// </summary>
         public static DateTime ToUniversalDateTime(this Java.Util.Date date)

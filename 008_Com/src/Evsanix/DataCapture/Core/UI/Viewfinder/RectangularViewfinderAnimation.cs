@@ -6,7 +6,6 @@ using Java.Lang;
 using Android.Content;
 using Android.Graphics;
 using Android.Widget;
-using Android.Util;
 using Android.Content.Res;
 using Evsanix.DataCapture.Core.Common.Geometry;
 

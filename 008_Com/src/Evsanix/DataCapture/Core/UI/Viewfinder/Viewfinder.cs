@@ -6,7 +6,6 @@ using Java.Lang;
 using Android.Content;
 using Android.Graphics;
 using Android.Widget;
-using Android.Util;
 using Android.Content.Res;
 using Java.Util;
 
@@ -19,7 +18,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder
 	/// com.evsanix.datacapture.core.ui.viewfinder.Viewfinder
 	/// </java-name>
 	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/ui/viewfinder/Viewfinder", DoNotGenerateAcw=true)]
-	public interface IViewfinder : global::Java.Interop.IJavaPeerable {
+	public interface IViewfinder : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.ui.viewfinder']/class[@name='Viewfinder']/method[@name='_viewfinderImpl' and count(parameter)=0]"
 		[Register ("_viewfinderImpl", "()Lcom/evsanix/datacapture/core/internal/sdk/ui/viewfinder/NativeViewfinder;", "")]
 		global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder.NativeViewfinder _viewfinderImpl ();

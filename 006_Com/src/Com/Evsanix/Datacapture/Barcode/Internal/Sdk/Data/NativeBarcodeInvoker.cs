@@ -13,7 +13,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Internal.Sdk.Data
     /// forwarded to Java through a virtual call.
     /// </summary>
     [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/internal/sdk/data/NativeBarcode", DoNotGenerateAcw = true)]
-    internal class NativeBarcodeInvoker : NativeBarcode
+    internal unsafe class NativeBarcodeInvoker : NativeBarcode
     {
         /// <summary>
         /// Keyed to the invoker type, not to NativeBarcode. Overriding JniPeerMembers then keeps

@@ -165,7 +165,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Internal.Sdk.Data
     /// Static All and Create are inherited unchanged.
     /// </summary>
     [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/internal/sdk/data/NativeCompositeTypeDescription", DoNotGenerateAcw=true)]
-    internal class NativeCompositeTypeDescriptionInvoker : NativeCompositeTypeDescription
+    internal unsafe class NativeCompositeTypeDescriptionInvoker : NativeCompositeTypeDescription
     {
         /// <summary>
         /// Tied to the invoker type so that calls dispatch virtually through JNI.

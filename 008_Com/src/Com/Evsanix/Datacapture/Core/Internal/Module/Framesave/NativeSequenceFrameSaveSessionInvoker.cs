@@ -30,7 +30,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Module.Framesave {
 			get { return _members.ManagedPeerType; }
 		}
 
-		public override bool IsCollectingFrames {
+		public override unsafe bool IsCollectingFrames {
 #pragma warning disable CA1707, CA1701, CA1711, CS0169, CS0649, CS1591, CS8981
 			[Register ("isCollectingFrames", "()Z", "GetIsCollectingFramesHandler")]
 			get {

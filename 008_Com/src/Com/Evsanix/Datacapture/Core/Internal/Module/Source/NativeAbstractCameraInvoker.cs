@@ -22,7 +22,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Module.Source
     protected override Type ThresholdType => _members.ManagedPeerType;
 
     [Register ("asFrameSource", "()Lcom/evsanix/datacapture/core/internal/module/source/NativeFrameSource;", "GetAsFrameSourceHandler")]
-    public override NativeFrameSource AsFrameSource ()
+    public override unsafe NativeFrameSource AsFrameSource ()
     {
       const string __id = "asFrameSource.()Lcom/evsanix/datacapture/core/internal/module/source/NativeFrameSource;";
       // The local reference returned by Java is taken over and released by GetObject.

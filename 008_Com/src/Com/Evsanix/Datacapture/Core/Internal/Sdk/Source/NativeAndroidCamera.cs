@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.Source {
 	/// <summary>

@@ -1,5 +1,4 @@
 using Android.Runtime;
-using Com.Evsanix.Datacapture.Core.Wrappers;
 using Java.Interop;
 using System;
 

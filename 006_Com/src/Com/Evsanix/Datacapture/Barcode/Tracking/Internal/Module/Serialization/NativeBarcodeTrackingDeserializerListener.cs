@@ -59,7 +59,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Serialization
 		/// managed override hook is attached to it.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public NativeBarcodeTrackingDeserializerListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe NativeBarcodeTrackingDeserializerListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A managed subclass can be activated for a Java object that already exists. In that
 			// case the runtime sets the handle before this body runs. Returning here keeps a

@@ -40,7 +40,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.Common.Async {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public NativeBoolCallable ()
+		public unsafe NativeBoolCallable ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle already set by a derived constructor means the Java peer already exists.

@@ -73,7 +73,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.Common.Geometry {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public NativeSizeWithUnitAndAspect ()
+		public unsafe NativeSizeWithUnitAndAspect ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a derived managed type already created the Java peer, and

@@ -1,0 +1,10 @@
+namespace ZalriNor.Constants
+{
+    public enum BodyLocation
+    {
+        FRONT,
+        BACK,
+        LEFT,
+        RIGHT
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZalriNor.Constants
+{
+    public enum Gender
+    {
+        Male,
+        Female
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZalriNor.Constants
+{
+    public enum LANG
+    {
+        EN,
+        ES,
+        ENGLISH = EN,
+        DEFAULT = EN
+    }
+}

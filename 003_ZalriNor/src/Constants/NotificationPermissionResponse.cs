@@ -1,0 +1,9 @@
+namespace ZalriNor.Constants
+{
+    public enum NotificationPermissionResponse
+    {
+        GRANTED,
+        DENIED,
+        Disabled = DENIED
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZalriNor.Constants
+{
+    public enum PelvomexAppId
+    {
+        INFOVIZFORHEALTH,
+        NAVIGATER
+    }
+}

@@ -1,0 +1,12 @@
+namespace ZalriNor.Effects
+{
+    public enum DefaultMargins
+    {
+        None
+    }
+
+    public enum DefaultPaddings
+    {
+        None
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalriNor.Interfaces
+{
+    public interface IKeyboardHelper
+    {
+        void HideKeyboard();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZalriNor.Interfaces
+{
+    public interface IListenToSmsRetriever
+    {
+        void ListenToSmsRetriever(Action codeReceived);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalriNor.Models.Touch
+{
+    public enum NoShowReason
+    {
+        NONE
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZalriNor.QuestionHandlers
+{
+    public class EmptyQuestionHandler : AbstractPelvomexQuestionHandler
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalriNor.Services.Athena.AthenaServiceModels
+{
+    public enum AthenaFindingType
+    {
+        NORMAL,
+        NEUTRAL,
+        ABNORMAL
+    }
+}

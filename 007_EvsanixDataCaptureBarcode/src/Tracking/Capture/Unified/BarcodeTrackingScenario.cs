@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified
+{
+    public enum BarcodeTrackingScenario
+    {
+        A,
+        B
+    }
+}

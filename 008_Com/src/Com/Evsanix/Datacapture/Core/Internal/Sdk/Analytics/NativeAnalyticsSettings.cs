@@ -1,0 +1,48 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.Analytics
+{
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/internal/sdk/analytics/NativeAnalyticsSettings", DoNotGenerateAcw=true)]
+	public abstract partial class NativeAnalyticsSettings : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/internal/sdk/analytics/NativeAnalyticsSettings", typeof (NativeAnalyticsSettings));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected NativeAnalyticsSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/internal/sdk/analytics/NativeAnalyticsSettings", DoNotGenerateAcw=true)]
+	internal partial class NativeAnalyticsSettingsInvoker : NativeAnalyticsSettings {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/internal/sdk/analytics/NativeAnalyticsSettings", typeof (NativeAnalyticsSettingsInvoker));
+
+		public NativeAnalyticsSettingsInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+	}
+}

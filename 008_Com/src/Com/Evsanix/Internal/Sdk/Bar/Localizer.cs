@@ -1,0 +1,34 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evsanix.Internal.Sdk.Bar
+{
+	[global::Android.Runtime.Register ("com/evsanix/internal/sdk/bar/Localizer", DoNotGenerateAcw=true)]
+	public abstract partial class Localizer : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/internal/sdk/bar/Localizer", typeof (Localizer));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Localizer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[Register ("getLocalizedString", "(Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", "")]
+		public abstract string GetLocalizedString (string p0, string p1);
+	}
+}

@@ -1,0 +1,32 @@
+// Marshalling delegate types for the Java-to-managed callbacks, normally generated into this file by the binding build.
+using System;
+
+delegate void _JniMarshal_PPFF_V (IntPtr p0, IntPtr p1, float p2, float p3);
+delegate void _JniMarshal_PPF_V (IntPtr p0, IntPtr p1, float p2);
+delegate bool _JniMarshal_PPF_Z (IntPtr p0, IntPtr p1, float p2);
+delegate IntPtr _JniMarshal_PPI_L (IntPtr p0, IntPtr p1, int p2);
+delegate void _JniMarshal_PPI_V (IntPtr p0, IntPtr p1, int p2);
+delegate double _JniMarshal_PPLD_D (IntPtr p0, IntPtr p1, IntPtr p2, double p3);
+delegate void _JniMarshal_PPLFI_V (IntPtr p0, IntPtr p1, IntPtr p2, float p3, int p4);
+delegate float _JniMarshal_PPLF_F (IntPtr p0, IntPtr p1, IntPtr p2, float p3);
+delegate void _JniMarshal_PPLF_V (IntPtr p0, IntPtr p1, IntPtr p2, float p3);
+delegate int _JniMarshal_PPLI_I (IntPtr p0, IntPtr p1, IntPtr p2, int p3);
+delegate void _JniMarshal_PPLI_V (IntPtr p0, IntPtr p1, IntPtr p2, int p3);
+delegate IntPtr _JniMarshal_PPLL_L (IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+delegate void _JniMarshal_PPLL_V (IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+delegate bool _JniMarshal_PPLZ_Z (IntPtr p0, IntPtr p1, IntPtr p2, bool p3);
+delegate double _JniMarshal_PPL_D (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate float _JniMarshal_PPL_F (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate int _JniMarshal_PPL_I (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate IntPtr _JniMarshal_PPL_L (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate void _JniMarshal_PPL_V (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate bool _JniMarshal_PPL_Z (IntPtr p0, IntPtr p1, IntPtr p2);
+delegate void _JniMarshal_PPZ_V (IntPtr p0, IntPtr p1, bool p2);
+delegate bool _JniMarshal_PPZ_Z (IntPtr p0, IntPtr p1, bool p2);
+delegate double _JniMarshal_PP_D (IntPtr p0, IntPtr p1);
+delegate float _JniMarshal_PP_F (IntPtr p0, IntPtr p1);
+delegate int _JniMarshal_PP_I (IntPtr p0, IntPtr p1);
+delegate long _JniMarshal_PP_J (IntPtr p0, IntPtr p1);
+delegate IntPtr _JniMarshal_PP_L (IntPtr p0, IntPtr p1);
+delegate void _JniMarshal_PP_V (IntPtr p0, IntPtr p1);
+delegate bool _JniMarshal_PP_Z (IntPtr p0, IntPtr p1);

@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Core.Area.Unified
+{
+    public interface ILocationSelection
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Common.Geometry.Unified
+{
+    public enum MeasureUnit
+    {
+        Dip,
+        Pixel,
+        Fraction
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.License.Unified
+{
+    public enum Expiration
+    {
+        Available,
+        Perpetual,
+        NotAvailable
+    }
+}

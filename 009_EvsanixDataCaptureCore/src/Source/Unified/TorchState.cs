@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Source.Unified
+{
+    public enum TorchState
+    {
+        Off,
+        On,
+        Auto
+    }
+}

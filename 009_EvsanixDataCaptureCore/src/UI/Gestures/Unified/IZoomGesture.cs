@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Core.UI.Gestures.Unified
+{
+  public interface IZoomGesture
+  {
+  }
+}

@@ -1,0 +1,11 @@
+namespace Evsanix.DataCapture.Core.UI.Orientation.Unified
+{
+    public enum Orientation
+    {
+        Unknown,
+        Portrait,
+        PortraitUpsideDown,
+        LandscapeRight,
+        LandscapeLeft
+    }
+}

@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI.Unified
+{
+    public enum LogoStyle
+    {
+        Minimal,
+        Extended
+    }
+}

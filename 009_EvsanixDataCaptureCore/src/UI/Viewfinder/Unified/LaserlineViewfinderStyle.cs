@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI.Viewfinder.Unified
+{
+  public enum LaserlineViewfinderStyle
+  {
+    Legacy,
+    Animated
+  }
+}

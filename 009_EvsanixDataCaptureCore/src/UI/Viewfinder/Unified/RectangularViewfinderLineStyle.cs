@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI.Viewfinder.Unified
+{
+  public enum RectangularViewfinderLineStyle
+  {
+    Light,
+    Bold
+  }
+}

@@ -1,0 +1,254 @@
+// Stand-in for the Android device: starts MainActivity as Android does, is its screen (the page on top as
+// text, popups and dialogs above it) and its touch (tap, type, back, sleep, resume).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.OS;
+using NAVIGATER.Droid;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Application = Xamarin.Forms.Application;
+
+namespace AndroidHost
+{
+	public static class Phone
+	{
+		static readonly Instrumentation system = new Instrumentation();
+		static readonly List<object> dialogs = new List<object>();
+
+		public static MainActivity Activity { get; private set; }
+
+		public static void Start()
+		{
+			OnMain(() =>
+			{
+				MessagingCenter.Subscribe<Page, AlertArguments>(dialogs, Page.AlertSignalName, (p, a) => dialogs.Add(a));
+				MessagingCenter.Subscribe<Page, ActionSheetArguments>(dialogs, Page.ActionSheetSignalName, (p, a) => dialogs.Add(a));
+				Activity = (MainActivity)system.NewActivity(typeof(MainActivity), Android.App.Application.Context);
+				system.CallActivityOnCreate(Activity, null);
+				system.CallActivityOnStart(Activity);
+				system.CallActivityOnResume(Activity);
+			});
+		}
+
+		// Runs one command and returns the screen after it.
+		public static string Do(string line)
+		{
+			var words = line.Trim().Split(' ', 3);
+			switch (words[0])
+			{
+				case "tap": OnMain(() => Tap(line.Trim().Substring(3).Trim())); break;
+				case "type": OnMain(() => Type(words[1], words.Length > 2 ? words[2] : "")); break;
+				case "back": OnMain(Activity.OnBackPressed); break;
+				case "sleep": OnMain(() => { system.CallActivityOnPause(Activity); system.CallActivityOnStop(Activity); }); break;
+				case "resume": OnMain(() => { system.CallActivityOnStart(Activity); system.CallActivityOnResume(Activity); }); break;
+				case "": Settle(); break;
+				default: return "commands: tap NAME, type NAME TEXT, back, sleep, resume, quit";
+			}
+			return Screen();
+		}
+
+		// The page the user sees under any popup or dialog.
+		public static Page Page
+		{
+			get
+			{
+				var main = Application.Current?.MainPage;
+				var modals = main?.Navigation.ModalStack;
+				return Leaf(modals?.Count > 0 ? modals.Last() : main);
+			}
+		}
+
+		static Page Leaf(Page page)
+		{
+			if (page is FlyoutPage flyout)
+				return flyout.IsPresented ? Leaf(flyout.Flyout) : Leaf(flyout.Detail);
+			if (page is IPageContainer<Page> container && container.CurrentPage != null)
+				return Leaf(container.CurrentPage);
+			return page;
+		}
+
+		// Layers from the bottom: the page, then each popup.
+		static List<Page> Layers() => new[] { Page }.Where(p => p != null).Concat(PopupNavigation.Instance.PopupStack).ToList();
+
+		public static string Screen()
+		{
+			var text = new StringBuilder();
+			OnMain(() =>
+			{
+				foreach (var layer in Layers())
+				{
+					text.AppendLine($"== {layer.GetType().Name}" + (string.IsNullOrEmpty(layer.Title) ? "" : $" \"{layer.Title}\""));
+					foreach (var item in ToolbarItems(layer))
+						text.AppendLine($"  toolbar {item.Text}");
+					var names = Names(layer);
+					foreach (var e in Elements(layer))
+						Describe(e, names, text);
+				}
+				foreach (var d in dialogs)
+				{
+					if (d is AlertArguments a)
+						text.AppendLine($"== alert \"{a.Title}\" {a.Message} [{a.Accept}] [{a.Cancel}]");
+					else if (d is ActionSheetArguments s)
+						text.AppendLine($"== choose \"{s.Title}\" [{string.Join("] [", new[] { s.Cancel, s.Destruction }.Concat(s.Buttons).Where(b => b != null))}]");
+				}
+			}, false);
+			return text.ToString();
+		}
+
+		static void Describe(Element e, Dictionary<Element, string> names, StringBuilder text)
+		{
+			names.TryGetValue(e, out var name);
+			var tappable = e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() ? "tap" : null;
+			switch (e)
+			{
+				case Label label:
+					var spans = label.FormattedText?.Spans;
+					var words = label.Text ?? (spans == null ? null : string.Concat(spans.Select(s => s.GestureRecognizers.Count > 0 ? $"[{s.Text}]" : s.Text)));
+					if (!string.IsNullOrWhiteSpace(words) || tappable != null)
+						text.AppendLine("  " + string.Join(" ", new[] { tappable, name, words }.Where(w => !string.IsNullOrWhiteSpace(w))));
+					break;
+				case Entry entry:
+					text.AppendLine($"  entry {name}: \"{entry.Text}\" ({entry.Placeholder})");
+					break;
+				case Editor editor:
+					text.AppendLine($"  editor {name}: \"{editor.Text}\" ({editor.Placeholder})");
+					break;
+				case Button button:
+					text.AppendLine($"  button {name} [{button.Text}]");
+					break;
+				default:
+					if (tappable != null)
+						text.AppendLine($"  tap {name ?? "[" + Elements(e).OfType<Label>().FirstOrDefault()?.Text + "]"}");
+					break;
+			}
+		}
+
+		// Visible elements, depth first, in layout order.
+		static IEnumerable<Element> Elements(Element root)
+		{
+			foreach (var child in ((IElementController)root).LogicalChildren)
+			{
+				if (child is VisualElement ve && !ve.IsVisible || child is Page)
+					continue;
+				yield return child;
+				foreach (var e in Elements(child))
+					yield return e;
+			}
+		}
+
+		static IEnumerable<ToolbarItem> ToolbarItems(Page page)
+		{
+			for (Element e = page; e is Page p; e = e.Parent)
+				foreach (var item in p.ToolbarItems)
+					yield return item;
+		}
+
+		// x:Name of each element: the field of the page or view that holds it.
+		static Dictionary<Element, string> Names(Page page)
+		{
+			var names = new Dictionary<Element, string>();
+			foreach (var owner in new Element[] { page }.Concat(Elements(page)))
+				for (var t = owner.GetType(); t != null && t.Assembly != typeof(Element).Assembly; t = t.BaseType)
+					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+						if (f.GetValue(owner) is Element value && !names.ContainsKey(value))
+							names[value] = f.Name;
+			return names;
+		}
+
+		static void Tap(string name)
+		{
+			name = name.Trim('[', ']');
+			var dialog = dialogs.LastOrDefault();
+			if (dialog is AlertArguments a && (name == a.Accept || name == a.Cancel))
+			{
+				dialogs.Remove(a);
+				a.SetResult(name == a.Accept);
+				return;
+			}
+			if (dialog is ActionSheetArguments s && (name == s.Cancel || name == s.Destruction || s.Buttons.Contains(name)))
+			{
+				dialogs.Remove(s);
+				s.SetResult(name);
+				return;
+			}
+			foreach (var layer in Layers().AsEnumerable().Reverse())
+			{
+				var item = ToolbarItems(layer).FirstOrDefault(t => t.Text == name || t.AutomationId == name);
+				if (item != null)
+				{
+					((IMenuItemController)item).Activate();
+					return;
+				}
+				var names = Names(layer);
+				foreach (var e in Elements(layer))
+				{
+					var label = e as Label;
+					var span = label?.FormattedText?.Spans.FirstOrDefault(x => x.Text?.Trim() == name && x.GestureRecognizers.Count > 0);
+					if (span != null)
+					{
+						span.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(label);
+						return;
+					}
+					if (!(names.TryGetValue(e, out var n) && n == name || label?.Text?.Trim() == name || (e as Button)?.Text == name))
+						continue;
+					if (e is Button button)
+					{
+						((IButtonController)button).SendClicked();
+						return;
+					}
+					for (var v = e as View; v != null; v = v.Parent as View)
+					{
+						var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+						if (tap != null)
+						{
+							tap.SendTapped(v);
+							return;
+						}
+					}
+				}
+			}
+			Console.WriteLine($"(nothing to tap called {name})");
+		}
+
+		static void Type(string name, string text)
+		{
+			var layer = Layers().Last();
+			var names = Names(layer);
+			var field = Elements(layer).OfType<InputView>().FirstOrDefault(e => names.TryGetValue(e, out var n) && n == name || (e as Entry)?.Placeholder == name);
+			if (field == null)
+				Console.WriteLine($"(no field called {name})");
+			else
+				field.Text = text;
+		}
+
+		// Runs the action on the main thread and waits until the app has gone quiet.
+		static void OnMain(Action action, bool settle = true)
+		{
+			var done = new TaskCompletionSource<bool>();
+			new Handler(Looper.MainLooper).Post(() =>
+			{
+				try { action(); done.SetResult(true); }
+				catch (Exception e) { done.SetException(e); }
+			});
+			done.Task.GetAwaiter().GetResult();
+			if (settle)
+				Settle();
+		}
+
+		static void Settle()
+		{
+			for (int quiet = 0, waited = 0; quiet < 500 && waited < 30000; waited += 50)
+			{
+				Thread.Sleep(50);
+				quiet = Looper.MainLooper.IsIdle ? quiet + 50 : 0;
+			}
+		}
+	}
+}
