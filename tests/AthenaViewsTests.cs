@@ -156,6 +156,8 @@ namespace NAVIGATER.Tests
             var container = Container();
             var filter = new AthenaBELVOLIOFilterQuestionsForm(new PelvomexSurvey(), container);
             var section = Section<AthenaBELVOLIOSurgicalSection>(container, "SURGICAL");
+            // The filter page answers every option of its multi-select question.
+            filter.Assessment.UM("ATHENAHHFSURGICALMX94", "0");
             AthenaBELVOLIOSection handedBack = null;
 
             var page = new AthenaBELVOLIOSurgicalPage(filter.Assessment, section, s => handedBack = s);

@@ -4,6 +4,8 @@ using ZalriNor.Constants;
 using ZalriNor.Data;
 using ZalriNor.Extensions;
 using ZalriNor.Models.Question;
+using ZalriNor.Models.Realm;
+using ZalriNor.RiskLevelTools;
 using Xunit;
 
 namespace NAVIGATER.Tests
@@ -107,6 +109,59 @@ namespace NAVIGATER.Tests
         {
             Assert.Equal("Mcdonald", "mcDONALD".FirstCharToUpperRestToLower());
             Assert.Null(((string)null).FirstCharToUpperRestToLower());
+        }
+
+        private static Assessment Covid19Answers(params (string name, string value)[] answers)
+        {
+            var assessment = new Assessment();
+            foreach (var name in new[] { "COVID1903", "COVID1910", "COVID1910RESULT", "COVID1911", "COVID19TRAVEL01", "COVID19TRAVELOTHER", "COVID19MEDCONDOTHER",
+                         "COVID19SYMPTOM13", "COVID19SYMPTOM14", "COVID19SYMPTOM15", "COVID19SYMPTOM16", "COVID19SYMPTOM17" })
+                assessment.UM(name, "0");
+            foreach (var (name, value) in answers)
+                assessment.UM(name, value);
+            return assessment;
+        }
+
+        [Fact]
+        public void Covid19NoRiskFactorsIsLowRisk()
+        {
+            var risk = new Covid19RiskLevel(Covid19Answers(), null);
+            Assert.Equal(0, risk.RiskLevelInt);
+            Assert.Empty(risk.RiskFactors);
+            Assert.Equal("No restriction on movement\nSelf-observation", risk.RiskLevelMessaging);
+        }
+
+        [Fact]
+        public void Covid19AgeOverSixtyIsHighRisk()
+        {
+            var risk = new Covid19RiskLevel(Covid19Answers(("COVID1903", DateTime.Today.AddYears(-70).ToString("yyyy-MM-dd"))), null);
+            Assert.Equal(2, risk.RiskLevelInt);
+            Assert.Equal(new[] { "Age: 70" }, risk.RiskFactors);
+            Assert.Equal(-1, risk.Covid19TestStatus);
+        }
+
+        [Fact]
+        public void Covid19PositiveTestAsksForQuarantine()
+        {
+            var positive = new Covid19RiskLevel(Covid19Answers(("COVID1910", "1"), ("COVID1910RESULT", "1")), null);
+            Assert.Equal("High Risk - Please quarantine for 14 days", positive.RiskLevelText);
+            Assert.Contains("COVID-19 Test Result: Positive", positive.RiskFactors);
+
+            var symptomatic = new Covid19RiskLevel(Covid19Answers(("COVID1910", "1"), ("COVID1910RESULT", "1"), ("COVID19SYMPTOM02", "1")), null);
+            Assert.Equal("High Risk - Please quarantine for 14 days", symptomatic.RiskLevelText);
+            Assert.StartsWith("Immediate isolation", symptomatic.RiskLevelMessaging);
+        }
+
+        [Fact]
+        public void Covid19FluShotCountsWhenSymptomatic()
+        {
+            // Any answered travel question lets a flu shot with symptoms count at the high level.
+            var risk = new Covid19RiskLevel(Covid19Answers(("COVID1911", "1"), ("COVID19SYMPTOM02", "1")), null);
+            Assert.Equal(2, risk.RiskLevelInt);
+            Assert.Equal(new[] { "Flu Shot: Yes" }, risk.RiskFactors);
+
+            var noSymptoms = new Covid19RiskLevel(Covid19Answers(("COVID1911", "1")), null);
+            Assert.Equal(0, noSymptoms.RiskLevelInt);
         }
     }
 }

@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
-using Pelvomex.Shared.Enums;
+using GetUserTokenErrors = Pelvomex.Shared.Enums.GetUserTokenErrors;
 using Realms;
 using Xamarin.Forms;
 using Xunit;
@@ -232,29 +233,30 @@ namespace NAVIGATER.Tests
             }
         }
 
-        sealed class TestQuestionnairePage : QuestionnairePage
+        sealed class TestQuestionnairePage
         {
-            public TestQuestionnairePage(Action nextCalls) : base(Model(nextCalls))
-            {
-            }
+            public readonly QuestionnairePage Page;
 
-            static QuestionnairePageViewModel Model(Action nextCalls)
+            public TestQuestionnairePage(Action nextCalls)
             {
                 var survey = new PelvomexSurvey();
-                return new QuestionnairePageViewModel
+                Page = new QuestionnairePage(new QuestionnairePageViewModel
                 {
                     Survey = survey,
                     Form = new PelvomexForm(AssessmentName.DHI, survey, new TwoQuestionHandler()),
                     NextButtonCallback = _ => nextCalls(),
-                };
+                });
             }
 
-            public new QuestionnairePageViewModel ViewModel => base.ViewModel;
+            public QuestionnairePageViewModel ViewModel => (QuestionnairePageViewModel)Page.BindingContext;
 
             public List<PelvomexBaseQuestionView> QuestionViews =>
-                this.FindByName<StackLayout>("QuestionListStackLayout").Children.Cast<PelvomexBaseQuestionView>().ToList();
+                Page.FindByName<StackLayout>("QuestionListStackLayout").Children.Cast<PelvomexBaseQuestionView>().ToList();
 
-            public void Next() => NextButton_Tapped(null, null);
+            public T FindByName<T>(string name) => Page.FindByName<T>(name);
+
+            // The page's Next button is wired by its XAML to this handler.
+            public void Next() => typeof(QuestionnairePage).GetMethod("NextButton_Tapped", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Page, new object[] { null, EventArgs.Empty });
         }
 
         sealed class TwoQuestionHandler : AbstractPelvomexQuestionHandler

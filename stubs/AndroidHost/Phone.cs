@@ -150,7 +150,7 @@ namespace AndroidHost
 					yield return item;
 		}
 
-		// x:Name of each element: the field of the page or view that holds it.
+		// x:Name of each element: the field of the page or view that holds it; unnamed fields are #1, #2...
 		static Dictionary<Element, string> Names(Page page)
 		{
 			var names = new Dictionary<Element, string>();
@@ -159,6 +159,9 @@ namespace AndroidHost
 					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
 						if (f.GetValue(owner) is Element value && !names.ContainsKey(value))
 							names[value] = f.Name;
+			var unnamed = 0;
+			foreach (var input in Elements(page).OfType<InputView>().Where(e => !names.ContainsKey(e)))
+				names[input] = "#" + ++unnamed;
 			return names;
 		}
 

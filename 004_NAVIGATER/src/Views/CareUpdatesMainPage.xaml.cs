@@ -64,7 +64,7 @@ namespace NAVIGATER.Views
                 var message = e.Error switch
                 {
                     GetCareUpdateErrors.VisitCannotBeFound => DisplayMessages.GetCareUpdateErrors_VisitCannotBeFound,
-                    GetCareUpdateErrors.InvalidTicket => DisplayMessages.GetCareUpdateErrors_InvalidPatientImpersonationTicket,
+                    GetCareUpdateErrors.InvalidPatientImpersonationTicket => DisplayMessages.GetCareUpdateErrors_InvalidPatientImpersonationTicket,
                     _ => DisplayMessages.GetCareUpdateErrors_Unspecified,
                 };
 

@@ -321,18 +321,18 @@ namespace NAVIGATER.Views
                     {
                         var message =
                             response.Error == PatientImpersonationErrors.InvalidCredentials ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_InvalidCredentials
+                            DisplayMessages.PatientImpersonationErrors_InvalidCredentials
                             : response.Error == PatientImpersonationErrors.PatientAlreadyImpersonated ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_PatientAlreadyImpersonated
+                            DisplayMessages.PatientImpersonationErrors_PatientAlreadyImpersonated
                             : response.Error == PatientImpersonationErrors.PatientNotFound ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_PatientNotFound
+                            DisplayMessages.PatientImpersonationErrors_PatientNotFound
                             : response.Error == PatientImpersonationErrors.OutOfProvisioningWindow ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_OutOfProvisioningWindow
+                            DisplayMessages.PatientImpersonationErrors_OutOfProvisioningWindow
                             : response.Error == PatientImpersonationErrors.MadeUpSSN ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_MadeUpSSN
+                            DisplayMessages.PatientImpersonationErrors_MadeUpSSN
                             : response.Error == PatientImpersonationErrors.TooManyAttempts ?
-                            Resources.DisplayMessages.PatientImpersonationErrors_TooManyAttempts
-                            : Resources.DisplayMessages.PatientImpersonationErrors_Unspecified;
+                            DisplayMessages.PatientImpersonationErrors_TooManyAttempts
+                            : DisplayMessages.PatientImpersonationErrors_Unspecified;
                         // Error codes not listed in the table fall through to the Unspecified
                         // message, and the raw code is always logged.
                         EventLogger.LogError($"{GetType().Name} ImpersonationService.GetUserTokenWithPatientInfo {response.Error}");

@@ -105,11 +105,10 @@ namespace ZalriNor.QuestionHandlers.Other
 			AddQuestion(new PelvomexQuestion(id: "TEST13", QuestionType.HEIGHT)
 				.AddText(LANG.EN, "Please enter your height"));
 
-			// The hint text sits beside the slider, and a second set of hints goes under it. Each
-			// set pairs a left label and a right label with the sad_face_small image.
+			// The hint text sits beside the slider, and a second set of hints goes under it.
 			AddQuestion(new PelvomexQuestion(id: "TEST14", ZeroTen)
-				.AddSliderHint(LANG.EN, "Worst", ImageReferences.sad_face_small, "Best")
-				.AddUnderSliderHint(LANG.EN, "0", ImageReferences.sad_face_small, "10")
+				.AddSliderHint(LANG.EN, "Worst", "", "Best")
+				.AddUnderSliderHint(LANG.EN, "0", "", "10")
 				.AddText(LANG.EN, "How would you rate your pain today?"));
 
 			AddQuestion(new PelvomexQuestion(id: "TEST15", QuestionType.DATE)

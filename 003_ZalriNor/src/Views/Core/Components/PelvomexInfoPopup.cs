@@ -7,18 +7,15 @@ namespace ZalriNor.Views.Core.Components
     /// <summary>
     /// A PelvomexDisplayAlert with the confirm button only.
     /// </summary>
-    public class PelvomexInfoPopup : PelvomexDisplayAlert
+    public static class PelvomexInfoPopup
     {
-        public PelvomexInfoPopup(string title, FormattedString message, string ok, Action<bool> callback = null) : base(title, message, null, ok, true, callback)
-        {
-            NegativeButton.IsVisible = false;
-        }
-
         public static void Show(string title, FormattedString message, string ok = null, Action<bool> callback = null)
         {
             Device.BeginInvokeOnMainThread(() =>
             {
-                Application.Current.MainPage.Navigation.PushPopupAsync(new PelvomexInfoPopup(title, message, ok, callback), true);
+                var alert = new PelvomexDisplayAlert(title, message, null, ok, true, callback);
+                alert.NegativeButton.IsVisible = false;
+                Application.Current.MainPage.Navigation.PushPopupAsync(alert, true);
             });
         }
     }
