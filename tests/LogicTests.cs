@@ -25,6 +25,7 @@ using ZalriNor.Views.Core;
 
 namespace NAVIGATER.Tests
 {
+    [Collection("App")]
     public class LogicTests
     {
         private class TestApp : IPelvomexApplication
@@ -39,12 +40,12 @@ namespace NAVIGATER.Tests
             public void OpenSettingsPage() { }
         }
 
-        private static readonly TestApp App = new TestApp();
+        private readonly TestApp App = new TestApp();
 
-        static LogicTests()
+        public LogicTests()
         {
-            if (!Xamarin.Forms.Forms.IsInitialized)
-                Xamarin.Forms.Forms.Init(null, null);
+            Environment.SetEnvironmentVariable("NAVIGATER_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "navigater-logic-" + Guid.NewGuid().ToString("N")));
+            Xamarin.Forms.Forms.Init(null, null);
             Xamarin.Forms.Application.Current = new Xamarin.Forms.Application();
             Xamarin.Forms.Application.Current.Resources.MergedDictionaries.Add(new ZalriNor.SharedXamlResources());
             Utils.App = App;
@@ -129,10 +130,8 @@ namespace NAVIGATER.Tests
             var handler = new OptionsQuestionHandler();
             Assert.False(handler.IsResiliencyChecked(Answers(("OPTIONSM2Q10", "1"))));
             Assert.True(handler.IsResiliencyChecked(Answers(("OPTIONSM4Q3", "1"))));
-            Assert.Equal(AbstractPelvomexQuestionHandlerColumn, handler.GetSubs(Answers(("OPTIONSM4Q3", "1")))["_OPTIONSM4Q3_"].ToString());
+            Assert.Equal(OptionsQuestionHandler.SELECTED_COLUMN, handler.GetSubs(Answers(("OPTIONSM4Q3", "1")))["_OPTIONSM4Q3_"].ToString());
         }
-
-        private const string AbstractPelvomexQuestionHandlerColumn = ZalriNor.QuestionHandlers.AbstractPelvomexQuestionHandler.SELECTED_COLUMN;
 
         private static Assessment OpioidRiskAnswers(params (string Name, string Value)[] answers)
         {
@@ -211,9 +210,18 @@ namespace NAVIGATER.Tests
 
             var expired = new PelvomexToken { accessToken = Jwt(DateTime.UtcNow.AddHours(-1)) }.ToJson();
             await SecureStorage.SetAsync("pelvomex_app_token", expired);
-            var refreshed = await ApplicationTokenService.GetApplicationToken();
-            Assert.NotEqual(200, refreshed.Code);
-            Assert.Equal(expired, await SecureStorage.GetAsync("pelvomex_app_token"));
+            var endpoints = PelvomexService.EndpointAddressProvider;
+            PelvomexService.EndpointAddressProvider = new EndpointAddressProvider("http://127.0.0.1:9/api/v2/", "http://127.0.0.1:9/api/v2/", "http://127.0.0.1:9/api/v2/");
+            try
+            {
+                var refreshed = await ApplicationTokenService.GetApplicationToken();
+                Assert.NotEqual(200, refreshed.Code);
+                Assert.Equal(expired, await SecureStorage.GetAsync("pelvomex_app_token"));
+            }
+            finally
+            {
+                PelvomexService.EndpointAddressProvider = endpoints;
+            }
 
             ApplicationTokenService.Reset();
             UserTokenService.Reset();

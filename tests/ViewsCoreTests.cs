@@ -30,9 +30,10 @@ using ZalriNor.Views.Core.Login;
 namespace NAVIGATER.Tests
 {
     [Collection("App")]
-    public class ViewsCoreTests
+    public class ViewsCoreTests : IDisposable
     {
         readonly FakeLoginHelper _login = new FakeLoginHelper();
+        readonly EndpointAddressProvider _endpoints = PelvomexService.EndpointAddressProvider;
 
         public ViewsCoreTests()
         {
@@ -42,8 +43,15 @@ namespace NAVIGATER.Tests
             app.Resources.MergedDictionaries.Add(new SharedXamlResources());
             Application.Current = app;
             DependencyService.RegisterSingleton<ILoginHelper>(_login);
-            DependencyService.RegisterSingleton<IKeyboardHelper>(new FakeKeyboard());
+            if (DependencyService.Get<IKeyboardHelper>() == null)
+                DependencyService.RegisterSingleton<IKeyboardHelper>(new FakeKeyboard());
             Utils.App = new FakeApp();
+        }
+
+        public void Dispose()
+        {
+            PelvomexService.EndpointAddressProvider = _endpoints;
+            DependencyService.Register<ILoginHelper, PelvomexServiceLoginHelper>();
         }
 
         static void Tap(Page page, string name) =>

@@ -2,6 +2,7 @@
 // text, popups and dialogs above it) and its touch (tap, type, back, sleep, resume).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -125,7 +126,7 @@ namespace AndroidHost
 					break;
 				default:
 					if (tappable != null)
-						text.AppendLine($"  tap {name ?? "[" + Elements(e).OfType<Label>().FirstOrDefault()?.Text + "]"}");
+						text.AppendLine($"  tap {name} [{Elements(e).OfType<Label>().FirstOrDefault()?.Text}]");
 					break;
 			}
 		}
@@ -150,18 +151,19 @@ namespace AndroidHost
 					yield return item;
 		}
 
-		// x:Name of each element: the field of the page or view that holds it; unnamed fields are #1, #2...
+		// x:Name of each element: the field that holds it, under the name of the view that owns the field
+		// (EmailInput.Input); elements with no name are #1, #2...
 		static Dictionary<Element, string> Names(Page page)
 		{
 			var names = new Dictionary<Element, string>();
 			foreach (var owner in new Element[] { page }.Concat(Elements(page)))
 				for (var t = owner.GetType(); t != null && t.Assembly != typeof(Element).Assembly; t = t.BaseType)
 					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-						if (f.GetValue(owner) is Element value && !names.ContainsKey(value))
-							names[value] = f.Name;
+						if (f.GetValue(owner) is Element value && value != owner && !names.ContainsKey(value))
+							names[value] = (owner == page || !names.TryGetValue(owner, out var o) ? "" : o + ".") + f.Name.Replace("k__BackingField", "").Trim('<', '>');
 			var unnamed = 0;
-			foreach (var input in Elements(page).OfType<InputView>().Where(e => !names.ContainsKey(e)))
-				names[input] = "#" + ++unnamed;
+			foreach (var e in Elements(page).Where(e => !names.ContainsKey(e) && (e is InputView || e is Button || e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())))
+				names[e] = "#" + ++unnamed;
 			return names;
 		}
 
@@ -245,13 +247,40 @@ namespace AndroidHost
 				Settle();
 		}
 
+		// Quiet: the main thread idle and no request to a server under way, for half a second.
 		static void Settle()
 		{
 			for (int quiet = 0, waited = 0; quiet < 500 && waited < 30000; waited += 50)
 			{
 				Thread.Sleep(50);
-				quiet = Looper.MainLooper.IsIdle ? quiet + 50 : 0;
+				quiet = Looper.MainLooper.IsIdle && requests == 0 ? quiet + 50 : 0;
 			}
+		}
+
+		static int requests;
+
+		static Phone()
+		{
+			DiagnosticListener.AllListeners.Subscribe(new Observer<DiagnosticListener>(l =>
+			{
+				if (l.Name == "HttpHandlerDiagnosticListener")
+					l.Subscribe(new Observer<KeyValuePair<string, object>>(e =>
+					{
+						if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+							Interlocked.Increment(ref requests);
+						else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+							Interlocked.Decrement(ref requests);
+					}));
+			}));
+		}
+
+		sealed class Observer<T> : IObserver<T>
+		{
+			readonly Action<T> next;
+			public Observer(Action<T> next) { this.next = next; }
+			public void OnNext(T value) => next(value);
+			public void OnCompleted() { }
+			public void OnError(Exception error) { }
 		}
 	}
 }

@@ -25,6 +25,7 @@ using Pelvomex.Shared.Enums;
 using Pelvomex.Shared.Models.CareUpdate;
 using Pelvomex.Shared.Models.CareUpdate.Glossary;
 using Pelvomex.Shared.Models.Request;
+using Pelvomex.Shared.Models.Response;
 using Pelvomex.Shared.Models.Response.Token;
 
 PelvomexApi.Server.Create(5000, Environment.GetEnvironmentVariable("PELVOMEX_API_STORE") ?? Path.Combine(AppContext.BaseDirectory, "store")).Run();
@@ -140,8 +141,8 @@ namespace PelvomexApi
         static IResult Reply(object body, int status = 200) =>
             Results.Text(JsonConvert.SerializeObject(body, Json), "application/json", Encoding.UTF8, status);
 
-        static IResult Error(int status, Enum error, string category = "ServerError") =>
-            Reply(new { code = Convert.ToInt32(error), error = error.ToString(), category }, status);
+        static IResult Error(int status, Enum error, ErrorCategory category = ErrorCategory.ServerError) =>
+            Reply(new ErrorDetail { Code = Convert.ToInt32(error), Error = error.ToString(), Category = category }, status);
 
         static async Task<JObject> Body(HttpRequest request) =>
             JObject.Parse(await new StreamReader(request.Body).ReadToEndAsync());
@@ -280,7 +281,7 @@ namespace PelvomexApi
             var body = await Body(request);
             var user = FindUser((string)body["emailAddress"]);
             if (user == null || user.PasswordHash != Hash((string)body["password"]))
-                return Error(400, GetUserTokenErrors.InvalidCredentials, "UserTokenService");
+                return Error(400, GetUserTokenErrors.InvalidCredentials, ErrorCategory.EnumException);
             var expires = DateTime.Now.AddHours(1);
             return Reply(new JwtTokenResponse(Token(expires, (JwtRegisteredClaimNames.Sub, user.Id.ToString()), (ClaimTypes.Name, user.Email),
                 (PelvomexClaimTypes.ValidUser, "true"), (PelvomexClaimTypes.ValidatedEmail, user.Activated ? "true" : "false")), expires));

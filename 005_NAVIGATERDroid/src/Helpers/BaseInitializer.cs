@@ -12,8 +12,6 @@ namespace ZalriNor.Droid.Helpers
         {
             Xamarin.Essentials.Platform.Init(activity, bundle);
             Rg.Plugins.Popup.Popup.Init(activity);
-            FFImageLoading.Forms.Platform.CachedImageRenderer.Init(true);
-            ZXing.Net.Mobile.Forms.Android.Platform.Init();
         }
     }
 }

@@ -18,4 +18,12 @@ namespace ZalriNor.Views.Core
         public int SignatureHeight = 150;
         public List<SignatureDefinition> Signatures;
     }
+
+    public partial class SignatureDefinition
+    {
+        public String source_tag;
+        public String target_tag;
+        public bool required;
+        public bool isProxySignature;
+    }
 }

@@ -20,7 +20,7 @@ using VisualElement = Xamarin.Forms.VisualElement;
 
 namespace ZalriNor.Views.Core
 {
-	public class SignatureDefinition
+	public partial class SignatureDefinition
 	{
 		public string Text;
 		public string PREFIX;
