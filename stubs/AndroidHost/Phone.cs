@@ -86,9 +86,13 @@ namespace AndroidHost
 				foreach (var layer in Layers())
 				{
 					text.AppendLine($"== {layer.GetType().Name}" + (string.IsNullOrEmpty(layer.Title) ? "" : $" \"{layer.Title}\""));
-					foreach (var item in ToolbarItems(layer))
-						text.AppendLine($"  toolbar {item.Text}");
 					var names = Names(layer);
+					if (Flyout(layer) != null)
+						text.AppendLine("  toolbar menu");
+					foreach (var tab in Tabs(layer))
+						text.AppendLine($"  tab {tab.Title}");
+					foreach (var item in ToolbarItems(layer))
+						text.AppendLine($"  toolbar {ItemName(item, names)}");
 					foreach (var e in Elements(layer))
 						Describe(e, names, text);
 				}
@@ -134,7 +138,8 @@ namespace AndroidHost
 		// Visible elements, depth first, in layout order.
 		static IEnumerable<Element> Elements(Element root)
 		{
-			foreach (var child in ((IElementController)root).LogicalChildren)
+			var children = root is ListView list ? ((ITemplatedItemsView<Cell>)list).TemplatedItems.Cast<Element>() : ((IElementController)root).LogicalChildren;
+			foreach (var child in children)
 			{
 				if (child is VisualElement ve && !ve.IsVisible || child is Page)
 					continue;
@@ -143,6 +148,26 @@ namespace AndroidHost
 					yield return e;
 			}
 		}
+
+		// The flyout whose drawer the page's toolbar opens (its hamburger button).
+		static FlyoutPage Flyout(Page page)
+		{
+			for (Element e = page; e != null; e = e.Parent)
+				if (e is FlyoutPage flyout && !flyout.IsPresented)
+					return flyout;
+			return null;
+		}
+
+		static IEnumerable<Page> Tabs(Page page)
+		{
+			for (Element e = page; e != null; e = e.Parent)
+				if (e is TabbedPage tabs)
+					return tabs.Children;
+			return Enumerable.Empty<Page>();
+		}
+
+		static string ItemName(ToolbarItem item, Dictionary<Element, string> names) =>
+			!string.IsNullOrEmpty(item.Text) ? item.Text : names.TryGetValue(item, out var n) ? n : (item.IconImageSource as FileImageSource)?.File;
 
 		static IEnumerable<ToolbarItem> ToolbarItems(Page page)
 		{
@@ -185,13 +210,24 @@ namespace AndroidHost
 			}
 			foreach (var layer in Layers().AsEnumerable().Reverse())
 			{
-				var item = ToolbarItems(layer).FirstOrDefault(t => t.Text == name || t.AutomationId == name);
+				var names = Names(layer);
+				var item = ToolbarItems(layer).FirstOrDefault(t => ItemName(t, names) == name);
 				if (item != null)
 				{
 					((IMenuItemController)item).Activate();
 					return;
 				}
-				var names = Names(layer);
+				var tab = Tabs(layer).FirstOrDefault(t => t.Title == name);
+				if (tab != null)
+				{
+					((TabbedPage)tab.Parent).CurrentPage = tab;
+					return;
+				}
+				if (name == "menu" && Flyout(layer) != null)
+				{
+					Flyout(layer).IsPresented = true;
+					return;
+				}
 				foreach (var e in Elements(layer))
 				{
 					var label = e as Label;
@@ -208,12 +244,17 @@ namespace AndroidHost
 						((IButtonController)button).SendClicked();
 						return;
 					}
-					for (var v = e as View; v != null; v = v.Parent as View)
+					for (var el = e; el != null; el = el.Parent)
 					{
-						var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+						var tap = (el as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
 						if (tap != null)
 						{
-							tap.SendTapped(v);
+							tap.SendTapped((View)el);
+							return;
+						}
+						if (el is Cell cell && cell.Parent is ListView list)
+						{
+							list.NotifyRowTapped(((ITemplatedItemsView<Cell>)list).TemplatedItems.GetGlobalIndexOfItem(cell.BindingContext), cell);
 							return;
 						}
 					}

@@ -104,6 +104,7 @@ namespace Xamarin.Forms.Platform.Android
 		Application application;
 		bool started;
 		HashSet<Page> shown = new HashSet<Page>();
+		readonly ModalNavigation modals = new ModalNavigation();
 
 		public static int TabLayoutResource { get; set; }
 		public static int ToolbarResource { get; set; }
@@ -112,6 +113,12 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.application = application;
 			Application.Current = application;
+			application.NavigationProxy.Inner = modals;
+			application.PropertyChanged += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(Application.MainPage))
+					modals.Clear();
+			};
 			Looper.MainLooper.Idle += UpdateShownPages;
 		}
 
@@ -170,5 +177,41 @@ namespace Xamarin.Forms.Platform.Android
 			if (page == null || !page.SendBackButtonPressed())
 				base.OnBackPressed();
 		}
+	}
+
+	// The platform's modal stack: a new main page replaces it; pages outside a NavigationPage cannot be pushed.
+	sealed class ModalNavigation : INavigation
+	{
+		readonly List<Page> modals = new List<Page>();
+
+		public IReadOnlyList<Page> ModalStack => modals.ToList();
+		public IReadOnlyList<Page> NavigationStack => new List<Page>();
+
+		public void Clear() => modals.Clear();
+		public Task PushModalAsync(Page page) => PushModalAsync(page, true);
+		public Task<Page> PopModalAsync() => PopModalAsync(true);
+
+		public Task PushModalAsync(Page page, bool animated)
+		{
+			modals.Add(page);
+			return Task.CompletedTask;
+		}
+
+		public Task<Page> PopModalAsync(bool animated)
+		{
+			var page = modals.Last();
+			modals.Remove(page);
+			return Task.FromResult(page);
+		}
+
+		static Exception NotSupported() => new InvalidOperationException("PushAsync is not supported globally on Android, please use a NavigationPage.");
+		public void InsertPageBefore(Page page, Page before) => throw NotSupported();
+		public Task<Page> PopAsync() => throw NotSupported();
+		public Task<Page> PopAsync(bool animated) => throw NotSupported();
+		public Task PopToRootAsync() => throw NotSupported();
+		public Task PopToRootAsync(bool animated) => throw NotSupported();
+		public Task PushAsync(Page page) => throw NotSupported();
+		public Task PushAsync(Page page, bool animated) => throw NotSupported();
+		public void RemovePage(Page page) => throw NotSupported();
 	}
 }

@@ -98,7 +98,7 @@ namespace ZalriNor.Services.Pelvomex
             {
                 if (userTokenResponse.Code != 200)
                 {
-                    // Any failure to get a user token is reported as UnknownError, since the token
+                    // Any failure to get a user token is reported as Unspecified, since the token
                     // response cannot be expressed as a PatientImpersonationErrors value.
                     callback.Invoke(new ServerResponse<string, PatientImpersonationErrors>(PatientImpersonationErrors.Unspecified));
                     return;
