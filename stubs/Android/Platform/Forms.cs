@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -26,6 +27,7 @@ namespace Xamarin.Forms
 			Device.Info = new HeadlessDeviceInfo();
 			Device.SetIdiom(TargetIdiom.Phone);
 			DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+			DependencyService.Register<IDeserializer, Deserializer>();
 			IsInitialized = true;
 		}
 
@@ -34,6 +36,38 @@ namespace Xamarin.Forms
 			public override Size PixelScreenSize => new Size(1080, 1920);
 			public override Size ScaledScreenSize => new Size(360, 640);
 			public override double ScalingFactor => 3;
+		}
+
+		// Application.Properties, kept in the app's files folder (NAVIGATER_DATA_DIR here, as Xamarin.Essentials' stand-in).
+		sealed class Deserializer : IDeserializer
+		{
+			static readonly DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, object>));
+
+			static string Path
+			{
+				get
+				{
+					var dir = Environment.GetEnvironmentVariable("NAVIGATER_DATA_DIR");
+					dir = string.IsNullOrEmpty(dir) ? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NAVIGATER") : dir;
+					Directory.CreateDirectory(dir);
+					return System.IO.Path.Combine(dir, "PropertyStore.forms");
+				}
+			}
+
+			public Task<IDictionary<string, object>> DeserializePropertiesAsync()
+			{
+				if (!File.Exists(Path))
+					return Task.FromResult<IDictionary<string, object>>(null);
+				using (var stream = File.OpenRead(Path))
+					return Task.FromResult<IDictionary<string, object>>((Dictionary<string, object>)serializer.ReadObject(stream));
+			}
+
+			public Task SerializePropertiesAsync(IDictionary<string, object> properties)
+			{
+				using (var stream = File.Create(Path))
+					serializer.WriteObject(stream, new Dictionary<string, object>(properties));
+				return Task.CompletedTask;
+			}
 		}
 
 		sealed class SystemResourcesProvider : ISystemResourcesProvider
