@@ -163,7 +163,7 @@ namespace NAVIGATER.Tests
                 device.Do("tap menu");
                 device.Do("tap LOG OUT");
                 Assert.Contains("== TutorialPage", device.Do("tap Log Out"));
-                Assert.DoesNotContain("navigater_patient_token", File.ReadAllText(Path.Combine(device.DataDir, "securestorage.json")));
+                Assert.DoesNotContain("pelvomex_user_token", File.ReadAllText(Path.Combine(device.DataDir, "securestorage.json")));
             }
         }
 

@@ -50,7 +50,7 @@ namespace AndroidHost
 				case "sleep": OnMain(() => { system.CallActivityOnPause(Activity); system.CallActivityOnStop(Activity); }); break;
 				case "resume": OnMain(() => { system.CallActivityOnStart(Activity); system.CallActivityOnResume(Activity); }); break;
 				case "": Settle(); break;
-				default: return "commands: tap NAME, type NAME TEXT, back, sleep, resume, quit";
+				default: return "commands: tap NAME, type NAME TEXT, back, sleep, resume, quit\n";
 			}
 			return Screen();
 		}

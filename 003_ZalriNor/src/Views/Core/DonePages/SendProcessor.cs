@@ -45,7 +45,7 @@ namespace ZalriNor.Views.Core.DonePages
 
             // Process Assessments one at a time
             assessmentJobs
-                .Where(j => j.Task.DeliveryStatus == DeliveryStatus.WAITING_FOR_CHECK_IN || j.Task.DeliveryStatus == DeliveryStatus.FAILED)
+                .Where(j => j.Task.DeliveryStatus == DeliveryStatus.NOT_PROCESSED || j.Task.DeliveryStatus == DeliveryStatus.FAILED)
                 .ForEach(job => SendAssessment(options, job, null));
         }
 
