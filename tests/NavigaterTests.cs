@@ -181,5 +181,21 @@ namespace NAVIGATER.Tests
                 Assert.Contains("== LogoutPage", device.Screen);
             }
         }
+
+        [Fact]
+        public void ACareJourneyAnswerSubmittedOnTheHostIsStoredByTheServer()
+        {
+            using (var device = SignedInWithVisit("journey@example.com"))
+            {
+                var item = Regex.Match(device.Screen, @"tap (#\d+) .*\s+.*\s+SubTitle Our ability to communicate").Groups[1].Value;
+                Assert.Contains("== QuestionnairePage", device.Do("tap " + item));
+                device.Do("tap #7");
+                Assert.Contains("== FeedbackSubmittedPage", device.Do("tap Submit"));
+            }
+            var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
+            var user = store["Users"].First(u => (string)u["Email"] == "journey@example.com");
+            Assert.Contains(user.SelectTokens("Objects.assessments.*.measurements[*]"),
+                m => (string)m["name"] == "NAVIGATERCAREJOURNEYSURVEY0" && (string)m["value"] == "4");
+        }
     }
 }
