@@ -107,7 +107,7 @@ namespace NAVIGATER.Tests
             return new Device(dataDir);
         }
 
-        Device SignedInWithVisit(string email)
+        Device SignedInWithVisit(string email, string birthDate = "12281980")
         {
             var device = SignUp(email);
             device.Do("tap Sign In");
@@ -120,7 +120,7 @@ namespace NAVIGATER.Tests
             Assert.Contains("== NavigaterMyInfoPage", device.Do("tap Verify"));
             foreach (var letter in new[] { "O", "N", "O" }.Select((l, i) => $"#{i + 1} {l}"))
                 device.Do("type " + letter);
-            foreach (var digit in "12281980".Select((d, i) => $"DateEntryGroup.Entry{i + 1} {d}"))
+            foreach (var digit in birthDate.Select((d, i) => $"DateEntryGroup.Entry{i + 1} {d}"))
                 device.Do("type " + digit);
             device.Do("type SsnEntry 1234");
             device.Do("tap Setup Profile");
@@ -135,6 +135,13 @@ namespace NAVIGATER.Tests
                 Assert.Contains("== CareUpdatesMainPage \"Care Updates\"", device.Screen);
                 Assert.Contains("DescriptionLabel You will be admitted.", device.Screen);
             }
+        }
+
+        [Fact]
+        public void AWrongBirthDateIsRefused()
+        {
+            using (var device = SignedInWithVisit("dob@example.com", "01011990"))
+                Assert.Contains("== alert \"\" We cannot identify you with what you have provided.", device.Screen);
         }
 
         [Fact]
