@@ -107,7 +107,7 @@ namespace NAVIGATER.Tests
             return new Device(dataDir);
         }
 
-        Device SignedInWithVisit(string email, string birthDate = "12281980")
+        Device SignedInWithVisit(string email, string birthDate = "12281980", string csn = "12345678", string letters = "ONO", string ssn = "1234")
         {
             var device = SignUp(email);
             device.Do("tap Sign In");
@@ -116,13 +116,13 @@ namespace NAVIGATER.Tests
             Assert.Contains("== BeforeYouGetStartedPage", device.Do("tap LoginButton"));
             Assert.Contains("== ScanBraceletMainPage", device.Do("tap I Understand"));
             Assert.Contains("== InputCsnManuallyPage", device.Do("tap Input Manually"));
-            device.Do("type CsnInput 12345678");
+            device.Do("type CsnInput " + csn);
             Assert.Contains("== NavigaterMyInfoPage", device.Do("tap Verify"));
-            foreach (var letter in new[] { "O", "N", "O" }.Select((l, i) => $"#{i + 1} {l}"))
+            foreach (var letter in letters.Select((l, i) => $"#{i + 1} {l}"))
                 device.Do("type " + letter);
             foreach (var digit in birthDate.Select((d, i) => $"DateEntryGroup.Entry{i + 1} {d}"))
                 device.Do("type " + digit);
-            device.Do("type SsnEntry 1234");
+            device.Do("type SsnEntry " + ssn);
             device.Do("tap Setup Profile");
             return device;
         }
@@ -203,6 +203,74 @@ namespace NAVIGATER.Tests
             var user = store["Users"].First(u => (string)u["Email"] == "journey@example.com");
             Assert.Contains(user.SelectTokens("Objects.assessments.*.measurements[*]"),
                 m => (string)m["name"] == "NAVIGATERCAREJOURNEYSURVEY0" && (string)m["value"] == "4");
+        }
+    
+        [Fact]
+        public void ACareUpdateOpensWithItsGlossaryLink()
+        {
+            using (var device = SignedInWithVisit("update@example.com"))
+            {
+                var item = Regex.Match(device.Screen, @"tap (#\d+) \[Welcome to NAVIGATER\]").Groups[1].Value;
+                var page = device.Do("tap " + item);
+                Assert.Contains("== CareUpdatePage \"Welcome to NAVIGATER\"", page);
+                Assert.Contains("You will find updates about your visit here.", page);
+                Assert.Contains("Tap here to head to the glossary and learn more", page);
+                page = device.Do("tap Tap here to head to the glossary and learn more");
+                Assert.Contains("== GlossaryDetailPage", page);
+                Assert.Contains("NAVIGATER keeps you informed during your emergency department visit.", page);
+            }
+        }
+
+        [Fact]
+        public void TheGlossaryTabShowsFourCardsThatOpenTheirLists()
+        {
+            using (var device = SignedInWithVisit("glossary@example.com"))
+            {
+                var page = device.Do("tap Glossary");
+                Assert.Contains("== GlossaryMainPage", page);
+                foreach (var card in new[] { "View All", "Care Terms", "Acronyms", "Medical Personnel" })
+                    Assert.Contains("[" + card + "]", page);
+                page = device.Do("tap Acronyms");
+                Assert.Contains("== GlossaryDetailPage \"Acronyms\"", page);
+                Assert.Contains("[Troponin]", page);
+                Assert.DoesNotContain("[Nurse]", page);
+            }
+        }
+
+        [Fact]
+        public void AnExpiredAccessCsnLeadsToAccessExpired()
+        {
+            using (var device = SignUp("expired@example.com"))
+            {
+                device.Do("tap Sign In");
+                device.Do("type EmailInput.Input expired@example.com");
+                device.Do("type PasswordInput.Input Secret123!");
+                device.Do("tap LoginButton");
+                device.Do("tap I Understand");
+                device.Do("tap Input Manually");
+                device.Do("type CsnInput 55501234");
+                Assert.Contains("== AccountAccessExpiredPage", device.Do("tap Verify"));
+            }
+        }
+
+        [Fact]
+        public void ThePostDischargeSurveyIsStoredByTheServer()
+        {
+            using (var device = SignedInWithVisit("survey@example.com", "03141975", "987654321", "AYMT", "5678"))
+            {
+                Assert.Contains("== FeedbackMainPage", device.Do("tap Your visit is almost complete"));
+                Assert.Contains("== QuestionnairePage", device.Do("tap Start Questionnaire"));
+                device.Do("tap #2");
+                device.Do("tap #7");
+                device.Do("tap Next");
+                foreach (var option in new[] { "#2", "#7", "#12", "#17" })
+                    device.Do("tap " + option);
+                Assert.Contains("== GoodbyePage", device.Do("tap Submit"));
+            }
+            var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
+            var user = store["Users"].First(u => (string)u["Email"] == "survey@example.com");
+            Assert.Contains(user.SelectTokens("Objects.assessments.*.measurements[*]"),
+                m => ((string)m["name"]).StartsWith("NAVIGATERPOSTDISPOSURVEY"));
         }
     }
 }
