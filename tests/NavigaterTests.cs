@@ -195,8 +195,10 @@ namespace NAVIGATER.Tests
             using (var device = SignedInWithVisit("journey@example.com"))
             {
                 var item = Regex.Match(device.Screen, @"tap (#\d+) .*\s+.*\s+SubTitle Our ability to communicate").Groups[1].Value;
-                Assert.Contains("== QuestionnairePage", device.Do("tap " + item));
-                device.Do("tap #7");
+                var page = device.Do("tap " + item);
+                Assert.Contains("== QuestionnairePage", page);
+                Assert.DoesNotContain("[Fill]", page);
+                device.Do("tap #6");
                 Assert.Contains("== FeedbackSubmittedPage", device.Do("tap Submit"));
             }
             var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
@@ -260,10 +262,10 @@ namespace NAVIGATER.Tests
             {
                 Assert.Contains("== FeedbackMainPage", device.Do("tap Your visit is almost complete"));
                 Assert.Contains("== QuestionnairePage", device.Do("tap Start Questionnaire"));
-                device.Do("tap #2");
-                device.Do("tap #7");
+                device.Do("tap #1");
+                device.Do("tap #6");
                 device.Do("tap Next");
-                foreach (var option in new[] { "#2", "#7", "#12", "#17" })
+                foreach (var option in new[] { "#1", "#6", "#11", "#16" })
                     device.Do("tap " + option);
                 Assert.Contains("== GoodbyePage", device.Do("tap Submit"));
             }

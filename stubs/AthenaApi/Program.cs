@@ -1,0 +1,2 @@
+// Stand-in for the Athena API server (in progress).
+System.Console.WriteLine("AthenaApi");

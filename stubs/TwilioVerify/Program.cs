@@ -1,0 +1,2 @@
+// Stand-in for the Twilio Verify server (in progress).
+System.Console.WriteLine("TwilioVerify");
