@@ -31,6 +31,12 @@ namespace ZalriNor.Services.HumanApi
 
         #region Urls
         private const string BaseUrl = "https://api.humanapi.co/v1";
+
+        /// <summary>
+        /// SecureStorage key of one base URL that, when set, takes the place of both the auth and
+        /// the api hosts above (the path and query stay).
+        /// </summary>
+        public const string SETTING_NAME = "HUMAN_API_URL";
         #endregion
 
         /// <summary>
@@ -42,6 +48,12 @@ namespace ZalriNor.Services.HumanApi
         #region Private methods to generate http client and request messages
         private static HttpRequestMessage GetBaseRequest(HttpMethod method, string url)
         {
+            var baseUrl = SecureStorage.GetAsync(SETTING_NAME).Result;
+            if (baseUrl != null)
+            {
+                url = new Uri(new Uri(baseUrl), new Uri(url).PathAndQuery.TrimStart('/')).ToString();
+            }
+
             // NoCache asks that responses are not served from a cache, so token and health data
             // requests always reach the service.
             return new HttpRequestMessage(method, url)

@@ -1,4 +1,11 @@
+using System;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using Twilio.Clients;
+using Twilio.Http;
 using Twilio.Rest.Verify.V2.Service;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Twilio;
 
@@ -17,7 +24,16 @@ namespace ZalriNor.Services.Twilio
         static TwilioService()
         {
             TwilioClient.Init(AccountSid, AuthToken);
+            // When SecureStorage TWILIO_API_URL is set, the requests go to that base instead of Twilio.
+            var baseUrl = SecureStorage.GetAsync(SETTING_NAME).Result;
+            if (baseUrl != null)
+            {
+                TwilioClient.SetRestClient(new TwilioRestClient(AccountSid, AuthToken,
+                    httpClient: new SystemNetHttpClient(new System.Net.Http.HttpClient(new BaseUrlHandler(new Uri(baseUrl))))));
+            }
         }
+
+        public const string SETTING_NAME = "TWILIO_API_URL";
 
         private const string AccountSid = "YOUR_TWILIO_ACCOUNT_SID";
         private const string AuthToken = "YOUR_TWILIO_AUTH_TOKEN";
@@ -91,6 +107,25 @@ namespace ZalriNor.Services.Twilio
             {
                 EventLogger.TrackError($"TwilioService.{nameof(VerifyCode)}", ex);
                 callback.Invoke(false);
+            }
+        }
+
+        /// <summary>
+        /// Sends each request to the same path and query under another base URL.
+        /// </summary>
+        private class BaseUrlHandler : DelegatingHandler
+        {
+            private readonly Uri BaseUrl;
+
+            public BaseUrlHandler(Uri baseUrl) : base(new HttpClientHandler())
+            {
+                BaseUrl = baseUrl;
+            }
+
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                request.RequestUri = new Uri(BaseUrl, request.RequestUri.PathAndQuery.TrimStart('/'));
+                return base.SendAsync(request, cancellationToken);
             }
         }
     }
