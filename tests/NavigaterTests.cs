@@ -274,5 +274,61 @@ namespace NAVIGATER.Tests
             Assert.Contains(user.SelectTokens("Objects.assessments.*.measurements[*]"),
                 m => ((string)m["name"]).StartsWith("NAVIGATERPOSTDISPOSURVEY"));
         }
+
+        // The discharged patient (CSN 987654321) answers the post-discharge survey and submits it.
+        Device PostDischargeSurveySubmitted(string email)
+        {
+            var device = SignedInWithVisit(email, "03141975", "987654321", "AYMT", "5678");
+            device.Do("tap Your visit is almost complete");
+            device.Do("tap Start Questionnaire");
+            device.Do("tap #1");
+            device.Do("tap #6");
+            device.Do("tap Next");
+            foreach (var option in new[] { "#1", "#6", "#11", "#16" })
+                device.Do("tap " + option);
+            device.Do("tap Submit");
+            return device;
+        }
+
+        [Fact]
+        public void TheGoodbyePagesCloseIconReturnsToTheCareUpdates()
+        {
+            using (var device = PostDischargeSurveySubmitted("goodbye@example.com"))
+            {
+                Assert.Contains("TitleLabel Goodbye", device.Screen);
+                Assert.Contains("== CareUpdatesMainPage \"Care Updates\"", device.Do("tap LeftIcon"));
+            }
+        }
+
+        [Fact]
+        public void OpenShowsALegacyQuestionnaireByItsAssessmentName()
+        {
+            using (var device = SignedInWithVisit("open@example.com"))
+            {
+                var page = device.Do("open questionnaire OSW");
+                Assert.Contains("== QuestionnairePage", page);
+                Assert.Contains("Modified Oswestry Assessment", page);
+            }
+        }
+
+        [Fact]
+        public void QuickConnectListsTheClinicsAndATappedOneOpensItsFindPatientPage()
+        {
+            using (var device = new Device())
+            {
+                device.Do("tap Sign In");
+                var page = device.Do("tap Quick Connect");
+                Assert.Contains("== ClinicSelectionPage \"Select Your Clinic\"", page);
+                Assert.Contains("tap [Garradex]", page);
+                Assert.Contains("== GarradexFindPatientPage", device.Do("tap Garradex"));
+            }
+        }
+
+        [Fact]
+        public void OpenSaysWhenAPageCantBeBuilt()
+        {
+            using (var device = new Device())
+                Assert.StartsWith("(OswQuestionsPage can't be built", device.Do("open OswQuestionsPage"));
+        }
     }
 }

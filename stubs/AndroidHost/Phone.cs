@@ -1,5 +1,5 @@
 // Stand-in for the Android device: starts MainActivity as Android does, is its screen (the page on top as
-// text, popups and dialogs above it) and its touch (tap, type, back, sleep, resume).
+// text, popups and dialogs above it) and its touch (tap, type, back, sleep, resume); open pushes a ZalriNor page.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,6 +14,10 @@ using NAVIGATER.Droid;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using ZalriNor.Surveys;
+using ZalriNor.ViewModels;
+using ZalriNor.Views.Core;
+using ZalriNor.Views.Core.DonePages;
 using Application = Xamarin.Forms.Application;
 
 namespace AndroidHost
@@ -46,11 +50,12 @@ namespace AndroidHost
 			{
 				case "tap": OnMain(() => Tap(line.Trim().Substring(3).Trim())); break;
 				case "type": OnMain(() => Type(words[1], words.Length > 2 ? words[2] : "")); break;
+				case "open": OnMain(() => Open(line.Trim().Substring(4).Trim())); break;
 				case "back": OnMain(Activity.OnBackPressed); break;
 				case "sleep": OnMain(() => { system.CallActivityOnPause(Activity); system.CallActivityOnStop(Activity); }); break;
 				case "resume": OnMain(() => { system.CallActivityOnStart(Activity); system.CallActivityOnResume(Activity); }); break;
 				case "": Settle(); break;
-				default: return "commands: tap NAME, type NAME TEXT, back, sleep, resume, quit\n";
+				default: return "commands: tap NAME, type NAME TEXT, open PAGE, open questionnaire NAME, back, sleep, resume, quit\n";
 			}
 			return Screen();
 		}
@@ -128,17 +133,22 @@ namespace AndroidHost
 				case Button button:
 					text.AppendLine($"  button {name} [{button.Text}]");
 					break;
+				case TextCell cell:
+					text.AppendLine("  " + string.Join(" ", new[] { "tap", name, $"[{cell.Text}]", cell.Detail }.Where(w => !string.IsNullOrWhiteSpace(w))));
+					break;
 				default:
 					if (tappable != null)
-						text.AppendLine($"  tap {name} [{Elements(e).OfType<Label>().FirstOrDefault()?.Text}]");
+						text.AppendLine($"  tap {name} [{(e is Image image ? Icon(image.Source) : Elements(e).OfType<Label>().FirstOrDefault()?.Text)}]");
 					break;
 			}
 		}
 
-		// Visible elements, depth first, in layout order.
+		// Visible elements, depth first, in layout order; a page's title view (in the navigation bar) first.
 		static IEnumerable<Element> Elements(Element root)
 		{
 			var children = root is ListView list ? ((ITemplatedItemsView<Cell>)list).TemplatedItems.Cast<Element>() : ((IElementController)root).LogicalChildren;
+			if (root is Page page && NavigationPage.GetTitleView(page) is View title)
+				children = new[] { title }.Concat(children);
 			foreach (var child in children)
 			{
 				if (child is VisualElement ve && !ve.IsVisible || child is Page)
@@ -167,7 +177,9 @@ namespace AndroidHost
 		}
 
 		static string ItemName(ToolbarItem item, Dictionary<Element, string> names) =>
-			!string.IsNullOrEmpty(item.Text) ? item.Text : names.TryGetValue(item, out var n) ? n : (item.IconImageSource as FileImageSource)?.File;
+			!string.IsNullOrEmpty(item.Text) ? item.Text : names.TryGetValue(item, out var n) ? n : Icon(item.IconImageSource);
+
+		static string Icon(ImageSource source) => (source as FileImageSource)?.File;
 
 		static IEnumerable<ToolbarItem> ToolbarItems(Page page)
 		{
@@ -237,7 +249,8 @@ namespace AndroidHost
 						span.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(label);
 						return;
 					}
-					if (!(names.TryGetValue(e, out var n) && n == name || label?.Text?.Trim() == name || (e as Button)?.Text == name))
+					if (!(names.TryGetValue(e, out var n) && n == name || label?.Text?.Trim() == name || (e as Button)?.Text == name
+						|| (e as TextCell)?.Text == name || e is Image image && Icon(image.Source) == name))
 						continue;
 					if (e is Button button)
 					{
@@ -261,6 +274,35 @@ namespace AndroidHost
 				}
 			}
 			Console.WriteLine($"(nothing to tap called {name})");
+		}
+
+		// Pushes a ZalriNor page, built with no argument or with a new view model, or a questionnaire by its
+		// assessment name as ZalriNor's assessment pages open one, on the current page's navigation.
+		static void Open(string name)
+		{
+			if (name.StartsWith("questionnaire "))
+			{
+				var questionnaire = name.Substring(14).Trim();
+				var survey = new PelvomexSurvey();
+				var viewModel = Enum.TryParse(questionnaire, out survey.AssessmentName)
+					? new QuestionnairePageViewModelFactory().Create(survey.AssessmentName, survey, p => p.Navigation.PushAsync(new FormsDonePage(new FormsDonePageOptions(survey))))
+					: null;
+				if (viewModel == null)
+					Console.WriteLine($"(no questionnaire called {questionnaire})");
+				else
+					Page.Navigation.PushAsync(new QuestionnairePage(viewModel));
+				return;
+			}
+			var type = typeof(QuestionnairePage).Assembly.GetTypes().FirstOrDefault(t => typeof(Page).IsAssignableFrom(t) && !t.IsAbstract && (t.FullName == name || t.Name == name));
+			var constructor = type?.GetConstructors().OrderBy(c => c.GetParameters().Length).FirstOrDefault(c => c.GetParameters().Length == 0
+				|| c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.Name.EndsWith("ViewModel") && c.GetParameters()[0].ParameterType.GetConstructor(System.Type.EmptyTypes) != null);
+			if (type == null)
+				Console.WriteLine($"(no page called {name})");
+			else if (constructor == null)
+				Console.WriteLine($"({name} can't be built: it needs more than a view model)");
+			else
+				try { Page.Navigation.PushAsync((Page)constructor.Invoke(constructor.GetParameters().Select(p => Activator.CreateInstance(p.ParameterType)).ToArray())); }
+				catch (TargetInvocationException e) { Console.WriteLine($"({name} can't be built: {e.InnerException.Message})"); }
 		}
 
 		static void Type(string name, string text)

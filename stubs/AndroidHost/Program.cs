@@ -1,4 +1,4 @@
-// Stand-in for the Android device: reads tap/type/back/sleep/resume/quit and shows the screen after each.
+// Stand-in for the Android device: reads tap/type/open/back/sleep/resume/quit and shows the screen after each.
 using System;
 
 namespace AndroidHost
