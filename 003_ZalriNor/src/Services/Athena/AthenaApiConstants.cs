@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Xamarin.Essentials;
 
 namespace ZalriNor.Services.Athena
 {
@@ -7,7 +8,10 @@ namespace ZalriNor.Services.Athena
     {
         public static class URL
         {
-            private const string BaseUrl = "https://api.draveria.example";
+            public const string SETTING_NAME = "ATHENA_API_URL";
+
+            // The host comes from the ATHENA_API_URL setting in secure storage, else the Athena API's own.
+            private static string BaseUrl => SecureStorage.GetAsync(SETTING_NAME).Result?.TrimEnd('/') ?? "https://api.draveria.example";
 
             public static string GetBaseApiUrl(int practiceId)
             {
