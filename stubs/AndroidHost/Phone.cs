@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -51,7 +52,7 @@ namespace AndroidHost
 				case "tap": OnMain(() => Tap(line.Trim().Substring(3).Trim())); break;
 				case "type": OnMain(() => Type(words[1], words.Length > 2 ? words[2] : "")); break;
 				case "open": OnMain(() => Open(line.Trim().Substring(4).Trim())); break;
-				case "back": OnMain(Activity.OnBackPressed); break;
+				case "back": OnMain(Back); break;
 				case "sleep": OnMain(() => { system.CallActivityOnPause(Activity); system.CallActivityOnStop(Activity); }); break;
 				case "resume": OnMain(() => { system.CallActivityOnStart(Activity); system.CallActivityOnResume(Activity); }); break;
 				case "": Settle(); break;
@@ -130,6 +131,9 @@ namespace AndroidHost
 				case Editor editor:
 					text.AppendLine($"  editor {name}: \"{editor.Text}\" ({editor.Placeholder})");
 					break;
+				case DatePicker picker:
+					text.AppendLine($"  date {name}: \"{picker.Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)}\"");
+					break;
 				case Button button:
 					text.AppendLine($"  button {name} [{button.Text}]");
 					break;
@@ -199,7 +203,7 @@ namespace AndroidHost
 						if (f.GetValue(owner) is Element value && value != owner && !names.ContainsKey(value))
 							names[value] = (owner == page || !names.TryGetValue(owner, out var o) ? "" : o + ".") + f.Name.Replace("k__BackingField", "").Trim('<', '>');
 			var unnamed = 0;
-			foreach (var e in Elements(page).Where(e => !names.ContainsKey(e) && (e is InputView || e is Button || e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())))
+			foreach (var e in Elements(page).Where(e => !names.ContainsKey(e) && (e is InputView || e is DatePicker || e is Button || e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())))
 				names[e] = "#" + ++unnamed;
 			return names;
 		}
@@ -309,11 +313,26 @@ namespace AndroidHost
 		{
 			var layer = Layers().Last();
 			var names = Names(layer);
-			var field = Elements(layer).OfType<InputView>().FirstOrDefault(e => names.TryGetValue(e, out var n) && n == name || (e as Entry)?.Placeholder == name);
-			if (field == null)
-				Console.WriteLine($"(no field called {name})");
+			var field = Elements(layer).FirstOrDefault(e => (e is InputView || e is DatePicker) && (names.TryGetValue(e, out var n) && n == name || (e as Entry)?.Placeholder == name));
+			if (field is DatePicker picker)
+				picker.Date = DateTime.ParseExact(text, "MM/dd/yyyy", CultureInfo.InvariantCulture);
+			else if (field is InputView input)
+				input.Text = text;
 			else
-				field.Text = text;
+				Console.WriteLine($"(no field called {name})");
+		}
+
+		// Back closes an alert or action sheet on top (Android cancels the dialog), else goes to the activity.
+		static void Back()
+		{
+			var dialog = dialogs.LastOrDefault();
+			dialogs.Remove(dialog);
+			if (dialog is AlertArguments a)
+				a.SetResult(false);
+			else if (dialog is ActionSheetArguments s)
+				s.SetResult(null);
+			else
+				Activity.OnBackPressed();
 		}
 
 		// Runs the action on the main thread and waits until the app has gone quiet.
