@@ -14,6 +14,7 @@ using Pelvomex.Shared.Enums;
 using Pelvomex.Shared.Models.CareUpdate;
 using Pelvomex.Shared.Models.CareUpdate.Glossary;
 using Pelvomex.Shared.Models.Request;
+using Pelvomex.Shared.Models.UserCredential;
 using Xamarin.Essentials;
 using Xunit;
 using ZalriNor.Constants;
@@ -23,6 +24,8 @@ using ZalriNor.Models.Realm;
 using ZalriNor.Services.Login;
 using ZalriNor.Services.Pelvomex;
 using ZalriNor.Services.Pelvomex.Impersonation;
+using ZalriNor.Services.Pelvomex.QuickConnect;
+using ZalriNor.Services.Pelvomex.UserCredentials;
 
 namespace NAVIGATER.Tests
 {
@@ -51,6 +54,8 @@ namespace NAVIGATER.Tests
             PelvomexService.EndpointAddressProvider = new EndpointAddressProvider("https://app-api.example/api/v2/", "https://app-api-test.example/api/v2/", Url);
             SecureStorage.SetAsync(EndpointAddressProvider.SETTING_NAME, Url).Wait();
             Utils.Initialize(ApplicationIds.NavigaterApplicationId.ToString(), "YOUR_APP_SECRET", PelvomexAppId.NAVIGATER, null);
+            // The login and quick-connect services find their helpers through DependencyService.
+            Xamarin.Forms.Forms.Init(null, null);
         }
 
         public void Dispose()
@@ -86,6 +91,9 @@ namespace NAVIGATER.Tests
 
         static Dictionary<string, string> Claims(PelvomexToken token) =>
             new JwtSecurityTokenHandler().ReadJwtToken(token.accessToken).Claims.GroupBy(c => c.Type).ToDictionary(g => g.Key, g => g.First().Value);
+
+        string MailedLink(string email) =>
+            File.ReadLines(Path.Combine(server.StoreDir, "mail.log")).Last(l => l.Contains($" to {email}:")).Split(' ').Last();
 
         static async Task<ServerResponse> AppToken()
         {
@@ -151,10 +159,9 @@ namespace NAVIGATER.Tests
             ServerResponse resent = null;
             await PelvomexService.ResendActivationEmail(email, app.AppToken, r => resent = r);
             Assert.Equal(200, resent.Code);
-            var link = File.ReadLines(Path.Combine(server.StoreDir, "mail.log")).Last(l => l.Contains($" to {email}:")).Split(' ').Last();
             using (var client = await PelvomexService.GetHttpClient())
             {
-                Assert.Equal(HttpStatusCode.OK, (await client.GetAsync(link)).StatusCode);
+                Assert.Equal(HttpStatusCode.OK, (await client.GetAsync(MailedLink(email))).StatusCode);
             }
 
             var after = await PelvomexService.RequestUserToken(email, Password, app);
@@ -181,6 +188,74 @@ namespace NAVIGATER.Tests
             var login = await new PelvomexServiceLoginHelper().Login(email, "not-the-password");
             Assert.Equal(GetUserTokenErrors.InvalidCredentials, login.Error);
             Assert.NotNull((await new PelvomexServiceLoginHelper().Login(email, Password)).Result);
+        }
+
+        [Fact]
+        public async Task PasswordResetNeedsAKnownEmailAndItsLinkGivesANewPassword()
+        {
+            var (email, app) = await NewAccount();
+            ServerResponse unknown = null, known = null;
+            await PelvomexService.LoginCalls.ResetPassword("nobody@test.example", app.AppToken, r => unknown = r);
+            Assert.Equal(400, unknown.Code);
+            await PelvomexService.LoginCalls.ResetPassword(email, app.AppToken, r => known = r);
+            Assert.Equal(200, known.Code);
+
+            string reply;
+            using (var client = await PelvomexService.GetHttpClient())
+            {
+                reply = await client.GetStringAsync(MailedLink(email));
+            }
+            Assert.Equal(200, (await PelvomexService.RequestUserToken(email, reply.Split(' ').Last(), app)).Code);
+            Assert.Equal(400, (await PelvomexService.RequestUserToken(email, Password, app)).Code);
+        }
+
+        [Fact]
+        public async Task SuperUsersTokensCarryTheSuperUserFunction()
+        {
+            var app = await AppToken();
+            await PelvomexService.LoginCalls.CreateUser("admin@example.org", Password, app.AppToken, r => { });
+            try
+            {
+                User.SI = User.Create((await PelvomexService.RequestUserToken("admin@example.org", Password, app)).UserToken, Password);
+                Assert.True(FunctionManager.SUPER_USER.UserHasThis());
+                User.SI = User.Create(await SignedIn(), Password);
+                Assert.False(FunctionManager.SUPER_USER.UserHasThis());
+            }
+            finally
+            {
+                User.SI = null;
+            }
+        }
+
+        [Fact]
+        public async Task QuickConnectCreatesThePatientOnFirstConnectAndFindsItNext()
+        {
+            var lastName = Guid.NewGuid().ToString("N");
+            QuickConnectServiceLoad Load(bool create) => QuickConnectServiceLoad.GetDefaultQuickConnectServiceLoad(shouldCreateNewPatient: create,
+                userCredentialsDto: new RalveTroCredentials { FirstName = "Ann", LastName = lastName, DateOfBirth = new DateTime(1970, 1, 2) });
+            var service = new QuickConnectService();
+            Assert.Equal(400, (await service.GetOrCreateUser(Load(false))).Code);
+
+            var created = await service.GetOrCreateUser(Load(true));
+            Assert.Equal(200, created.Code);
+            var found = await service.GetOrCreateUser(Load(false));
+            Assert.Equal(200, found.Code);
+            Assert.Equal(Claims(created.UserToken)[JwtRegisteredClaimNames.Sub], Claims(found.UserToken)[JwtRegisteredClaimNames.Sub]);
+            var attributes = JArray.Parse((await PelvomexService.LoginCalls.GetUserAttributesWithToken(found.UserToken)).ResponseString);
+            Assert.Contains(attributes, a => (string)a["name"] == "user_type" && (string)a["value"] == "REMOTE");
+        }
+
+        [Fact]
+        public async Task ClinicCredentialsAreKeptPerUser()
+        {
+            var service = new UserCredentialsService();
+            var (owner, other) = (await SignedIn(), await SignedIn());
+            var credential = new EvriRenGenericCredentials { PatientId = Guid.NewGuid().ToString("N") };
+            Assert.Equal(200, (await service.Create(credential, owner)).Code);
+            Assert.Equal(credential.PatientId, (await service.Get(new[] { typeof(EvriRenGenericCredentials) }, owner)).Result.PatientId);
+
+            Assert.Equal("[]", (await service.GetAll(other)).ResponseString);
+            Assert.Equal(403, (await service.Create(credential, other)).Code);
         }
 
         [Fact]
