@@ -1,5 +1,6 @@
 // Stand-in for the Pelvomex API server: a small working replacement of the routes the NAVIGATER app calls.
-// Patients, care updates and glossary come from data.json; what the app sends is kept in store/store.json.
+// Patients, care updates, glossary, products, complications and super users come from data.json; what the app sends is kept in
+// store/store.json, mail in store/mail.log, attached and delivered files in store/files.
 using System;
 using System.Collections.Generic;
 using System.IdentityModel.Tokens.Jwt;
