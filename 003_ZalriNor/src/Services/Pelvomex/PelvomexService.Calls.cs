@@ -44,7 +44,8 @@ namespace ZalriNor.Services.Pelvomex
             public static async Task CreateUser(string email, string pass, PelvomexToken appToken, Action<ServerResponse> callback)
             {
                 var body = SerializeObject(new CreateUserRequest { Id = Guid.NewGuid(), EmailAddress = email, Password = pass });
-                callback?.Invoke(await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.USER, appToken.accessToken, body), nameof(CreateUser)));
+                var response = await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.USER, appToken.accessToken, body), nameof(CreateUser));
+                callback?.Invoke(response);
             }
 
             /// <summary>
@@ -60,7 +61,8 @@ namespace ZalriNor.Services.Pelvomex
             public static async Task ResetPassword(string email, PelvomexToken appToken, Action<ServerResponse> callback)
             {
                 var body = SerializeObject(new Dictionary<string, string> { { "emailAddress", email } });
-                callback?.Invoke(await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.PASS_RESET, appToken.accessToken, body), nameof(ResetPassword)));
+                var response = await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.PASS_RESET, appToken.accessToken, body), nameof(ResetPassword));
+                callback?.Invoke(response);
             }
 
             public static async Task<ServerResponse> GetUserAttributesWithToken(PelvomexToken userToken)
@@ -75,7 +77,8 @@ namespace ZalriNor.Services.Pelvomex
 
             public static async Task GetUserAssessments(PelvomexToken userToken, Action<ServerResponse> callback)
             {
-                callback?.Invoke(await GetUserAssessments(userToken));
+                var response = await GetUserAssessments(userToken);
+                callback?.Invoke(response);
             }
 
             public static async Task<ServerResponse> GetUserMedications(PelvomexToken userToken)
@@ -222,7 +225,8 @@ namespace ZalriNor.Services.Pelvomex
             public static async Task ConvertHtmlToPdf(SendGridTemplate sgTemplate, JObject subs, PelvomexToken userToken, Action<ServerResponse> callback)
             {
                 var body = SerializeObject(new ConvertHtmlToPdfRequest { PdfOptions = GetPdfOptions(sgTemplate, subs) });
-                callback?.Invoke(await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.HTML_TO_PDF, userToken.accessToken, body), nameof(ConvertHtmlToPdf)));
+                var response = await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.HTML_TO_PDF, userToken.accessToken, body), nameof(ConvertHtmlToPdf));
+                callback?.Invoke(response);
             }
 
             /// <summary>
@@ -239,7 +243,8 @@ namespace ZalriNor.Services.Pelvomex
                     Subject = sgTemplate.Subject,
                     Attachments = sgTemplate.PdfOptions == null ? new List<PdfOptions2>() : new List<PdfOptions2> { GetPdfOptions(sgTemplate, pdfSubs) }
                 });
-                callback?.Invoke(await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.SEND_EMAIL3, userToken.accessToken, body), nameof(SendEmail)));
+                var response = await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.SEND_EMAIL3, userToken.accessToken, body), nameof(SendEmail));
+                callback?.Invoke(response);
             }
 
             public static async Task SendSingleFile(DeliveryOption deliveryOption, JObject subs, PelvomexToken userToken, Action<ServerResponse> callback)
@@ -255,7 +260,8 @@ namespace ZalriNor.Services.Pelvomex
                     deliveryOption.EmailBodyTitle,
                     Substitutions = subs
                 });
-                callback?.Invoke(await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.SEND_FILE, userToken.accessToken, body), nameof(SendSingleFile)));
+                var response = await Send(GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.SEND_FILE, userToken.accessToken, body), nameof(SendSingleFile));
+                callback?.Invoke(response);
             }
         }
 

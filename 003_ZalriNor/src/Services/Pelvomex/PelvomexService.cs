@@ -162,21 +162,24 @@ namespace ZalriNor.Services.Pelvomex
         {
             var request = GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.USER_ATTRIBUTES, token.accessToken,
                 SerializeObject(new UpsertUserAttributeRequest { Name = name, Value = value }));
-            callback?.Invoke(await Send(request, nameof(PushUserAttribute)));
+            var response = await Send(request, nameof(PushUserAttribute));
+            callback?.Invoke(response);
         }
 
         public static async Task ResendActivationEmail(string email, PelvomexToken appToken, Action<ServerResponse> callback)
         {
             var request = GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.RESEND_ACTIVATION, appToken.accessToken,
                 SerializeObject(new Dictionary<string, string> { { "emailAddress", email } }));
-            callback?.Invoke(await Send(request, nameof(ResendActivationEmail)));
+            var response = await Send(request, nameof(ResendActivationEmail));
+            callback?.Invoke(response);
         }
 
         public static async Task InvokePipeline(string pipelineId, string assessmentId, PelvomexToken userToken, Action<ServerResponse> callback)
         {
             var request = GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.PIPELINE_INVOKE, userToken.accessToken,
                 SerializeObject(new Dictionary<string, string> { { "pipelineId", pipelineId }, { "assessmentId", assessmentId } }));
-            callback?.Invoke(await Send(request, nameof(InvokePipeline)));
+            var response = await Send(request, nameof(InvokePipeline));
+            callback?.Invoke(response);
         }
 
         public static async Task InvokePipelineForGarradex(string pipelineId, string assessmentId, string userCredentialId, string providerId,
@@ -187,7 +190,8 @@ namespace ZalriNor.Services.Pelvomex
                 {
                     { "pipelineId", pipelineId }, { "assessmentId", assessmentId }, { "userCredentialId", userCredentialId }, { "providerId", providerId }
                 }));
-            callback?.Invoke(await Send(request, nameof(InvokePipelineForGarradex)));
+            var response = await Send(request, nameof(InvokePipelineForGarradex));
+            callback?.Invoke(response);
         }
 
         public static async Task<ServerResponse> UpsertHeartRhythm(HeartRhythmDto heartRhythmDto, PelvomexToken userToken)
