@@ -27,7 +27,7 @@ namespace ZalriNor.Views.Connections.Clinics
 
             var clinics = new Dictionary<string, Func<Page>>
             {
-                { "Garradex", () => new GarradexFindPatientPage(WithNavigation(new GarradexFindPatientPageViewModel(Callback))) },
+                { "Garradex", () => WithNavigation(new GarradexFindPatientPage(new GarradexFindPatientPageViewModel(Callback))) },
                 { "Quavania", () => AthenaPage(12632) },
                 { "Preview", () => AthenaPage(1959516) },
                 { "Telmedex", () => AthenaPage(15187) },
@@ -54,12 +54,13 @@ namespace ZalriNor.Views.Connections.Clinics
 
         Page AthenaPage(int practiceId) => new AthenaFindPatientIdPage(new AthenaFindPatientIdPageViewModel(Callback, practiceId));
 
-        Page GenericPage(UserCredentialsDto credentials) => new GenericFindPatientIdPage(WithNavigation(new GenericFindPatientIdPageViewModel(credentials, Callback)));
+        Page GenericPage(UserCredentialsDto credentials) => WithNavigation(new GenericFindPatientIdPage(new GenericFindPatientIdPageViewModel(credentials, Callback)));
 
-        T WithNavigation<T>(T viewModel) where T : BasePelvomexViewModel
+        // The find page's own navigation: it stays attached when the pages between it and MyClinicsPage are removed.
+        static Page WithNavigation(Page page)
         {
-            viewModel.Navigation = Navigation;
-            return viewModel;
+            ((BasePelvomexViewModel)page.BindingContext).Navigation = page.Navigation;
+            return page;
         }
     }
 }
