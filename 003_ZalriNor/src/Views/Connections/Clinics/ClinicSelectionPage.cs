@@ -52,7 +52,7 @@ namespace ZalriNor.Views.Connections.Clinics
             Content = list;
         }
 
-        Page AthenaPage(int practiceId) => new AthenaFindPatientIdPage(new AthenaFindPatientIdPageViewModel(Callback, practiceId));
+        Page AthenaPage(int practiceId) => WithNavigation(new AthenaFindPatientIdPage(new AthenaFindPatientIdPageViewModel(Callback, practiceId)));
 
         Page GenericPage(UserCredentialsDto credentials) => WithNavigation(new GenericFindPatientIdPage(new GenericFindPatientIdPageViewModel(credentials, Callback)));
 
