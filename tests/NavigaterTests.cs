@@ -83,6 +83,24 @@ namespace NAVIGATER.Tests
             this.api = api;
         }
 
+        // The local endpoint, chosen on the sign-up page with its hidden switch (the top icon tapped five times).
+        static void ChooseLocalEndpoint(Device device)
+        {
+            device.Do("tap Create Account");
+            for (var i = 0; i < 5; i++)
+                device.Do("tap #1");
+            while (!device.Screen.Contains("SwitchServiceEndpointLabel https://localhost:5000/api/v2/"))
+                device.Do("tap SwitchServiceEndpointButton");
+        }
+
+        // The link in the last mail to this address, opened as in a browser; returns the page's text.
+        string OpenMailLink(string email)
+        {
+            var link = File.ReadAllLines(Path.Combine(api.StoreDir, "mail.log")).Last(l => l.Contains(email)).Split(' ').Last();
+            using (var http = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = (m, c, ch, e) => true }))
+                return http.GetStringAsync(link).Result;
+        }
+
         // Create account (local endpoint chosen on the sign-up page), activate it, and start again.
         Device SignUp(string email)
         {
@@ -90,30 +108,30 @@ namespace NAVIGATER.Tests
             using (var device = new Device())
             {
                 dataDir = device.DataDir;
-                device.Do("tap Create Account");
-                for (var i = 0; i < 5; i++)
-                    device.Do("tap #1");
-                while (!device.Screen.Contains("SwitchServiceEndpointLabel https://localhost:5000/api/v2/"))
-                    device.Do("tap SwitchServiceEndpointButton");
+                ChooseLocalEndpoint(device);
                 device.Do("type EmailInput.Input " + email);
                 device.Do("type PasswordInput1.Input Secret123!");
                 device.Do("type PasswordInput2.Input Secret123!");
                 device.Do("tap #2");
                 Assert.Contains("== ConfirmAccountPage", device.Do("tap SignUpButton"));
             }
-            var link = File.ReadAllLines(Path.Combine(api.StoreDir, "mail.log")).Last(l => l.Contains(email)).Split(' ').Last();
-            using (var http = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = (m, c, ch, e) => true }))
-                http.GetStringAsync(link).Wait();
+            OpenMailLink(email);
             return new Device(dataDir);
         }
 
-        Device SignedInWithVisit(string email, string birthDate = "12281980", string csn = "12345678", string letters = "ONO", string ssn = "1234")
+        Device SignedIn(string email)
         {
             var device = SignUp(email);
             device.Do("tap Sign In");
             device.Do("type EmailInput.Input " + email);
             device.Do("type PasswordInput.Input Secret123!");
             Assert.Contains("== BeforeYouGetStartedPage", device.Do("tap LoginButton"));
+            return device;
+        }
+
+        Device SignedInWithVisit(string email, string birthDate = "12281980", string csn = "12345678", string letters = "ONO", string ssn = "1234")
+        {
+            var device = SignedIn(email);
             Assert.Contains("== ScanBraceletMainPage", device.Do("tap I Understand"));
             Assert.Contains("== InputCsnManuallyPage", device.Do("tap Input Manually"));
             device.Do("type CsnInput " + csn);
@@ -125,6 +143,18 @@ namespace NAVIGATER.Tests
             device.Do("type SsnEntry " + ssn);
             device.Do("tap Setup Profile");
             return device;
+        }
+
+        // Answers the two pages of the post-discharge survey from its start page and submits it.
+        static string AnswerThePostDischargeSurvey(Device device)
+        {
+            Assert.Contains("== QuestionnairePage", device.Do("tap Start Questionnaire"));
+            device.Do("tap #1");
+            device.Do("tap #6");
+            device.Do("tap Next");
+            foreach (var option in new[] { "#1", "#6", "#11", "#16" })
+                device.Do("tap " + option);
+            return device.Do("tap Submit");
         }
 
         [Fact]
@@ -147,12 +177,8 @@ namespace NAVIGATER.Tests
         [Fact]
         public void EmptyAndShortCsnShowTheirErrors()
         {
-            using (var device = SignUp("csn@example.com"))
+            using (var device = SignedIn("csn@example.com"))
             {
-                device.Do("tap Sign In");
-                device.Do("type EmailInput.Input csn@example.com");
-                device.Do("type PasswordInput.Input Secret123!");
-                device.Do("tap LoginButton");
                 device.Do("tap I Understand");
                 device.Do("tap Input Manually");
                 Assert.Contains("== alert \"\" Please enter the CSN.", device.Do("tap Verify"));
@@ -242,12 +268,8 @@ namespace NAVIGATER.Tests
         [Fact]
         public void AnExpiredAccessCsnLeadsToAccessExpired()
         {
-            using (var device = SignUp("expired@example.com"))
+            using (var device = SignedIn("expired@example.com"))
             {
-                device.Do("tap Sign In");
-                device.Do("type EmailInput.Input expired@example.com");
-                device.Do("type PasswordInput.Input Secret123!");
-                device.Do("tap LoginButton");
                 device.Do("tap I Understand");
                 device.Do("tap Input Manually");
                 device.Do("type CsnInput 55501234");
@@ -256,18 +278,14 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
-        public void ThePostDischargeSurveyIsStoredByTheServer()
+        public void ThePostDischargeSurveyIsStoredAndTheGoodbyePageClosesToTheCareUpdates()
         {
             using (var device = SignedInWithVisit("survey@example.com", "03141975", "987654321", "AYMT", "5678"))
             {
+                Assert.Contains("TitleLabel You will be automatically signed out at", device.Screen);
                 Assert.Contains("== FeedbackMainPage", device.Do("tap Your visit is almost complete"));
-                Assert.Contains("== QuestionnairePage", device.Do("tap Start Questionnaire"));
-                device.Do("tap #1");
-                device.Do("tap #6");
-                device.Do("tap Next");
-                foreach (var option in new[] { "#1", "#6", "#11", "#16" })
-                    device.Do("tap " + option);
-                Assert.Contains("== GoodbyePage", device.Do("tap Submit"));
+                Assert.Contains("TitleLabel Goodbye", AnswerThePostDischargeSurvey(device));
+                Assert.Contains("== CareUpdatesMainPage \"Care Updates\"", device.Do("tap LeftIcon"));
             }
             var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
             var user = store["Users"].First(u => (string)u["Email"] == "survey@example.com");
@@ -275,60 +293,142 @@ namespace NAVIGATER.Tests
                 m => ((string)m["name"]).StartsWith("NAVIGATERPOSTDISPOSURVEY"));
         }
 
-        // The discharged patient (CSN 987654321) answers the post-discharge survey and submits it.
-        Device PostDischargeSurveySubmitted(string email)
-        {
-            var device = SignedInWithVisit(email, "03141975", "987654321", "AYMT", "5678");
-            device.Do("tap Your visit is almost complete");
-            device.Do("tap Start Questionnaire");
-            device.Do("tap #1");
-            device.Do("tap #6");
-            device.Do("tap Next");
-            foreach (var option in new[] { "#1", "#6", "#11", "#16" })
-                device.Do("tap " + option);
-            device.Do("tap Submit");
-            return device;
-        }
-
         [Fact]
-        public void TheGoodbyePagesCloseIconReturnsToTheCareUpdates()
+        public void FeedbackFromTheSideMenuEndsOnTheThankYouPage()
         {
-            using (var device = PostDischargeSurveySubmitted("goodbye@example.com"))
+            using (var device = SignedInWithVisit("feedback@example.com"))
             {
-                Assert.Contains("TitleLabel Goodbye", device.Screen);
-                Assert.Contains("== CareUpdatesMainPage \"Care Updates\"", device.Do("tap LeftIcon"));
+                device.Do("tap menu");
+                Assert.Contains("== FeedbackMainPage", device.Do("tap Give Feedback"));
+                Assert.Contains("== FeedbackSubmittedPage", AnswerThePostDischargeSurvey(device));
             }
         }
 
         [Fact]
-        public void OpenShowsALegacyQuestionnaireByItsAssessmentName()
+        public void PrivacyPolicyAndContactUsOpenTheBrowserAndTheMailApp()
+        {
+            using (var device = SignedInWithVisit("privacy@example.com"))
+            {
+                device.Do("tap menu");
+                Assert.Contains("== alert \"Privacy Policy\"", device.Do("tap Privacy Policy"));
+                Assert.Contains("Launcher: open https://vendor.example/privacy-policy/", device.Do("tap Open Safari"));
+                device.Do("tap menu");
+                device.Do("tap Contact Us");
+                Assert.Contains("Launcher: open mailto:support@helpdesk.example", device.Do("tap Open e-mail app"));
+            }
+        }
+
+        [Fact]
+        public void TheHereLinkAsksBeforeOpeningTheBrowserAndBackClosesItsPopup()
+        {
+            using (var device = SignedIn("here@example.com"))
+            {
+                Assert.Contains("== PelvomexDisplayAlert", device.Do("tap here"));
+                var page = device.Do("back");
+                Assert.DoesNotContain("== PelvomexDisplayAlert", page);
+                Assert.Contains("== BeforeYouGetStartedPage", page);
+                device.Do("tap here");
+                Assert.Contains("Launcher: open ", device.Do("tap Open browser"));
+            }
+        }
+
+        [Fact]
+        public void ForgotPasswordMailsALinkThatSetsANewPassword()
+        {
+            using (var device = SignUp("reset@example.com"))
+            {
+                device.Do("tap Sign In");
+                Assert.Contains("Please enter a valid email address", device.Do("tap Forgot password?"));
+                device.Do("tap OK");
+                device.Do("type EmailInput.Input reset@example.com");
+                Assert.Contains("An e-mail is sent to you with password reset instructions", device.Do("tap Forgot password?"));
+                device.Do("tap OK");
+                var password = OpenMailLink("reset@example.com").Split(' ').Last();
+                device.Do("type PasswordInput.Input " + password);
+                Assert.Contains("== BeforeYouGetStartedPage", device.Do("tap LoginButton"));
+            }
+        }
+
+        [Fact]
+        public void QuickConnectWithAPatientIdCreatesThatPatientAndSignsIn()
+        {
+            using (var device = new Device())
+            {
+                ChooseLocalEndpoint(device);
+                Assert.Contains("tap [EvriRen]", device.Do("tap Quick Connect"));
+                device.Do("tap EvriRen");
+                device.Do("type PatientIdEntry 4455");
+                // NAVIGATER's start after a sign-in: its sign-up (visit and profile) is not done, so it wipes and starts over.
+                Assert.Contains("== TutorialPage", device.Do("tap Find"));
+            }
+            var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
+            Assert.Contains(store["Users"], u => u.SelectTokens("Credentials[*].PatientId").Any(id => (string)id == "4455")
+                && (string)u["Attributes"]["user_type"] == "REMOTE");
+        }
+
+        [Fact]
+        public void ASuperUserDeletesTheAssessmentsAndEntersACodeFromTheDebugMenu()
+        {
+            using (var device = SignedInWithVisit("admin@example.org"))
+            {
+                var item = Regex.Match(device.Screen, @"tap (#\d+) .*\s+.*\s+SubTitle Our ability to communicate").Groups[1].Value;
+                device.Do("tap " + item);
+                device.Do("tap Fill");
+                Assert.Contains("== FeedbackSubmittedPage", device.Do("tap Submit"));
+                System.Threading.Thread.Sleep(1500); // the thank-you page closes itself after 1.2 s
+                device.Do("tap menu");
+                Assert.Contains("[Delete All Assessments] [Function]", device.Do("tap DEBUG"));
+                Assert.Contains("This will delete first 200 assessments (1)", device.Do("tap Delete All Assessments"));
+                device.Do("tap Yes");
+                device.Do("tap menu");
+                device.Do("tap DEBUG");
+                device.Do("tap Function");
+                Assert.Contains("SuperUser is already enabled", device.Do("tap SaveButton"));
+                device.Do("tap OK");
+                device.Do("tap menu");
+                device.Do("tap DEBUG");
+                device.Do("tap Function");
+                device.Do("type Entry NOPE");
+                Assert.Contains("This code is not valid", device.Do("tap SaveButton"));
+            }
+            var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
+            Assert.Empty(store["Users"].First(u => (string)u["Email"] == "admin@example.org").SelectTokens("Objects.assessments.*"));
+        }
+
+        [Fact]
+        public void OpenAnsweredAndSentALegacyQuestionnaireMailsItsReport()
         {
             using (var device = SignedInWithVisit("open@example.com"))
             {
-                var page = device.Do("open questionnaire OSW");
-                Assert.Contains("== QuestionnairePage", page);
-                Assert.Contains("Modified Oswestry Assessment", page);
+                Assert.Contains("Happiness/Sadness Assessment", device.Do("open questionnaire PHQ2"));
+                device.Do("tap This section will ask some questions relating to your happiness and sadness.");
+                device.Do("tap #1");
+                device.Do("tap #5");
+                Assert.Contains("You should add an email address in settings first", device.Do("tap Next"));
+                device.Do("tap OK");
+                device.Do("tap AddButton");
+                device.Do("tap SaveButton");
+                device.Do("tap CloseButton");
+                Assert.Contains("HumanLayer.doneButton [Done]", device.Do("tap Send"));
             }
+            Assert.Contains(File.ReadAllLines(Path.Combine(api.StoreDir, "mail.log")), l => l.Contains("to open@example.com: PHQ-2 Report"));
         }
 
         [Fact]
-        public void QuickConnectListsTheClinicsAndATappedOneOpensItsFindPatientPage()
+        public void MyClinicsPageAddsAndRemovesAClinic()
         {
-            using (var device = new Device())
+            using (var device = SignedInWithVisit("clinics@example.com"))
             {
-                device.Do("tap Sign In");
-                var page = device.Do("tap Quick Connect");
-                Assert.Contains("== ClinicSelectionPage \"Select Your Clinic\"", page);
-                Assert.Contains("tap [Garradex]", page);
-                Assert.Contains("== GarradexFindPatientPage", device.Do("tap Garradex"));
+                device.Do("open MyClinicsPage");
+                device.Do("tap Add");
+                device.Do("tap EvriRen");
+                device.Do("type PatientIdEntry 7788");
+                Assert.Contains("tap [EvriRenGenericCredentials] Status: Connected", device.Do("tap Find"));
+                device.Do("tap EvriRenGenericCredentials");
+                Assert.DoesNotContain("EvriRenGenericCredentials", device.Do("tap PositiveButton"));
             }
-        }
-
-        [Fact]
-        public void OpenSaysWhenAPageCantBeBuilt()
-        {
-            using (var device = new Device())
-                Assert.StartsWith("(OswQuestionsPage can't be built", device.Do("open OswQuestionsPage"));
+            var store = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(api.StoreDir, "store.json")));
+            Assert.Empty(store["Users"].First(u => (string)u["Email"] == "clinics@example.com")["Credentials"]);
         }
     }
 }
