@@ -1,16 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
 using Xunit;
 using ZalriNor.Extensions;
 using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Services.Athena.AthenaServiceModels.BELVOLIO;
+using ZalriNor.Services.Pelvomex;
 
 namespace NAVIGATER.Tests
 {
@@ -20,6 +25,7 @@ namespace NAVIGATER.Tests
     /// </summary>
     public class AthenaApiServer : IDisposable
     {
+        public readonly string Url;
         readonly string storeDir = Path.Combine(Path.GetTempPath(), "athena-api-tests-" + Guid.NewGuid().ToString("N"));
         readonly WebApplication app;
 
@@ -32,8 +38,12 @@ namespace NAVIGATER.Tests
             listener.Stop();
             app = AthenaApi.Server.Create(port, storeDir);
             app.StartAsync().Wait();
-            SecureStorage.SetAsync(AthenaApiConstants.URL.SETTING_NAME, $"http://localhost:{port}").Wait();
+            Url = $"http://localhost:{port}";
+            SecureStorage.SetAsync(AthenaApiConstants.URL.SETTING_NAME, Url).Wait();
         }
+
+        // What the app sent, kept by the replacement.
+        public JObject Store => JObject.Parse(File.ReadAllText(Path.Combine(storeDir, "store.json")));
 
         public void Dispose()
         {
@@ -117,6 +127,93 @@ namespace NAVIGATER.Tests
             Assert.Equal(401, (await Call(c => AthenaServices.GetPatient("3001", apiData, c))).Code);
             Assert.Null(await AthenaServices.GetTokenFromSecureStorage());
             Assert.Equal(200, (await Call(c => AthenaServices.GetPatient("3001", apiData, c))).Code);
+        }
+    }
+
+    /// <summary>
+    /// The app on the host as a user runs it, with the local Pelvomex API on the app's local endpoint and the Athena
+    /// replacement on the port its ATHENA_API_URL setting names.
+    /// </summary>
+    [Collection(nameof(AthenaApiTests))]
+    public class AthenaOnTheHostTests : IClassFixture<LocalPelvomexApi>, IClassFixture<AthenaApiServer>
+    {
+        readonly LocalPelvomexApi pelvomex;
+        readonly AthenaApiServer athena;
+
+        public AthenaOnTheHostTests(LocalPelvomexApi pelvomex, AthenaApiServer athena)
+        {
+            this.pelvomex = pelvomex;
+            this.athena = athena;
+        }
+
+        // A value in the app's secure storage, set while it runs.
+        static void Set(Device device, string key, string value)
+        {
+            var file = Path.Combine(device.DataDir, "securestorage.json");
+            var values = File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
+            values[key] = value;
+            File.WriteAllText(file, JsonConvert.SerializeObject(values));
+        }
+
+        // NavigaterTests' sign-up, sign-in and visit (CSN 12345678) against this class's local Pelvomex API.
+        Device SignedInWithVisit(string email) =>
+            (Device)typeof(NavigaterTests).GetMethod("SignedInWithVisit", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new NavigaterTests(pelvomex), new object[] { email, "12281980", "12345678", "ONO", "1234" });
+
+        static void FindPatient(Device device, string clinic, string firstName, string lastName, string birthDate)
+        {
+            device.Do("tap " + clinic);
+            device.Do("type FirstNameEntry " + firstName);
+            device.Do("type LastNameEntry " + lastName);
+            device.Do("type DobEntry " + birthDate);
+        }
+
+        [Fact]
+        public void QuickConnectToAnAthenaClinicFindsThePatientOrSaysNotFound()
+        {
+            using (var device = new Device())
+            {
+                Set(device, EndpointAddressProvider.SETTING_NAME, "https://localhost:5000/api/v2/");
+                Set(device, AthenaApiConstants.URL.SETTING_NAME, athena.Url);
+                device.Do("tap Sign In");
+                device.Do("tap Quick Connect");
+                FindPatient(device, "Quavania", "Jon", "Doe", "12/28/1980");
+                Assert.Contains("== alert \"\" Patient not found", device.Do("tap Find"));
+                device.Do("tap OK");
+                device.Do("type FirstNameEntry John");
+                Assert.Contains("== TutorialPage", device.Do("tap Find"));
+            }
+            var store = JObject.Parse(File.ReadAllText(Path.Combine(pelvomex.StoreDir, "store.json")));
+            Assert.Contains(store["Users"], u => u["Email"].Type == JTokenType.Null
+                && u.SelectToken("Credentials[0]['$type']").ToString().Contains("QuavaniaAthenaCredentials") && (string)u.SelectToken("Credentials[0].PatientId") == "1101");
+        }
+
+        [Fact]
+        public void AnAthenaPageOpenedOnTheHostShowsTheReplacementsDataAndSavesWhatIsEntered()
+        {
+            using (var device = SignedInWithVisit("athena@example.com"))
+            {
+                Set(device, AthenaApiConstants.URL.SETTING_NAME, athena.Url);
+                device.Do("open MyClinicsPage");
+                device.Do("tap Add");
+                FindPatient(device, "Telmedex", "TELMEDEX", "TEST PATIENT", "07/17/1991");
+                Assert.Contains("tap [TelmedexAthenaCredentials] Status: Connected", device.Do("tap Find"));
+                Assert.Contains("Type: NURSE VISIT", device.Do("open AthenaMedicationsPage"));
+                Assert.Contains("== AthenaMedicationsPage \"Your Medications\"", device.Do("tap Type: NURSE VISIT"));
+                device.Do("type SearchEntry lisin");
+                device.Do("tap lisinopril 10 mg tablet");
+                foreach (var digit in "03012024".Select((d, i) => $"StartDate.Entry{i + 1} {d}"))
+                    device.Do("type " + digit);
+                device.Do("type SigEntry.Input one tablet daily");
+                device.Do("tap Save");
+                device.Do("back");
+                device.Do("back");
+                device.Do("open AthenaMedicationsPage");
+                Assert.Contains("lisinopril 10 mg tablet\n  one tablet daily", device.Do("tap Type: NURSE VISIT").Replace("\r", ""));
+            }
+            var saved = athena.Store.SelectToken("Lists['/v1/15187/chart/3001/medications'][0]");
+            Assert.Equal("one tablet daily", (string)saved["unstructuredsig"]);
+            Assert.Equal("03/01/2024", (string)saved["startdate"]);
         }
     }
 }

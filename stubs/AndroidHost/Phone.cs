@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -12,9 +13,12 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using NAVIGATER.Droid;
+using Pelvomex.Shared.Models.UserCredential;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using ZalriNor.Services.Athena.AthenaServiceModels;
+using ZalriNor.Services.Pelvomex.UserCredentials;
 using ZalriNor.Surveys;
 using ZalriNor.ViewModels;
 using ZalriNor.Views.Core;
@@ -150,7 +154,7 @@ namespace AndroidHost
 		// Visible elements, depth first, in layout order; a page's title view (in the navigation bar) first.
 		static IEnumerable<Element> Elements(Element root)
 		{
-			var children = root is ListView list ? ((ITemplatedItemsView<Cell>)list).TemplatedItems.Cast<Element>() : ((IElementController)root).LogicalChildren;
+			var children = root is ListView list ? Cells(list) : ((IElementController)root).LogicalChildren;
 			if (root is Page page && NavigationPage.GetTitleView(page) is View title)
 				children = new[] { title }.Concat(children);
 			foreach (var child in children)
@@ -161,6 +165,13 @@ namespace AndroidHost
 				foreach (var e in Elements(child))
 					yield return e;
 			}
+		}
+
+		// A list's rows; a grouped list's each under its group's header.
+		static IEnumerable<Element> Cells(ListView list)
+		{
+			var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			return list.IsGroupingEnabled ? cells.SelectMany((header, i) => new[] { header }.Concat(cells.GetGroup(i))) : cells;
 		}
 
 		// The flyout whose drawer the page's toolbar opens (its hamburger button).
@@ -280,8 +291,8 @@ namespace AndroidHost
 			Console.WriteLine($"(nothing to tap called {name})");
 		}
 
-		// Pushes a ZalriNor page, built with no argument or with a new view model, or a questionnaire by its
-		// assessment name as ZalriNor's assessment pages open one, on the current page's navigation.
+		// Pushes a ZalriNor page, built with no argument or with a new view model (an Athena page: see OpenAthena), or a
+		// questionnaire by its assessment name as ZalriNor's assessment pages open one, on the current page's navigation.
 		static void Open(string name)
 		{
 			if (name.StartsWith("questionnaire "))
@@ -298,15 +309,72 @@ namespace AndroidHost
 				return;
 			}
 			var type = typeof(QuestionnairePage).Assembly.GetTypes().FirstOrDefault(t => typeof(Page).IsAssignableFrom(t) && !t.IsAbstract && (t.FullName == name || t.Name == name));
-			var constructor = type?.GetConstructors().OrderBy(c => c.GetParameters().Length).FirstOrDefault(c => c.GetParameters().Length == 0
-				|| c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.Name.EndsWith("ViewModel") && c.GetParameters()[0].ParameterType.GetConstructor(System.Type.EmptyTypes) != null);
+			var athena = type?.Namespace.StartsWith("ZalriNor.Views.Athena") == true;
+			var constructor = type?.GetConstructors().OrderBy(c => c.GetParameters().Length).FirstOrDefault(c => athena
+				? c.GetParameters().All(p => AthenaArgument(p.ParameterType, new PelvomexSurvey(new AthenaApiData())) != null)
+				: c.GetParameters().Length == 0 || c.GetParameters().Length == 1 && IsViewModel(c.GetParameters()[0].ParameterType));
 			if (type == null)
 				Console.WriteLine($"(no page called {name})");
 			else if (constructor == null)
-				Console.WriteLine($"({name} can't be built: it needs more than a view model)");
+				Console.WriteLine($"({name} can't be built: it needs more than {(athena ? "the Athena data, a survey and callbacks" : "a view model")})");
+			else if (athena)
+				OpenAthena(constructor);
 			else
-				try { Page.Navigation.PushAsync((Page)constructor.Invoke(constructor.GetParameters().Select(p => Activator.CreateInstance(p.ParameterType)).ToArray())); }
-				catch (TargetInvocationException e) { Console.WriteLine($"({name} can't be built: {e.InnerException.Message})"); }
+				Push(constructor, constructor.GetParameters().Select(p => Activator.CreateInstance(p.ParameterType)).ToArray());
+		}
+
+		static void Push(ConstructorInfo constructor, object[] arguments)
+		{
+			try { Page.Navigation.PushAsync((Page)constructor.Invoke(arguments)); }
+			catch (TargetInvocationException e) { Console.WriteLine($"({constructor.DeclaringType.Name} can't be built: {e.InnerException.Message})"); }
+		}
+
+		static bool IsViewModel(System.Type type) => type.Name.EndsWith("ViewModel") && type.GetConstructor(System.Type.EmptyTypes) != null;
+
+		// An Athena page is built for the signed-in user's Athena connection as ZalriNor's menu pages do it: GetAthenaApiData_Remote
+		// (of a menu page put unseen under the current one) finds the patient and opens the encounters page, and the encounter
+		// picked there gives the page its Athena data.
+		static async void OpenAthena(ConstructorInfo constructor)
+		{
+			var credentials = typeof(UserCredentialsDto).Assembly.GetTypes().Where(t => t.Name.EndsWith("AthenaCredentials")).ToArray();
+			var dto = ZalriNor.Models.Realm.User.SI == null ? null : (await DependencyService.Get<IUserCredentialsService>().Get(credentials)).Result;
+			if (dto == null)
+			{
+				Console.WriteLine($"({constructor.DeclaringType.Name} can't be built: no signed-in user with an Athena connection)");
+				return;
+			}
+			var menu = new BaseMenuPage();
+			Page.Navigation.InsertPageBefore(menu, Page);
+			menu.GetAthenaApiData_Remote(dto, apiData =>
+			{
+				if (menu.Navigation.NavigationStack.Contains(menu))
+					menu.Navigation.RemovePage(menu);
+				var survey = new PelvomexSurvey(apiData);
+				Push(constructor, constructor.GetParameters().Select(p => AthenaArgument(p.ParameterType, survey)).ToArray());
+			});
+		}
+
+		// What an Athena page asks for, from the survey of its Athena data: the data, the survey, a form of it, a callback that
+		// goes back, or a view model with these in its empty fields and properties; null for anything else.
+		static object AthenaArgument(System.Type type, PelvomexSurvey survey)
+		{
+			if (type == typeof(AthenaApiData))
+				return survey.AthenaApiData;
+			if (type == typeof(PelvomexSurvey))
+				return survey;
+			if (type == typeof(PelvomexForm))
+				return new PelvomexForm(survey.AssessmentName, survey);
+			if (typeof(Delegate).IsAssignableFrom(type))
+				return Expression.Lambda(type, Expression.Call(typeof(Phone).GetMethod(nameof(Back), BindingFlags.NonPublic | BindingFlags.Static)),
+					type.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType))).Compile();
+			if (!IsViewModel(type))
+				return null;
+			var viewModel = Activator.CreateInstance(type);
+			foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(viewModel) == null))
+				field.SetValue(viewModel, AthenaArgument(field.FieldType, survey));
+			foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetValue(viewModel) == null))
+				property.SetValue(viewModel, AthenaArgument(property.PropertyType, survey));
+			return viewModel;
 		}
 
 		static void Type(string name, string text)
