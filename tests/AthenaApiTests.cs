@@ -1,13 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
 using Xunit;
@@ -146,20 +143,6 @@ namespace NAVIGATER.Tests
             this.athena = athena;
         }
 
-        // A value in the app's secure storage, set while it runs.
-        static void Set(Device device, string key, string value)
-        {
-            var file = Path.Combine(device.DataDir, "securestorage.json");
-            var values = File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
-            values[key] = value;
-            File.WriteAllText(file, JsonConvert.SerializeObject(values));
-        }
-
-        // NavigaterTests' sign-up, sign-in and visit (CSN 12345678) against this class's local Pelvomex API.
-        Device SignedInWithVisit(string email) =>
-            (Device)typeof(NavigaterTests).GetMethod("SignedInWithVisit", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(new NavigaterTests(pelvomex), new object[] { email, "12281980", "12345678", "ONO", "1234" });
-
         static void FindPatient(Device device, string clinic, string firstName, string lastName, string birthDate)
         {
             device.Do("tap " + clinic);
@@ -173,8 +156,8 @@ namespace NAVIGATER.Tests
         {
             using (var device = new Device())
             {
-                Set(device, EndpointAddressProvider.SETTING_NAME, "https://localhost:5000/api/v2/");
-                Set(device, AthenaApiConstants.URL.SETTING_NAME, athena.Url);
+                device.SetSecureStorage(EndpointAddressProvider.SETTING_NAME, "https://localhost:5000/api/v2/");
+                device.SetSecureStorage(AthenaApiConstants.URL.SETTING_NAME, athena.Url);
                 device.Do("tap Sign In");
                 device.Do("tap Quick Connect");
                 FindPatient(device, "Quavania", "Jon", "Doe", "12/28/1980");
@@ -191,9 +174,9 @@ namespace NAVIGATER.Tests
         [Fact]
         public void AnAthenaPageOpenedOnTheHostShowsTheReplacementsDataAndSavesWhatIsEntered()
         {
-            using (var device = SignedInWithVisit("athena@example.com"))
+            using (var device = new NavigaterTests(pelvomex).SignedInWithVisit("athena@example.com"))
             {
-                Set(device, AthenaApiConstants.URL.SETTING_NAME, athena.Url);
+                device.SetSecureStorage(AthenaApiConstants.URL.SETTING_NAME, athena.Url);
                 device.Do("open MyClinicsPage");
                 device.Do("tap Add");
                 FindPatient(device, "Telmedex", "TELMEDEX", "TEST PATIENT", "07/17/1991");

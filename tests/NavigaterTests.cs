@@ -53,6 +53,15 @@ namespace NAVIGATER.Tests
 
         public string Screen { get; private set; }
 
+        // A value in the app's secure storage (a file on this host), set while the app runs.
+        public void SetSecureStorage(string key, string value)
+        {
+            var file = Path.Combine(DataDir, "securestorage.json");
+            var values = File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
+            values[key] = value;
+            File.WriteAllText(file, JsonConvert.SerializeObject(values));
+        }
+
         // Runs one command and returns what the host printed until the screen after it.
         public string Do(string command)
         {
@@ -129,7 +138,7 @@ namespace NAVIGATER.Tests
             return device;
         }
 
-        Device SignedInWithVisit(string email, string birthDate = "12281980", string csn = "12345678", string letters = "ONO", string ssn = "1234")
+        internal Device SignedInWithVisit(string email, string birthDate = "12281980", string csn = "12345678", string letters = "ONO", string ssn = "1234")
         {
             var device = SignedIn(email);
             Assert.Contains("== ScanBraceletMainPage", device.Do("tap I Understand"));
@@ -206,10 +215,7 @@ namespace NAVIGATER.Tests
             using (var device = SignedInWithVisit("sleep@example.com"))
             {
                 device.Do("sleep");
-                var storage = Path.Combine(device.DataDir, "securestorage.json");
-                var values = JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(storage));
-                values["LastActiveDateTime"] = DateTime.Now.AddHours(-25).ToString();
-                File.WriteAllText(storage, JsonConvert.SerializeObject(values));
+                device.SetSecureStorage("LastActiveDateTime", DateTime.Now.AddHours(-25).ToString());
                 Assert.Contains("There has been no activity for a a while", device.Do("resume"));
                 Assert.Contains("== LogoutPage", device.Screen);
             }
