@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Newtonsoft.Json.Linq;
@@ -29,10 +27,7 @@ namespace NAVIGATER.Tests
         public AthenaApiServer()
         {
             Environment.SetEnvironmentVariable("NAVIGATER_DATA_DIR", Path.Combine(storeDir, "app"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = PelvomexApiServer.FreePort();
             app = AthenaApi.Server.Create(port, storeDir);
             app.StartAsync().Wait();
             Url = $"http://localhost:{port}";

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Xamarin.Essentials;
@@ -33,10 +31,7 @@ namespace NAVIGATER.Tests
 
         static WebApplication Start(Func<int, WebApplication> create, string setting)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = PelvomexApiServer.FreePort();
             var app = create(port);
             app.StartAsync().Wait();
             SecureStorage.SetAsync(setting, $"http://localhost:{port}/").Wait();

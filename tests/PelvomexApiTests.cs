@@ -43,10 +43,7 @@ namespace NAVIGATER.Tests
         public PelvomexApiServer()
         {
             Environment.SetEnvironmentVariable("NAVIGATER_DATA_DIR", Path.Combine(StoreDir, "app"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = FreePort();
             app = PelvomexApi.Server.Create(port, StoreDir);
             app.StartAsync().Wait();
             Url = $"https://localhost:{port}/api/v2/";
@@ -56,6 +53,16 @@ namespace NAVIGATER.Tests
             Utils.Initialize(ApplicationIds.NavigaterApplicationId.ToString(), "YOUR_APP_SECRET", PelvomexAppId.NAVIGATER, null);
             // The login and quick-connect services find their helpers through DependencyService.
             Xamarin.Forms.Forms.Init(null, null);
+        }
+
+        // A port that no one listens on now, for a local server.
+        internal static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public void Dispose()
