@@ -247,7 +247,7 @@ namespace PelvomexApi
             var app = AppOf(request);
             if (app == null)
                 return Results.StatusCode(401);
-            var create = (await Body(request)).ToObject<CreateUserRequest>();
+            var create = await Body<CreateUserRequest>(request);
             var user = NewUser(app, create.Id, create.Attributes);
             user.Email = create.EmailAddress;
             user.PasswordHash = Hash(create.Password);
@@ -496,7 +496,7 @@ namespace PelvomexApi
             var user = UserOf(request);
             if (user == null)
                 return Results.StatusCode(401);
-            var attribute = (await Body(request)).ToObject<UpsertUserAttributeRequest>();
+            var attribute = await Body<UpsertUserAttributeRequest>(request);
             if (string.IsNullOrEmpty(attribute.Name) || attribute.Value == null)
                 return Results.BadRequest();
             return SetAttributes(user, new Dictionary<string, string> { { attribute.Name, attribute.Value } });
@@ -505,7 +505,7 @@ namespace PelvomexApi
         async Task<IResult> PushAttributes(HttpRequest request)
         {
             var user = UserOf(request);
-            return user == null ? Results.StatusCode(401) : SetAttributes(user, (await Body(request)).ToObject<Dictionary<string, string>>());
+            return user == null ? Results.StatusCode(401) : SetAttributes(user, await Body<Dictionary<string, string>>(request));
         }
 
         IResult SetAttributes(User user, Dictionary<string, string> attributes)
@@ -549,7 +549,7 @@ namespace PelvomexApi
             var user = UserOf(request);
             if (user == null)
                 return Results.StatusCode(401);
-            var patient = FindPatient((await Body(request)).ToObject<MaskedNameRequest>().PatientIdentifier);
+            var patient = FindPatient((await Body<MaskedNameRequest>(request)).PatientIdentifier);
             lock (store)
             {
                 var refusal = Refusal(user, patient);
@@ -562,7 +562,7 @@ namespace PelvomexApi
             var user = UserOf(request);
             if (user == null)
                 return Results.StatusCode(401);
-            var info = (await Body(request)).ToObject<ImpersonationByPatientInfoRequest>();
+            var info = await Body<ImpersonationByPatientInfoRequest>(request);
             var patient = FindPatient(info.PatientIdentifier);
             lock (store)
             {
