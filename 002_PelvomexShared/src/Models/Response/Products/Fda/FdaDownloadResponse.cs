@@ -37,9 +37,10 @@ namespace Pelvomex.Shared.Models.Response.Products.Fda
     {
         /// <summary>
         /// The leading underscore keeps this name from clashing with the event keyword, so it does
-        /// not bind to a key named event by name alone.
+        /// not bind to a key named event by name alone; the event member below carries that key.
         /// </summary>
         public Event _event { get; set; }
+        public Event @event { get => _event; set => _event = value; }
         public Label label { get; set; }
         public Enforcement enforcement { get; set; }
         public Ndc ndc { get; set; }
