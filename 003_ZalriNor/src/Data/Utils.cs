@@ -116,8 +116,11 @@ namespace ZalriNor.Data
 
         public static void PrettyPrint(IList<PelvomexClaim> claims)
         {
-            // Max throws on an empty list, unlike the other PrettyPrint overloads, which return
+            // Max throws on an empty list, so like the other PrettyPrint overloads this returns
             // early when empty.
+            if (claims.Count == 0)
+                return;
+
             var nameMax = claims.Max(att => att.Name.Length);
 
             LOG("Claims begin");
