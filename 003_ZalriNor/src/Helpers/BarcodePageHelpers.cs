@@ -19,12 +19,16 @@ namespace ZalriNor.Helpers
                 var overlay = new BarcodeScreenOverlay();
                 var scanPage = new ZXingScannerPage(new MobileBarcodeScanningOptions { UseNativeScanning = true }, overlay);
 
+                var handled = false;
                 scanPage.OnScanResult += (result) =>
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        // Stops scanning first so further results do not pop the page or call back
-                        // again.
+                        // Only the first queued result pops the page and calls back; scanning is
+                        // stopped so no further results are reported.
+                        if (handled)
+                            return;
+                        handled = true;
                         scanPage.IsScanning = false;
                         Application.Current.MainPage.Navigation.PopModalAsync();
                         callback.Invoke(result.Text);
