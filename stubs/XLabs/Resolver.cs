@@ -19,6 +19,7 @@ namespace XLabs.Platform.Device
     public interface IDisplay
     {
         int Height { get; }
+        int Width { get; }
         double Xdpi { get; }
         double Ydpi { get; }
         double Scale { get; }
@@ -28,6 +29,7 @@ namespace XLabs.Platform.Device
     {
         public IDisplay Display => this;
         public int Height => (int)Xamarin.Forms.Device.Info.PixelScreenSize.Height;
+        public int Width => (int)Xamarin.Forms.Device.Info.PixelScreenSize.Width;
         // Android counts 160 dpi per unit of scale.
         public double Xdpi => 160 * Scale;
         public double Ydpi => 160 * Scale;

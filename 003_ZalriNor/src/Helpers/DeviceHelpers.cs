@@ -6,19 +6,19 @@ namespace ZalriNor.Helpers
     public static class DeviceHelpers
     {
         /// <summary>
-        /// Divides dpi by the display scale, not a pixel size.
+        /// Divides the screen pixel size by the display scale.
         /// </summary>
         public static int GetDeviceWidth()
         {
             var dispScale = Resolver.Resolve<IDevice>().Display;
 
-            return (int)(dispScale.Xdpi / dispScale.Scale);
+            return (int)(dispScale.Width / dispScale.Scale);
         }
 
         public static int GetDeviceHeight()
         {
             var dispScale = Resolver.Resolve<IDevice>().Display;
-            return (int)(dispScale.Ydpi / dispScale.Scale);
+            return (int)(dispScale.Height / dispScale.Scale);
         }
     }
 }
