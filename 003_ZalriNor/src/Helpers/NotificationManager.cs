@@ -21,7 +21,7 @@ namespace ZalriNor.Helpers
         /// </summary>
         public static async void ResetNotifications(string title, string message)
         {
-            ClearKnownNotifications();
+            await ClearKnownNotificationsAsync();
             await SetNotifications(message, title);
         }
 
@@ -30,7 +30,7 @@ namespace ZalriNor.Helpers
         /// </summary>
         public static async void ResetNotifications(string title, List<string> notificationMessageList)
         {
-            ClearKnownNotifications();
+            await ClearKnownNotificationsAsync();
             await SetNotifications(null, title, notificationMessageList);
         }
 
@@ -39,6 +39,11 @@ namespace ZalriNor.Helpers
         /// notifications scheduled elsewhere are left.
         /// </summary>
         public static async void ClearKnownNotifications()
+        {
+            await ClearKnownNotificationsAsync();
+        }
+
+        private static async Task ClearKnownNotificationsAsync()
         {
             try
             {
