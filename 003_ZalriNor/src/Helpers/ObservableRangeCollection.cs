@@ -83,8 +83,10 @@ namespace ZalriNor.Helpers
                 Items.Remove(i);
             }
 
-            // Raises Reset without Count or Item[] notices, so bindings to Count are not told of
+            // Raises Count and Item[] notices and then Reset, so bindings to Count are told of
             // the change.
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
