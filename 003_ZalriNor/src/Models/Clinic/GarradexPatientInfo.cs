@@ -4,6 +4,7 @@ using Newtonsoft.Json.Converters;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using ZalriNor.Models.Other;
 using ZalriNor.Models.Realm;
 using ZalriNor.Data;
@@ -107,7 +108,7 @@ namespace ZalriNor.Models.Clinic
             double val;
             // A missing key or a non-numeric value gives the default, e.g. "4.2" yields 4.2 and
             // "n/a" the default; a null Payload throws.
-            if (Payload.ContainsKey(key) && double.TryParse(Payload[key], out val))
+            if (Payload.ContainsKey(key) && double.TryParse(Payload[key], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
             {
                 return val;
             }
