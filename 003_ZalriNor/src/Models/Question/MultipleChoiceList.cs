@@ -55,9 +55,8 @@ namespace ZalriNor.Models.Question
                 throw new System.Exception("PelvomexMultipleChoiceList: ITEM EXISTS " + question.Id + " ");
             }
 
-            // The position index is passed as the item's On value, so an item inserted at index 2
-            // gets On = 2 rather than a caller-chosen value.
-            this.Items.Insert(index, new ChoiceItem(question, index));
+            // The item gets the same default On value as Add; the index only sets its position.
+            this.Items.Insert(index, new ChoiceItem(question, 1));
 
             return this;
         }
