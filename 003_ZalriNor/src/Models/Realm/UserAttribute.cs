@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Newtonsoft.Json;
 using Realms;
 
@@ -37,9 +38,9 @@ namespace ZalriNor.Models.Realm
         {
             try
             {
-                // Parses with the current culture, so "1.5" may not read as one and a half on
-                // devices whose decimal separator is a comma.
-                return double.Parse(Value);
+                // Parses with the invariant culture, so "1.5" reads as one and a half on
+                // every device, whatever its decimal separator.
+                return double.Parse(Value, CultureInfo.InvariantCulture);
             }
             catch
             {
