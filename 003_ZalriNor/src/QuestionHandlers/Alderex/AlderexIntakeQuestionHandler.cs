@@ -103,7 +103,7 @@ namespace ZalriNor.QuestionHandlers.Alderex
                 .Add(new ValuePair(6).AddText(EN, "Japanese").SetPayload("jpn"))
                 .Add(new ValuePair(7).AddText(EN, "Portuguese").SetPayload("por"))
                 .Add(new ValuePair(8).AddText(EN, "Russian").SetPayload("rus"))
-                .Add(new ValuePair(9).AddText(EN, "Vietnamese").SetPayload("view"))
+                .Add(new ValuePair(9).AddText(EN, "Vietnamese").SetPayload("vie"))
                 .Add(new ValuePair(10).AddText(EN, "Decline").SetPayload("declined"));
             PelvomexQuestion pinfoP13 = new PelvomexQuestion("ALDEREX_PATIENT_INFO_P11", language);
             pinfoP13.AddText(EN, "Language");
