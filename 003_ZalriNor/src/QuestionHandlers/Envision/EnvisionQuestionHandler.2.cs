@@ -262,7 +262,7 @@ namespace ZalriNor.QuestionHandlers.Envision
             #endregion
 
             #region Social History
-            if(form.Assessment.MeVaDo("ENV_SOCIAL_HISTORY_S13_6") == 6)
+            if(form.Assessment.MeVaDo("ENV_SOCIAL_HISTORY_S13_6") == 1)
             {
                 EnableQuestion("ENV_SOCIAL_HISTORY_S14", true);
             }
@@ -309,8 +309,8 @@ namespace ZalriNor.QuestionHandlers.Envision
                 EnableQuestion("ENV_HISTORY_OF_PROBLEM_P13", false);
             }
 
-            // When S1 is not 0, S17 is hidden as well, as a follow-up further down the chain. No
-            // block enables S17 in this method.
+            // When S1 is not 0, S17 is hidden as well, as a follow-up further down the chain. The
+            // Social History block below shows it when S2_4 is ticked.
             if(form.Assessment.MeVaDo("ENV_SOCIAL_HISTORY_S1") == 0)
             {
                 EnableQuestion("ENV_SOCIAL_HISTORY_S2", true);
@@ -443,11 +443,11 @@ namespace ZalriNor.QuestionHandlers.Envision
 
             if(form.Assessment.MeVaDo("ENV_SOCIAL_HISTORY_S2_4") == 1)
             {
-                EnableQuestion("ENV_SOCIAL_HISTORY_P17", true);
+                EnableQuestion("ENV_SOCIAL_HISTORY_S17", true);
             }
             else
             {
-                EnableQuestion("ENV_SOCIAL_HISTORY_P17", true);
+                EnableQuestion("ENV_SOCIAL_HISTORY_S17", false);
             }
             #endregion
             #region Conditional Disabling Emergency Information Questions when user chooses N/A as answer
