@@ -20,7 +20,7 @@ namespace ZalriNor.QuestionHandlers.Extras
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT01", "Soft tissue (includes muscles, tendons, ligaments, fascia, nerves)", new List<AssessmentName> { PDI }),
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT02", "Neck pain", new List<AssessmentName> { NDI }),
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT03", "Upper back or upper spinal pain", new List<AssessmentName> { OSW }),
-                    new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT04", "Lower back or lower spinal pain", new List<AssessmentName> { WOMAC }),
+                    new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT04", "Lower back or lower spinal pain", new List<AssessmentName> { OSW }),
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT05", "Pelvis or low abdominal", new List<AssessmentName>()),
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT06", "Diagnoses complex regional pain syndrome (CRPS)", new List<AssessmentName> { PDI }),
                     new ChiefComplaintsItem("ENVISIONCHIEFCOMPLAINT07", "Weakness, Numbness, Pain in hands and feet", new List<AssessmentName> { PDI }),
