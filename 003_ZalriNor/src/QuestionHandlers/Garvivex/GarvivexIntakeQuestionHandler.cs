@@ -480,12 +480,17 @@ namespace ZalriNor.QuestionHandlers.Garvivex
             }
             else if (id.Equals("CHCINTAKEDEM07"))
             {
-                // The address answer is expected to be JSON. FromJson is used here without a null
-                // check or a catch, unlike in GetSubs.
-                PelvomexAddressQuestionObject addressQuestionObject = PelvomexAddressQuestionObject.FromJson(answer);
+                // The address answer is expected to be JSON. As in GetSubs, a parse that throws or
+                // returns null is treated as a missing address.
+                PelvomexAddressQuestionObject addressQuestionObject = null;
+                try
+                {
+                    addressQuestionObject = PelvomexAddressQuestionObject.FromJson(answer);
+                }
+                catch { }
                 // The checks run in order, so only the first problem found is reported: line 1,
                 // then city, then zip. Address line 2 and state are not required.
-                if (string.IsNullOrEmpty(addressQuestionObject.addressLine1))
+                if (addressQuestionObject == null || string.IsNullOrEmpty(addressQuestionObject.addressLine1))
                 {
                     return "Please enter your address";
                 }
