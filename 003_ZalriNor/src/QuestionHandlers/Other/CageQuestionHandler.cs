@@ -37,7 +37,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 .AddTitle(LANG.EN, "Morning drinking")
                 .AddTitle(LANG.ES, "Por la mañana")
                 .AddText(LANG.EN, "Have you ever had a drink first thing in the morning to steady your nerves or to get rid of a hangover (eye opener)?")
-                .AddText(LANG.ES, "¿Alguna vez se ha sentido mal o culpable por su forma de beber?")
+                .AddText(LANG.ES, "¿Alguna vez ha tomado una bebida a primera hora de la mañana para calmar los nervios o quitarse la resaca?")
             );
         }
 
