@@ -102,14 +102,13 @@ namespace ZalriNor.QuestionHandlers.Other
                     "CSSRS5"
                 }.Contains(q.Id) && assessment.MeVaDo(q.Id) == 1);
 
-                // Behavior means CSSRS6 or CSSRS7 is 1 or more. Any CSSRS7 answer other than "Over
-                // a year ago" counts, including "Don't know or not applicable" (3), even when
-                // CSSRS6 is not 1.
+                // Behavior means CSSRS6 is exactly 1. A CSSRS7 timing code on its own does not
+                // count.
                 var suicideBehaviorVal = Questions.FirstOrDefault(q => new List<string>
                 {
                     "CSSRS6",
                     "CSSRS7"
-                }.Contains(q.Id) && assessment.MeVaDo(q.Id) >= 1);
+                }.Contains(q.Id) && assessment.MeVaDo("CSSRS6") == 1);
 
                 // The combined case must be tested first. The single-category branches below
                 // return early and would hide it.
@@ -177,7 +176,7 @@ namespace ZalriNor.QuestionHandlers.Other
             {
                 "CSSRS6",
                 "CSSRS7"
-            }.Contains(q.Id) && assessment.MeVaDo(q.Id) >= 1);
+            }.Contains(q.Id) && assessment.MeVaDo("CSSRS6") == 1);
 
             // Uses the same precedence as FinalizeAssessment: both, then behavior, then ideation,
             // then None.
