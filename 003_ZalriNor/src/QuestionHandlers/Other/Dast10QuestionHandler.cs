@@ -15,11 +15,6 @@ namespace ZalriNor.QuestionHandlers.Other
 
         public Dast10QuestionHandler()
         {
-            // Reversed yes/no list: "No" stores 1 and "Yes" stores 0. Only question 3 uses it.
-            AnswerValueList yesnoInv = new AnswerValueList(QuestionType.LIST_HORIZONTAL)
-                .Add(new ValuePair(1).AddText(LANG.EN, "No").AddText(LANG.ES, "No"))
-                .Add(new ValuePair(0).AddText(LANG.EN, "Yes").AddText(LANG.ES, "Sí"));
-
             AddQuestion(new PelvomexQuestion("DAST10" + 1, YesNo)
                 .AddTitle(LANG.EN, "Drugs used other than medical reasons")
                 .AddTitle(LANG.ES, "Drogas usadas que no sean razones médicas")
@@ -32,7 +27,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 .AddText(LANG.EN, "Do you abuse more than one drug at a time?")
                 .AddText(LANG.ES, "¿Abusa de más de una droga a la vez?"));
 
-            AddQuestion(new PelvomexQuestion("DAST10" + 3, yesnoInv)
+            AddQuestion(new PelvomexQuestion("DAST10" + 3, YesNo)
                 .AddTitle(LANG.EN, "Ability to stop taking drugs")
                 .AddTitle(LANG.ES, "Capacidad de dejar de tomar drogas")
                 .AddText(LANG.EN, "Are you unable to stop abusing drugs when you want to?")
@@ -201,8 +196,7 @@ namespace ZalriNor.QuestionHandlers.Other
         }
 
         /// <summary>
-        /// Sum of the stored answer values, with unanswered questions counted as 0. Question 3's
-        /// reversed list means its "No" adds 1.
+        /// Sum of the stored answer values, with unanswered questions counted as 0.
         /// </summary>
         public override double GetScore(Assessment assessment)
         {
