@@ -249,7 +249,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 subs.Add("_DHISCORERANGE_1_", SELECTED_ROW);
                 subs.Add("_DHIPROVISIONALDIAGNOSIS_", "Mild Handicap");
             }
-            else if (final >= 1)
+            else
             {
                 // This key is spelled SCORERAND, unlike the SCORERANGE keys above; a template
                 // placeholder only gets filled when its name matches this key exactly.
