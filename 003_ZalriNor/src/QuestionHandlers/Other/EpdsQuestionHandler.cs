@@ -126,8 +126,8 @@ namespace ZalriNor.QuestionHandlers.Other
             var subs = new JObject();
 
             Questions.ForEach(q => { 
-                // The stored value is compared to the row index i, so marking the right box relies
-                // on each value matching its list position.
+                // The stored value is compared to the value of row i, since the values run 3 down
+                // to 0 on some questions.
                 var selected = assessment.MeVaDo(q.Id);
                 
                 for(var i = 0; i < q.GetAnswerValueListSize(); i++) 
@@ -135,7 +135,7 @@ namespace ZalriNor.QuestionHandlers.Other
                     // Every answer row gets a placeholder, for example _EPDS1_0_ to _EPDS1_3_,
                     // with a filled square for the selected row and an empty square for the
                     // others.
-                    subs.Add($"_{q.Id}_{i}_", i == selected ? "&#9724;" : "&#9723;");
+                    subs.Add($"_{q.Id}_{i}_", q.GetItem(i).Value == selected ? "&#9724;" : "&#9723;");
                 }
             });
 
