@@ -68,14 +68,14 @@ namespace ZalriNor.QuestionHandlers.Other
                 .AddTitle(LANG.EN, "Transactional Experiences 2")
                 .AddTitle(LANG.ES, "Experiencias transaccionales 2")
                 .AddText(LANG.EN, "Have you ever had sex with someone so that they would give you money or drugs?")
-                .AddText(LANG.ES, "¿Alguna vez ha realizado el sexo con alguien que ha padecido de síntomas de enfermedades del hígado o funciones anormales del mismo/análisis de enzima?")
+                .AddText(LANG.ES, "¿Alguna vez ha realizado el sexo con alguien para que le diera dinero o drogas?")
                 );
 
             AddQuestion(new PelvomexQuestion("IDBS7", YesNo)
                 .AddTitle(LANG.EN, "Intravenous Use")
                 .AddTitle(LANG.ES, "Uso intravenoso")
                 .AddText(LANG.EN, "Have you ever injected street drugs, steroids, or vitamins with a needle?")
-                .AddText(LANG.ES, "¿Alguna de sus parejas sexuales ha sido infectada con hepatitis B o C?")
+                .AddText(LANG.ES, "¿Alguna vez se ha inyectado drogas de la calle, esteroides o vitaminas con una aguja?")
                 );
 
             AddQuestion(new PelvomexQuestion("IDBS8", ThreeChoice)
