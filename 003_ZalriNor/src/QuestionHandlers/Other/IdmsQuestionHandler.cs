@@ -17,11 +17,11 @@ namespace ZalriNor.QuestionHandlers.Other {
         
         /// <summary>
         /// Items of question IDMS9. Each checked item is stored under its own id (IDMSPAST1..9),
-        /// not under IDMS9. Each item carries 1 as its "on" value. Because LastItemRemovesAll is
-        /// set, choosing the last item (IDMSPAST9) clears the others, so ordering here matters.
+        /// not under IDMS9. Each item carries 1 as its "on" value. LastItemRemovesAll is off, since
+        /// the last item (IDMSPAST9) is a real risk factor that may be checked with the others.
         /// </summary>
         readonly MultipleChoiceList q9Multi = new MultipleChoiceList(new MultipleChoiceListOptions {
-            LastItemRemovesAll = true
+            LastItemRemovesAll = false
         })
             .Add(new PelvomexQuestion("IDMSPAST1").AddText(LANG.EN, "Close contact with active TB")
             .AddText(LANG.ES, "Contacto cercano con TB presente"), 1)
