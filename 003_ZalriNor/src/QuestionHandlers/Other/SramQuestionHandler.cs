@@ -350,6 +350,7 @@ namespace ZalriNor.QuestionHandlers.Other
             // anything else, including "3" (No), is Low.
             string GetMotivationText(Measurement m)
             {
+                if (m == null) return "N/A";
                 if (m.Value.Equals("1")) return "Strong";
                 if (m.Value.Equals("2")) return "Moderate";
                 return "Low";
@@ -360,7 +361,7 @@ namespace ZalriNor.QuestionHandlers.Other
             subs.Add("_SEXUAL_RISK_LEVEL_", primary.Risk);
             // Reasons[0] exists when SRAM9 holds 1, 2 or 3. Each of those branches in
             // GetPrimaryOptionsRiskAnalysisResult adds exactly one reason.
-            subs.Add("_SEXUAL_RISK_SUMMARY_", primary.Reasons[0]);
+            subs.Add("_SEXUAL_RISK_SUMMARY_", primary.Reasons.FirstOrDefault() ?? "N/A");
             subs.Add("_ABS_0_", GetMotivationText(a.Me("SRAM10")));
             subs.Add("_ABS_1_", GetMotivationText(a.Me("SRAM11")));
             subs.Add("_ABS_2_", GetMotivationText(a.Me("SRAM12")));
@@ -369,7 +370,7 @@ namespace ZalriNor.QuestionHandlers.Other
 
             // The question text depends on the exact risk string set in
             // GetPrimaryOptionsRiskAnalysisResult.
-            if (primary.Risk.Equals("Primary High")) subs.Add("_ASK_", "What does waiting for sex mean to you? What strategy will you use next year?");
+            if ("Primary High".Equals(primary.Risk)) subs.Add("_ASK_", "What does waiting for sex mean to you? What strategy will you use next year?");
             else subs.Add("_ASK_", "How are you able to make these good sexual decisions? (Validate response) What strategy will you use next year?");
 
             // OPTIONS assessments get one <br>-joined string. Aggregate throws on an empty
@@ -702,7 +703,7 @@ namespace ZalriNor.QuestionHandlers.Other
 
             // On optionsList, 3 means No, so a participant who is not comfortable with abstaining
             // is High. When SRAM9 has no value of 1 to 3, Risk stays null and Reasons stays empty.
-            if (a.MeVaDo("SRAM9") == 3)
+            if (a.MeVaDo("SRAM9", -1) == 3)
             {
                 analysisResult.Risk = "Primary High";
                 analysisResult.Ask = "What does waiting for sex mean to you? What strategy will you use next year?";
@@ -711,7 +712,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 analysisResult.Guides.Add("Contraception discussion");
                 analysisResult.Guides.Add("Additional sexual preventions - MyPLAN enrollment");
             } 
-            else if (a.MeVaDo("SRAM9") == 2)
+            else if (a.MeVaDo("SRAM9", -1) == 2)
             {
                 analysisResult.Risk = "Primary Moderate";
                 analysisResult.Ask = "";
@@ -720,7 +721,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 analysisResult.Guides.Add("Contraception discussion");
                 analysisResult.Guides.Add("Additional sexual preventions - MyPLAN enrollment");
             }
-            else if (a.MeVaDo("SRAM9") == 1)
+            else if (a.MeVaDo("SRAM9", -1) == 1)
             {
                 analysisResult.Risk = "Primary Low";
                 analysisResult.Ask = "How are you able to make these good sexual decisions (validate response)?  What strategy will you use next year?";
