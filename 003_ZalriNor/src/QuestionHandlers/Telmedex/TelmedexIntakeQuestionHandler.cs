@@ -197,7 +197,7 @@ namespace ZalriNor.QuestionHandlers.Telmedex
             var ethnicityQuestion = new AnswerValueList(QuestionType.LIST_VERTICAL)
                 .Add(new ValuePair(0).AddText(EN, "Not hispanic or Latino").AddText(ES, "No hispano o latino").SetPayload("2186-5"))
                 .Add(new ValuePair(1).AddText(EN, "Hispanic or Latino/Spanish").AddText(ES, "Hispano o latino").SetPayload("2135-2"))
-                .Add(new ValuePair(2).AddText(EN, "Decline").AddText(ES, QUESTION_NAME_OTHER_ES).SetPayload("declined"));
+                .Add(new ValuePair(2).AddText(EN, "Decline").AddText(ES, "Disminución").SetPayload("declined"));
 
 
             AddQuestion(new PelvomexQuestion("OBRIAINTAKE21", ethnicityQuestion)
@@ -215,7 +215,7 @@ namespace ZalriNor.QuestionHandlers.Telmedex
                 .Add(new ValuePair(6).AddText(EN, "Japanese").AddText(ES, "Japonés").SetPayload("jpn"))
                 .Add(new ValuePair(7).AddText(EN, "Portuguese").AddText(ES, "Portugués").SetPayload("por"))
                 .Add(new ValuePair(8).AddText(EN, "Russian").AddText(ES, "Ruso").SetPayload("rus"))
-                .Add(new ValuePair(9).AddText(EN, "Vietnamese").AddText(ES, "Vietnamita").SetPayload("view"))
+                .Add(new ValuePair(9).AddText(EN, "Vietnamese").AddText(ES, "Vietnamita").SetPayload("vie"))
                 .Add(new ValuePair(10).AddText(EN, "Decline").AddText(ES, "Disminución").SetPayload("declined"));
 
             AddQuestion(new PelvomexQuestion("OBRIAINTAKE22", langsQuestion)
@@ -314,8 +314,8 @@ namespace ZalriNor.QuestionHandlers.Telmedex
             // The three prior-visit follow-ups all hang on the same answer index of OBRIAINTAKE27.
             EnableQuestion("OBRIAINTAKE28", form.Assessment.MeVaDo("OBRIAINTAKE27", -1) == 1);
             EnableQuestion("OBRIAINTAKE29", form.Assessment.MeVaDo("OBRIAINTAKE27", -1) == 1);
-            EnableQuestion("OBRIAINTAKE30", form.Assessment.MeVaDo("OBRIAINTAKE27", -1) == 1);
-            EnableQuestion("OBRIAINTAKE30", form.Assessment.MeVaDo("OBRIAINTAKE29", -1) == 0);
+            EnableQuestion("OBRIAINTAKE30", form.Assessment.MeVaDo("OBRIAINTAKE27", -1) == 1
+                && form.Assessment.MeVaDo("OBRIAINTAKE29", -1) == 0);
         }
         /// <summary>
         /// This method starts from the base substitutions and then adds or overwrites keys specific
