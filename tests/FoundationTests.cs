@@ -155,9 +155,9 @@ namespace NAVIGATER.Tests
         [Fact]
         public void Covid19FluShotCountsWhenSymptomatic()
         {
-            // Any answered travel question lets a flu shot with symptoms count at the high level.
+            // With every travel question answered no, a flu shot with symptoms counts at the medium level.
             var risk = new Covid19RiskLevel(Covid19Answers(("COVID1911", "1"), ("COVID19SYMPTOM02", "1")), null);
-            Assert.Equal(2, risk.RiskLevelInt);
+            Assert.Equal(1, risk.RiskLevelInt);
             Assert.Equal(new[] { "Flu Shot: Yes" }, risk.RiskFactors);
 
             var noSymptoms = new Covid19RiskLevel(Covid19Answers(("COVID1911", "1")), null);

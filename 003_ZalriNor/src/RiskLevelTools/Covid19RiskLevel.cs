@@ -150,9 +150,9 @@ namespace ZalriNor.RiskLevelTools
             // add flu vaccination
             if (assessment.MeVaDo("COVID1911") == 1)
             {
-                // Unlike the medium check, this only requires that some COVID19TRAVEL measurement
-                // exists, whatever its value, and that the respondent is symptomatic.
-                if (assessment.Measurements.Any(m => m.Name.StartsWith("COVID19TRAVEL")) && IsSymptomatic)
+                // Unlike the medium check, this requires that some COVID19TRAVEL answer is yes
+                // and that the respondent is symptomatic.
+                if (assessment.Measurements.Any(m => m.Name.StartsWith("COVID19TRAVEL") && m.VaDo() == 1) && IsSymptomatic)
                 {
                     RiskFactors.Add("Flu Shot: Yes");
                 }
