@@ -151,7 +151,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
 
         /// <summary>
         /// Reaction ids stay numeric while the severity id becomes a string; names and severity are
-        /// lowercased, and ToLower throws if either is null.
+        /// lowercased; ToLower throws if the reaction name is null, and a missing severity is sent as null.
         /// </summary>
         public JObject GetAsJsonObject()
         {
@@ -159,7 +159,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
             reaction.Add("reactionid", ReactionId);
             reaction.Add("reactionname", ReactionName.ToLower());
             reaction.Add("snomedcode", SnomedCode);
-            reaction.Add("severity", Severity.ToLower());
+            reaction.Add("severity", Severity?.ToLower());
             reaction.Add("severityid", SeverityId.ToString());
             reaction.Add("severitysnomedcode", Severitysnomedcode);
             return reaction;
