@@ -173,10 +173,11 @@ namespace ZalriNor.Services.HumanApi
             {
                 //Get existing access token that hasn't expired.
                 var accessTokenString = await SecureStorage.GetAsync("humanapi_acccesstoken");
+                var cachedUserId = await SecureStorage.GetAsync("humanapi_acccesstoken_userid");
                 // The cached value is the raw token response JSON, so it can be rebuilt here along
                 // with its expiry. An expired token is removed and then replaced by the request
                 // below.
-                if (accessTokenString != null)
+                if (accessTokenString != null && cachedUserId == (userId ?? string.Empty))
                 {
                     var existingToken = HumanApiAccessToken.FromJson(accessTokenString);
                     if (existingToken.IsExpired())
@@ -211,6 +212,7 @@ namespace ZalriNor.Services.HumanApi
                         // The token is cached only after a 200 response, so a failed request never
                         // overwrites or creates a cache entry.
                         await SecureStorage.SetAsync("humanapi_acccesstoken", responseString);
+                        await SecureStorage.SetAsync("humanapi_acccesstoken_userid", userId ?? string.Empty);
                         return HumanApiAccessToken.FromJson(responseString);
                     }
                     else
@@ -671,6 +673,10 @@ namespace ZalriNor.Services.HumanApi
                 // One entry per summary. Summaries with the same local date are not merged here,
                 // unlike the activity path.
                 var date = s.Date.LocalDateTime.Date;
+                if (!s.Zones.Any())
+                {
+                    return;
+                }
                 var min = s.Zones.Min(z => z.Min);
                 var max = s.Zones.Max(z => z.Max);
                 // The average is the mean of each zone's midpoint, not weighted by time spent in
