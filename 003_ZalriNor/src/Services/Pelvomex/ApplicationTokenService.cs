@@ -23,7 +23,16 @@ namespace ZalriNor.Services.Pelvomex
         /// </summary>
         public static async void GetApplicationToken(Action<ServerResponse> callback)
         {
-            ServerResponse serverResponse = await ApplicationTokenService.GetApplicationToken();
+            ServerResponse serverResponse;
+            try
+            {
+                serverResponse = await ApplicationTokenService.GetApplicationToken();
+            }
+            catch (Exception exception)
+            {
+                EventLogger.TrackError("ApplicationTokenService.GetApplicationToken", exception);
+                serverResponse = new ServerResponse(exception);
+            }
             callback.Invoke(serverResponse);
         }
 
