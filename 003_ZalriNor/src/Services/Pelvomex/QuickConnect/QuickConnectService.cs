@@ -104,7 +104,8 @@ namespace ZalriNor.Services.Pelvomex.QuickConnect
                 // status.
                 default:
                     load.DisplayMessage?.Invoke("Request failed");
-                    // The spinner is not hidden on this path.
+                    // The spinner is hidden on this path too.
+                    load.HideSpinner?.Invoke();
                     return new ServerResponse(-1);
             }
         }
