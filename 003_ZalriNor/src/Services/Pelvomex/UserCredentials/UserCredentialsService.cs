@@ -22,22 +22,30 @@ namespace ZalriNor.Services.Pelvomex.UserCredentials
 		/// </summary>
 		public async Task<ServerResponse<UserCredentialsDto, int>> Get(Type[] userCredentialsDtos)
 		{
-			var userCredentialsResponse = await UserTokenService.GetUserToken();
-			if (userCredentialsResponse.Code != 200)
+			try
 			{
-				return new ServerResponse<UserCredentialsDto, int>(userCredentialsResponse.Code);
-			}
+				var userCredentialsResponse = await UserTokenService.GetUserToken();
+				if (userCredentialsResponse.Code != 200)
+				{
+					return new ServerResponse<UserCredentialsDto, int>(userCredentialsResponse.Code);
+				}
 
-			var getAllResponse = await GetAll(userCredentialsResponse.UserToken);
-			if (getAllResponse.Code != 200)
+				var getAllResponse = await GetAll(userCredentialsResponse.UserToken);
+				if (getAllResponse.Code != 200)
+				{
+					return new ServerResponse<UserCredentialsDto, int>(getAllResponse.Code);
+				}
+
+				// A null credential with a 200 code means the list held no entry matching any of the
+				// given types.
+				var credential = FindCredential(getAllResponse.ResponseString, userCredentialsDtos);
+				return new ServerResponse<UserCredentialsDto, int>(credential);
+			}
+			catch (Exception e)
 			{
-				return new ServerResponse<UserCredentialsDto, int>(getAllResponse.Code);
+				EventLogger.TrackError(GetType().Name + " Get", e);
+				return new ServerResponse<UserCredentialsDto, int>(new ServerResponse(e).Code);
 			}
-
-			// A null credential with a 200 code means the list held no entry matching any of the
-			// given types.
-			var credential = FindCredential(getAllResponse.ResponseString, userCredentialsDtos);
-			return new ServerResponse<UserCredentialsDto, int>(credential);
 		}
 
 		/// <summary>
