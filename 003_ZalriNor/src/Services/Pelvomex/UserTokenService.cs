@@ -26,7 +26,15 @@ namespace ZalriNor.Services.Pelvomex
         /// </summary>
         public async static void GetUserToken(string email, string pass, Action<ServerResponse> callback)
         {
-            ServerResponse response = await GetUserToken(email, pass);
+            ServerResponse response;
+            try
+            {
+                response = await GetUserToken(email, pass);
+            }
+            catch (Exception)
+            {
+                response = new ServerResponse(-1);
+            }
             callback(response);
         }
 
@@ -121,8 +129,9 @@ namespace ZalriNor.Services.Pelvomex
                     }
                     else
                     {
-                        // The app token response has code 200 here, as checked above.
-                        return appTokenResponse;
+                        // The token is passed on, so the sign-in's claim check can tell the user
+                        // that the account is not valid.
+                        return userTokenResponse;
                     }
                 }
             }
