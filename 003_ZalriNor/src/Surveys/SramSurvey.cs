@@ -162,14 +162,18 @@ namespace ZalriNor.Surveys
 
         /// <summary>
         /// Expects SRAM9 to be 1, 2 or 3. For any other value the analysis has a null Risk and no
-        /// reasons, and Reasons[0] throws ArgumentOutOfRangeException.
+        /// reasons, so the summary reads "N/A".
         /// </summary>
         JObject ContinuePrimary(JObject subs)
         {
             // Any value other than "1" or "2" reads as Low.
             string GetMotivationText(Measurement m)
             {
-                if (m.Value.Equals("1"))
+                if (m == null)
+                {
+                    return "N/A";
+                }
+                else if (m.Value.Equals("1"))
                 {
                     return "Strong";
                 }
@@ -190,7 +194,7 @@ namespace ZalriNor.Surveys
             OptionsRiskAnalysisResult analysis = GetPrimaryOptionsRiskAnalysisResult();
 
             subs.Add("_SEXUAL_RISK_LEVEL_", analysis.Risk);
-            subs.Add("_SEXUAL_RISK_SUMMARY_", analysis.Reasons[0]);
+            subs.Add("_SEXUAL_RISK_SUMMARY_", analysis.Reasons.FirstOrDefault() ?? "N/A");
 
             subs.Add("_ABS_0_", GetMotivationText(a.Me("SRAM10")));
             subs.Add("_ABS_1_", GetMotivationText(a.Me("SRAM11")));
@@ -200,7 +204,7 @@ namespace ZalriNor.Surveys
 
             // Only Primary High gets the waiting question. Moderate and Low both get the
             // validating one.
-            if (analysis.Risk.Equals("Primary High"))
+            if ("Primary High".Equals(analysis.Risk))
             {
                 subs.Add("_ASK_", "What does waiting for sex mean to you? What strategy will you use next year?");
             }
@@ -535,7 +539,7 @@ namespace ZalriNor.Surveys
         {
             OptionsRiskAnalysisResult result = new OptionsRiskAnalysisResult();
 
-            if (a.MeVaDo("SRAM9") == 3)
+            if (a.MeVaDo("SRAM9", -1) == 3)
             {
                 result.Risk = "Primary High";
                 result.Ask = "What does waiting for sex mean to you? What strategy will you use next year?";
@@ -546,7 +550,7 @@ namespace ZalriNor.Surveys
                 result.Guides.Add("Contraception discussion");
                 result.Guides.Add("Additional sexual preventions - MyPLAN enrollment");
             }
-            else if (a.MeVaDo("SRAM9") == 2)
+            else if (a.MeVaDo("SRAM9", -1) == 2)
             {
                 result.Risk = "Primary Moderate";
                 result.Ask = "";
@@ -557,7 +561,7 @@ namespace ZalriNor.Surveys
                 result.Guides.Add("Contraception discussion");
                 result.Guides.Add("Additional sexual preventions - MyPLAN enrollment");
             }
-            else if (a.MeVaDo("SRAM9") == 1)
+            else if (a.MeVaDo("SRAM9", -1) == 1)
             {
                 result.Risk = "Primary Low";
                 result.Ask = "How are you able to make these good sexual decisions (validate response)?  What strategy will you use next year?";
