@@ -110,7 +110,7 @@ namespace ZalriNor.ViewModels.Connections
 
             if (response.Code == 200)
             {
-                UserCredentialsDto[] credentialsDtoArray = DeserializeCredentials(response.ResponseString);
+                UserCredentialsDto[] credentialsDtoArray = DeserializeCredentials(response.ResponseString) ?? Array.Empty<UserCredentialsDto>();
 
                 ConnectionList = credentialsDtoArray.Select(c => new ClinicsPageSideBarItem()
                 {
