@@ -18,15 +18,15 @@ namespace ZalriNor.ViewModels.Milestones
 
         public override List<MilestoneListItemViewModel> GetModelViews()
         {
-            // Sorted by stored DATE newest first, unparseable dates last. Equals is called on the
-            // stored value, so a milestone without a classification would throw here.
+            // Sorted by stored DATE newest first, unparseable dates last. A milestone without a
+            // classification is simply left out of the list.
             return User.SI.GetAllSafeAssessmentsDescending(AssessmentName.MILESTONE)
                 .OrderByDescending(a => 
                     DateTime.TryParse(a.MeVa("DATE"), out DateTime dateTime) ? 
                         dateTime : 
                         DateTime.MinValue
                 )
-                .Where(a => a.MeVa("CLASSIFICATION").Equals(Classification))
+                .Where(a => string.Equals(a.MeVa("CLASSIFICATION"), Classification))
                 .Select(GetMilestoneListItemViewModel)
                 .ToList();
         }
