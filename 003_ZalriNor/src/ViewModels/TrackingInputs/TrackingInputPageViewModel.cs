@@ -251,6 +251,7 @@ namespace ZalriNor.ViewModels.TrackingInputs
             // The new entry raises the stored "Other" count, which may now reach MaxNewEntries and
             // hide the row.
             OnPropertyChanged(nameof(IsNewSymptomEntryVisible));
+            OnPropertyChanged(nameof(IsNextButtonEnabled));
         }
 
         public void AddTrackingInput(TrackingInputModel input)
