@@ -71,19 +71,18 @@ namespace ZalriNor.Views.Allergies
 
         private async void NextButtonClick()
         {
-            // With no allergies listed, the patient must confirm before moving on. In that case
-            // nothing is removed from or written to the assessment.
+            // With no allergies listed, the patient must confirm before moving on. Once confirmed,
+            // the previously saved answers are cleared and nothing new is written.
             if (_allergies.Count == 0)
             {
                 string msg = _survey.Language == LANG.EN
                     ? "Please confirm you have no known allergies"
                     : "Por favor confirme que no tiene alergias conocidas";
                 
-                if (await DisplayAlert(null, msg, SharedMessages.Yes, SharedMessages.No))
+                if (!await DisplayAlert(null, msg, SharedMessages.Yes, SharedMessages.No))
                 {
-                    _nextPageCallback.Invoke(_survey);
+                    return;
                 }
-                return;
             }
 
             // Materialise the matching measurements before removing any. Removing while still
