@@ -81,10 +81,10 @@ namespace ZalriNor.Views.Athena
                     if (response.Code == 200) {
                         // The cutoff is midnight seven days before today, so an appointment dated
                         // exactly seven days ago still shows. Date and Starttime are parsed with
-                        // the current culture and throw if either is unparseable.
-                        var source = AthenaAppointmentContainer.FromJson(response.ResponseString).Appointments.Where((AthenaAppointment appt) => { var apptDate = System.DateTime.Parse(appt.Date); return apptDate >= System.DateTime.Now.Date.AddDays(-7) || this._showAll; })
-                                              .OrderByDescending((AthenaAppointment appt) => { return System.DateTime.Parse(appt.Date); })
-                                              .ThenByDescending(appt => { return System.DateTime.Parse(appt.Starttime); })
+                        // the invariant culture (month/day/year) and throw if either is unparseable.
+                        var source = AthenaAppointmentContainer.FromJson(response.ResponseString).Appointments.Where((AthenaAppointment appt) => { var apptDate = System.DateTime.Parse(appt.Date, System.Globalization.CultureInfo.InvariantCulture); return apptDate >= System.DateTime.Now.Date.AddDays(-7) || this._showAll; })
+                                              .OrderByDescending((AthenaAppointment appt) => { return System.DateTime.Parse(appt.Date, System.Globalization.CultureInfo.InvariantCulture); })
+                                              .ThenByDescending(appt => { return System.DateTime.Parse(appt.Starttime, System.Globalization.CultureInfo.InvariantCulture); })
                                               .Select(a => { return new AthenaAppointmentViewModel(a); });
                         // The query is deferred, so the filtering and parsing actually run when
                         // the list view enumerates it.
