@@ -17,7 +17,7 @@ namespace ZalriNor.Views.Athena.EncounterReason
         private readonly Action NextButtonCallback;
         /// <summary>
         /// Null until the configuration call returns 200, and it stays null if that call fails;
-        /// typing into the search box before then dereferences it.
+        /// typing into the search box before then leaves the current list in place.
         /// </summary>
         private AthenaEncounterReasonsContainer EncounterReasonsContainer;
 
@@ -148,6 +148,8 @@ namespace ZalriNor.Views.Athena.EncounterReason
                 this.PullPatientEncounterReasons();
             } else
             {
+                if (EncounterReasonsContainer == null)
+                    return;
                 // The match is a case-insensitive substring test on Name, so "flu" matches
                 // "Influenza".
                 var results = (from a in EncounterReasonsContainer.Encounterreasons where a.Name.Contains(term, StringComparison.InvariantCultureIgnoreCase) select a).ToList();
