@@ -136,11 +136,14 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Allergy
             {
                 var deleteReaction = (sender as MenuItem).CommandParameter as AthenaAllergyReactionViewModelBELVOLIO;
 
-                // Reaction ids and severity ids are parallel lists matched by index. Each is
-                // removed by value, so the first equal entry goes from each list; where severities
-                // repeat, that may not be this reaction's index.
-                AllergyViewModel.Question.Allergyreactionid.Remove(deleteReaction.ReactionId);
-                AllergyViewModel.Question.Severityid.Remove(deleteReaction.SeverityId);
+                // Reaction ids and severity ids are parallel lists matched by index. The entry at
+                // this reaction's index is removed from both lists.
+                var index = AllergyViewModel.Question.Allergyreactionid.IndexOf(deleteReaction.ReactionId);
+                if (index != -1)
+                {
+                    AllergyViewModel.Question.Allergyreactionid.RemoveAt(index);
+                    AllergyViewModel.Question.Severityid.RemoveAt(index);
+                }
 
                 ReactionUpdated(null);
             }
@@ -200,8 +203,12 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Allergy
 
             if (reaction != null)
             {
-                AllergyViewModel.Question.Allergyreactionid?.Remove(reaction.ReactionId);
-                AllergyViewModel.Question.Severityid?.Remove(reaction.SeverityId);
+                var index = AllergyViewModel.Question.Allergyreactionid?.IndexOf(reaction.ReactionId) ?? -1;
+                if (index != -1)
+                {
+                    AllergyViewModel.Question.Allergyreactionid.RemoveAt(index);
+                    AllergyViewModel.Question.Severityid?.RemoveAt(index);
+                }
             }
 
             AllergyViewModel.ReactionListItemsSource = AthenaAllergyReactionViewModelBELVOLIO.GetViewModelList(AllergyViewModel.CurrentSection, AllergyViewModel.Question);
