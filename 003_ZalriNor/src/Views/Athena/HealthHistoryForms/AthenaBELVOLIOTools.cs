@@ -35,6 +35,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
                         // answered counts the same as one left unchecked.
                         if (filterForm.Assessment.MeVaDo(AthenaBELVOLIOConstants.QuestionPrefix + surgicalSection.Type + "M" + question.Portalformquestionid, 0) == 0)
                         {
+                            question.Fields ??= new AthenaBELVOLIOSurgicalSectionFields();
                             question.Fields.Surgerydate?.Clear();
                             // A surgery not checked is explicitly marked "N", not just left with
                             // no dates.
@@ -108,7 +109,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
                 // clean up null elements
                 foreach (var question in ss.Questions)
                 {
-                    question.Fields.Surgerydate?.RemoveAll(surgerydate => surgerydate == null);
+                    question.Fields?.Surgerydate?.RemoveAll(surgerydate => surgerydate == null);
                 }
             }
 
