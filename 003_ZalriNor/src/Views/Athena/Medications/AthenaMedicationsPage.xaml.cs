@@ -189,6 +189,7 @@ namespace ZalriNor.Views.Athena.Medications
             if (searchTerm.Length == 0)
             {
                 ThreeCharLabel.IsVisible = false;
+                _reqList.Clear();
                 GetUserMedications();
                 return;
             }
@@ -198,6 +199,7 @@ namespace ZalriNor.Views.Athena.Medications
             if (searchTerm.Length < 3)
             {
                 //Only search with 3 chars or more
+                _reqList.Clear();
                 Title = "";
                 ThreeCharLabel.IsVisible = true;
                 medicationListView.IsVisible = false;
@@ -245,9 +247,22 @@ namespace ZalriNor.Views.Athena.Medications
                         else
                         {
                             // The search box may have been cleared while the request was in
-                            // flight, and clearing it already reloads the patient's own list. A
-                            // non-200 code and an empty box both end up in the alert branch.
-                            if (SearchEntry.Text.Length != 0 && r.Code == 200)
+                            // flight, and clearing it already reloads the patient's own list, so
+                            // the result is dropped and that reload keeps its spinner. A box
+                            // shortened below three characters shows only the hint, so the result
+                            // is dropped there too.
+                            if (SearchEntry.Text.Length == 0)
+                            {
+                                return;
+                            }
+
+                            if (SearchEntry.Text.Length < 3)
+                            {
+                                HideSpinner();
+                                return;
+                            }
+
+                            if (r.Code == 200)
                             {
                                 var medications =
                                     JsonConvert.DeserializeObject<List<AthenaMedication>>(r.ResponseString);
