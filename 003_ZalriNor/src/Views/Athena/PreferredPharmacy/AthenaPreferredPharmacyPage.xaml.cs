@@ -162,7 +162,7 @@ namespace ZalriNor.Views.Athena.PreferredPharmacy
 
             if (pharmacies.Count > 0)
             {
-              var pharmacy = pharmacies.Where(x => x.IsDefaultPharmacy == true);
+              var pharmacy = pharmacies.Where(x => x.IsDefaultPharmacy == true).ToList();
               // Title and list are hidden when no pharmacy is marked default.
               PrimaryPharmacyTitle.IsVisible = pharmacy.Count() > 0;
               PrimaryPharmacyListView.IsVisible = pharmacy.Count() > 0;
@@ -171,8 +171,8 @@ namespace ZalriNor.Views.Athena.PreferredPharmacy
               if (pharmacy.Count() > 0)
               {
                 // Only the first default pharmacy is removed, so the secondary list holds every
-                // pharmacy except that one. The primary list's ItemsSource is a lazy Where over
-                // this same list, and it is evaluated again on every enumeration.
+                // pharmacy except that one. The primary list's ItemsSource is a separate copy of
+                // the default pharmacies, so this removal does not affect it.
                 pharmacies.Remove(pharmacy.FirstOrDefault());
               }
 
