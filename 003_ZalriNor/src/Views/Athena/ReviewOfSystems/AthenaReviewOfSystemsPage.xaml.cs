@@ -134,6 +134,11 @@ namespace ZalriNor.Views.Athena.ReviewOfSystems
                 foreach (var finding in findingsList.Where(finding => finding.Finding.Findingid == contradictionId))
                 {
                     finding.Selected = false;
+                    var index = findingsList.IndexOf(finding);
+                    if (AnswerListStackLayout.Children[index * 2] is Grid row && row.Children[1] is SfCheckBox box)
+                    {
+                        box.IsChecked = false;
+                    }
                 }
             }
 
@@ -143,7 +148,7 @@ namespace ZalriNor.Views.Athena.ReviewOfSystems
             selectedItem.Selected = !selectedItem.Selected;
 
             // Contradictions are cleared even when the tap unselects the item, and their
-            // checkboxes are not updated here.
+            // checkboxes are unchecked too.
             foreach (var contradiction in selectedItem.Finding.Contradictionids)
             {
                 loopThroughFindingsAndUncheck(_normalFindingsList, contradiction);
