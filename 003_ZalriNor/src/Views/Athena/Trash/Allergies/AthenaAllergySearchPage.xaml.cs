@@ -65,11 +65,14 @@ namespace ZalriNor.Views.Athena.Trash.Allergies
 
                 // Old allergy measurements are removed before these are written, so the form holds
                 // exactly the current container's allergies, one per AllergenId.
-                foreach (var all in PatientAllergiesContainer.Allergies)
+                if (PatientAllergiesContainer != null)
                 {
-                    var m = new Measurement("ATHENAALLERGY_" + all.AllergenId.ToString(), all.AllergenName);
-                    m.SetAttribute("json", Newtonsoft.Json.JsonConvert.SerializeObject(all.GetAsJsonObject()));
-                    Form.Assessment.UM(m);
+                    foreach (var all in PatientAllergiesContainer.Allergies)
+                    {
+                        var m = new Measurement("ATHENAALLERGY_" + all.AllergenId.ToString(), all.AllergenName);
+                        m.SetAttribute("json", Newtonsoft.Json.JsonConvert.SerializeObject(all.GetAsJsonObject()));
+                        Form.Assessment.UM(m);
+                    }
                 }
             });
 
