@@ -93,8 +93,9 @@ namespace ZalriNor.Views.Athena.ViewModels
                 string str = "";
                 if (this.Question.Allergyreactionid != null) {
                     for (int a = 0; a < this.Question.Allergyreactionid.Count; a++) {
-                        // Unlike GetViewModelList, no HasValue check is made here, so a null entry
-                        // throws.
+                        // As in GetViewModelList, null reaction entries are skipped.
+                        if (!this.Question.Allergyreactionid[a].HasValue)
+                            continue;
                         var reactionid = this.Question.Allergyreactionid[a].Value;
                         var severityid = this.Question.Severityid[a].Value;
                         // A reaction or severity id missing from the dropdowns gives a null name,
