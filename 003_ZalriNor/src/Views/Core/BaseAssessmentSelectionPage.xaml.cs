@@ -187,12 +187,13 @@ namespace ZalriNor.Views.Core
 
         /// <summary>
         /// Rebuilds the list from scratch: a bold header for each named category, followed by one
-        /// tappable tile per form. SelectedForms is not cleared here, so earlier selections remain
-        /// in it even though every tile starts out unselected.
+        /// tappable tile per form. SelectedForms is cleared here as well, so it matches the tiles,
+        /// which all start out unselected.
         /// </summary>
         protected void SetMultipleSelectionAssessmentItems(List<CategoryItem> AllForms)
         {
             formsStackLayout.Children.Clear();
+            SelectedForms.Clear();
 
             foreach (var item in AllForms)
             {
