@@ -54,7 +54,7 @@ namespace ZalriNor.Views.Core
                 // Sender must be a MenuItem whose CommandParameter is an
                 // AssessmentHistoryViewModel, or the casts throw.
                 ServiceBridge.DeleteAssessment(((AssessmentHistoryViewModel)((MenuItem)sender).CommandParameter).Assessment);
-                AssessmentHistoryList.ItemsSource = (ToViewModelList(User.SI.GetAllSafeAssessmentsDescending(_assessmentName)));
+                AssessmentHistoryList.ItemsSource = (ToViewModelList(User.SI.GetAllSafeAssessmentsDescending(_assessmentName, DateTimeOffset.Now.AddDays(-180d))));
             }
             else
             {
