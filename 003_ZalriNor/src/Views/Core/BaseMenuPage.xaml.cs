@@ -113,9 +113,15 @@ namespace ZalriNor.Views.Core {
                     HideSpinner();
                     if (athenaGetPatientResponse.Code == 200)
                     {
-                        // Only the first match is used. A 200 response with an empty array would
-                        // throw here, unlike the Remote flow, which checks with Any().
-                        var athenaPatient = AthenaPatient.FromJson(athenaGetPatientResponse.ResponseString)[0];
+                        // Only the first match is used. A 200 response with an empty array is
+                        // reported as not found, like the Remote flow, which checks with Any().
+                        var athenaPatients = AthenaPatient.FromJson(athenaGetPatientResponse.ResponseString);
+                        if (!athenaPatients.Any())
+                        {
+                            _ = DisplayAlert(null, "Patient not found in Athena", "OK");
+                            return;
+                        }
+                        var athenaPatient = athenaPatients.First();
                         apiData.Patient = athenaPatient;
                         // The department is derived from the patient's own record, so encounters
                         // are read from the patient's department.
