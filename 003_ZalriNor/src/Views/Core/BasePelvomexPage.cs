@@ -92,14 +92,20 @@ namespace ZalriNor.Views.Core
 
         /// <summary>
         /// Shows the spinner for the duration of the credentials request. If the request throws,
-        /// HideSpinner is skipped and the spinner stays up.
+        /// the spinner is still hidden.
         /// </summary>
         protected async Task<UserCredentialsDto> GetDto(List<System.Type> types)
         {
             ShowSpinner();
-            var response = await DependencyService.Get<IUserCredentialsService>().Get(types.ToArray());
-            HideSpinner();
-            return response.Result;
+            try
+            {
+                var response = await DependencyService.Get<IUserCredentialsService>().Get(types.ToArray());
+                return response.Result;
+            }
+            finally
+            {
+                HideSpinner();
+            }
         }
 
         /// <summary>
