@@ -58,6 +58,7 @@ namespace ZalriNor.Views.Core.Complications {
 					return;
 				}
 				case 1: case 2: {
+					_reqList.Clear();
 					ClearList();
 					return;
 				}
@@ -95,6 +96,8 @@ namespace ZalriNor.Views.Core.Complications {
 							EventLogger.LogEvent($"Complications Search Result {term}");
 							
 							ActivitySpinner.IsVisible = false;
+							// One or two characters mean the list was cleared on purpose; keep it empty.
+							if (SearchEntry.Text.Length > 0 && SearchEntry.Text.Length < 3) return;
 							// A cleared search box means the response is stale; that case and a
 							// null response both end in the error alert.
 							if (SearchEntry.Text.Length != 0 && responseList != null) {
