@@ -378,9 +378,9 @@ namespace ZalriNor.Views.Core.Components
 
             // For example, 7 March 2024 gives "03", "07" and "2024", which fill the boxes as
             // 0,3,0,7,2,0,2,4.
-            var months = date.Value.ToString("MM").ToCharArray();
-            var days = date.Value.ToString("dd").ToCharArray();
-            var years = date.Value.ToString("yyyy").ToCharArray();
+            var months = date.Value.ToString("MM", System.Globalization.CultureInfo.InvariantCulture).ToCharArray();
+            var days = date.Value.ToString("dd", System.Globalization.CultureInfo.InvariantCulture).ToCharArray();
+            var years = date.Value.ToString("yyyy", System.Globalization.CultureInfo.InvariantCulture).ToCharArray();
 
             Entry1.Text = months[0].ToString();
             Entry2.Text = months[1].ToString();
@@ -436,7 +436,7 @@ namespace ZalriNor.Views.Core.Components
                 var year = Entry5.Text + Entry6.Text + Entry7.Text + Entry8.Text;
                 var dateString = month + "/" + day + "/" + year;
 
-                if (DateTime.TryParseExact(dateString, "MM/dd/yyyy", null, System.Globalization.DateTimeStyles.None, out var result))
+                if (DateTime.TryParseExact(dateString, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var result))
                 {
                     SetValue(DateProperty, result);
                 }
