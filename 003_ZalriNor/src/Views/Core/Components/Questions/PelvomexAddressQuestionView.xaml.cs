@@ -100,10 +100,18 @@ namespace ZalriNor.Views.Core.Components.Questions
         {
             // Each part is stored under the question id plus a suffix; the same five keys are
             // written by SaveEntry and removed by RemoveData, so keep them in step.
+            var storedAnswer = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id, "");
             AddressLine1Entry.Text = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id + "_LINE1", string.Empty);
             AddressLine2Entry.Text = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id + "_LINE2", string.Empty);
             AddressCityEntry.Text = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id + "_CITY", string.Empty);
             AddressZipEntry.Text = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id + "_ZIP", string.Empty);
+
+            // Setting the texts above raises the TextChanged handlers, which clear a stored N/A.
+            if (storedAnswer == "N/A")
+                Utils.App.RealmWrite(() =>
+                {
+                    ViewModel.Form.Assessment.UM(ViewModel.Question.Id, "N/A");
+                });
 
             var stateString = ViewModel.Form.Assessment.MeVa(ViewModel.Question.Id + "_STATE", string.Empty);
             // The stored state is matched by abbreviation or full name, but SaveEntry writes only
