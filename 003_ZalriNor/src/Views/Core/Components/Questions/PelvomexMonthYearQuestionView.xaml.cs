@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using ZalriNor.Constants;
 using static ZalriNor.Data.Utils;
@@ -27,7 +28,7 @@ namespace ZalriNor.Views.Core.Components.Questions
             // show answer, if one has already been stored
             try
             {
-                MonthYearEntryGroup.Date = DateTime.Parse(vm.Form.Assessment.MeVa(vm.Question.Id, ""));
+                MonthYearEntryGroup.Date = DateTime.Parse(vm.Form.Assessment.MeVa(vm.Question.Id, ""), CultureInfo.InvariantCulture);
                 if (MonthYearEntryGroup.DateFromDateProperty != null)
                 {
                     ViewModel.IsPlaceholderLabelVisible = false;
@@ -151,7 +152,7 @@ namespace ZalriNor.Views.Core.Components.Questions
             }
             // Rules are checked against the same "MM/yyyy" text that SaveEntry stores, for example
             // 03/2021.
-            string dateString = MonthYearEntryGroup.Date.Value.ToString("MM/yyyy");
+            string dateString = MonthYearEntryGroup.Date.Value.ToString("MM/yyyy", CultureInfo.InvariantCulture);
             return (GetMessage(dateString).Equals(""));
         }
 
@@ -181,7 +182,7 @@ namespace ZalriNor.Views.Core.Components.Questions
             {
                 // Date.Value throws if no date is set; callers reach this only after a date exists
                 // or inside FillRandom's catch.
-                ViewModel.Form.Assessment.UM(ViewModel.Question.Id, MonthYearEntryGroup.Date.Value.ToString("MM/yyyy"));
+                ViewModel.Form.Assessment.UM(ViewModel.Question.Id, MonthYearEntryGroup.Date.Value.ToString("MM/yyyy", CultureInfo.InvariantCulture));
             });
         }
         public override void FillRandom(string randomAnswer)
