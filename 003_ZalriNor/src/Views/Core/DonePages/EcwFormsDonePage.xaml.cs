@@ -54,7 +54,7 @@ namespace ZalriNor.Views.Core.DonePages
                 var faliedJobs = GetFaliedJobs();
                 EventLogger.LogEvent(GetType().Name + " SendButtonClick", new Dictionary<string, string>
                 {
-                    {"Failed", faliedJobs.Aggregate("", (current, next) => current + ", " + next.Task.Form.Assessment.AssessmentName) }
+                    {"Failed", faliedJobs.Aggregate("", (current, next) => current + ", " + next.Task.Form?.Assessment.AssessmentName) }
                 });
                 BeginSending();
             });
@@ -430,7 +430,7 @@ namespace ZalriNor.Views.Core.DonePages
                 {
                     HumanLayer.ChangeUiToFailed();
                     EventLogger.LogError(GetType().Name + " CheckAllDeliveries FAILED", new Dictionary<string, string> {
-                            {"Failed",  faliedEcwForms.Aggregate("", (current, next) => current + ", " + next.Task.Form.Assessment.AssessmentName)}                       
+                            {"Failed",  faliedEcwForms.Aggregate("", (current, next) => current + ", " + next.Task.Form?.Assessment.AssessmentName)}                       
                     });
                 }
             }
