@@ -344,7 +344,7 @@ namespace ZalriNor.Views.Core.DonePages
         {
             bool CanSend(PelvomexSurvey survey)
             {
-                if (survey.DeliveryOption != null)
+                if (survey.DeliveryOption != null && survey.DeliveryOption.DeliveryType != DeliveryType.NONE)
                 {
                     if (survey.DeliveryOption.DeliveryType == DeliveryType.EMAIL && !CanSendEmail(survey.AssessmentName))
                     {
@@ -357,7 +357,7 @@ namespace ZalriNor.Views.Core.DonePages
                 else
                 {
                     // This mirrors HandleSurvey: form-level email matters only when the survey
-                    // itself has no delivery option.
+                    // itself has no active delivery option.
                     foreach (var form in survey.CompletedForms)
                         if (form.DeliveryOption?.DeliveryType == DeliveryType.EMAIL && !CanSendEmail(form.Assessment.AssessmentName))
                         {
