@@ -328,10 +328,10 @@ namespace ZalriNor.Views.Core
                 if (item.Value.ImageData.ImageHeightOnScreen == 0)
                 {
                     //The mainImage has the location data
-                    CurrentEDG.ImageData.ImageXOnScreen = MainImage.X;
-                    CurrentEDG.ImageData.ImageWidthOnScreen = MainImage.Width;
-                    CurrentEDG.ImageData.ImageYOnScreen = 0;
-                    CurrentEDG.ImageData.ImageHeightOnScreen = MainImage.Height;
+                    item.Value.ImageData.ImageXOnScreen = MainImage.X;
+                    item.Value.ImageData.ImageWidthOnScreen = MainImage.Width;
+                    item.Value.ImageData.ImageYOnScreen = 0;
+                    item.Value.ImageData.ImageHeightOnScreen = MainImage.Height;
                 }
 
                 foreach (var points in item.Value.CompletedPaths)
