@@ -124,7 +124,9 @@ namespace ZalriNor.Views.Core {
                 } else if (_load.Question.MultipleChoiceList.Options.DefaultToLastOne) {
                     // make sure we don't redo it
                     _load.Question.MultipleChoiceList.Options.DefaultToLastOne = false;
-                    AnswerItemTapped (answerContainer, item);
+                    if (!IsChecked (item.q.Id)) {
+                        AnswerItemTapped (answerContainer, item);
+                    }
                 }
             }
         }
