@@ -79,9 +79,8 @@ namespace ZalriNor.Views.Core
                 Command = new Command(() =>
                 {
                     // The shared N/A handler writes "N/A" into Entry and returns that text. For
-                    // sliders a second N/A handler is added below, so both fire on one tap;
-                    // whichever runs first sets callBackDone and the other does nothing.
-                    if (!callBackDone)
+                    // sliders it does nothing, so the slider's own N/A handler added below answers.
+                    if (!callBackDone && Options.Question.QuestionType != QuestionType.SLIDER)
                     {
                         callBackDone = true;
                         Entry.Text = "N/A";
@@ -365,9 +364,8 @@ namespace ZalriNor.Views.Core
                     })
                 });
 
-                // Slider N/A returns the question's configured response instead of "N/A". It is
-                // registered after the generic N/A handler, so the generic one normally wins the
-                // callBackDone race.
+                // Slider N/A returns the question's configured response instead of "N/A". The
+                // generic N/A handler skips sliders, so this one answers.
                 NAButton.GestureRecognizers.Add(new TapGestureRecognizer()
                 {
                     Command = new Command(() =>
@@ -382,10 +380,9 @@ namespace ZalriNor.Views.Core
             }
             else if (Options.Question.QuestionType == QuestionType.INT || Options.Question.QuestionType == QuestionType.DOUBLE || Options.Question.QuestionType == QuestionType.MONEY)
             {
-                // -1 doubles as "nothing to prefill", so a saved value of -1 is not shown. Only
-                // integers are prefilled; a saved decimal fails int.Parse and leaves the field
-                // empty.
-                int value = -1;
+                // -1 doubles as "nothing to prefill", so a saved value of -1 is not shown. A saved
+                // value that fails to parse leaves the field empty.
+                double value = -1;
                 var stringvalue = Options.Assessment.MeVa(Options.Question.Id, "");
                 // Throws if MeVa returns null, since Assessment is not null-checked here.
                 if (stringvalue.Equals("N/A"))
@@ -396,7 +393,7 @@ namespace ZalriNor.Views.Core
                 {
                     try
                     {
-                        value = int.Parse(stringvalue);
+                        value = double.Parse(stringvalue);
 
                     }
                     catch { }
