@@ -96,11 +96,12 @@ namespace ZalriNor.Views.Core
         {
             this.ClearQuestionsFromTheScreen();
 
-            // Only questions enabled at build time get a view. A question that is disabled here
-            // has no view, so a later EnableQuestion call for its id finds nothing.
-            foreach (PelvomexQuestion question in ViewModel.Form.QuestionHandler.GetQuestions(ViewModel.QuestionIdList).Where(q => q.Enabled))
+            // Every question gets a view. A question that is disabled here starts hidden, so a
+            // later EnableQuestion call for its id can show it.
+            foreach (PelvomexQuestion question in ViewModel.Form.QuestionHandler.GetQuestions(ViewModel.QuestionIdList))
             {
                 var questionViewModel = PelvomexQuestionViewModelFactory.Create(question, ViewModel.Form, ViewModel.Survey);
+                questionViewModel.Enabled = question.Enabled;
                 questionViewModel.ScrollToNextQuestionCallback = this.ScrollToNextUnDone;
                 questionViewModel.UpdateNextButtonColorCallback = this.UpdateNextButtonColor;
                 questionViewModel.DoEnableDisableOperationCallback = this.DoEnableDisableOperation;
