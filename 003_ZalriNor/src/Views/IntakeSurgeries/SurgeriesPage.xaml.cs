@@ -100,8 +100,9 @@ namespace ZalriNor.Views.IntakeSurgeries
                     var msg = Survey.Language == Constants.LANG.EN ? "You did not enter any surgeries\nWould you like to continue?" : "No entraste en ninguna cirugía\n¿Te gustaria continuar?";
                     if (await DisplayAlert(title: null, message: msg, accept: SharedMessages.Yes, cancel: SharedMessages.No))
                     {
-                        // Accepting the prompt moves on without calling SaveSurgeries or
-                        // FinalizeAssessment.
+                        // Accepting the prompt saves the empty list and finalizes before moving on.
+                        this.SaveSurgeries();
+                        CurrentForm.QuestionHandler.FinalizeAssessment(CurrentForm.Assessment);
                         NextPageCallback(Survey);
                     }
 
