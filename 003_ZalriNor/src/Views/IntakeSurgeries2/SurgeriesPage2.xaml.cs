@@ -90,6 +90,8 @@ namespace ZalriNor.Views.IntakeSurgeries2
                 if (await DisplayAlert(null, message,
                     SharedMessages.Yes, SharedMessages.No))
                 {
+                    SaveSurgeries();
+                    this.CurrentForm.QuestionHandler?.FinalizeAssessment(CurrentForm.Assessment);
                     Callback(Survey);
                 }
                 return;
