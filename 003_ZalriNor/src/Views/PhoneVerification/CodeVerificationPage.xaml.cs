@@ -49,13 +49,11 @@ namespace ZalriNor.Views.PhoneVerification
         void SendVerificationCode()
         {
             ActivitySpinner.Show("Please wait while we send your code");
-            // On success only the spinner is hidden. On failure the alert is shown but the spinner
-            // stays up.
+            // The spinner is hidden once sending completes. On failure an alert is also shown.
             TwilioService.SendVerificationCode(PhoneNumber, success =>
             {
-                if (success)
-                    ActivitySpinner.Hide();
-                else
+                ActivitySpinner.Hide();
+                if (!success)
                     DisplayAlert(null, "There was a problem sending the code to your phone.", "OK");
             });
         }
