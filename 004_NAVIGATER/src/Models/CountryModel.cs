@@ -144,7 +144,7 @@ namespace NAVIGATER.Models
             Countries.Add(new CountryModel("+850", "North korea"));
             Countries.Add(new CountryModel("+47", "Norway"));
             Countries.Add(new CountryModel("+968", "Oman"));
-            Countries.Add(new CountryModel("+91", "Pakistan"));
+            Countries.Add(new CountryModel("+92", "Pakistan"));
             Countries.Add(new CountryModel("+970", "Palestine"));
             Countries.Add(new CountryModel("+507", "Panama"));
             Countries.Add(new CountryModel("+595", "Paraguay"));
