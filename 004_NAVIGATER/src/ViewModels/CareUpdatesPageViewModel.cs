@@ -320,8 +320,8 @@ namespace NAVIGATER.ViewModels
 
         /// <summary>
         /// async void: Reload does not await this, so the secure-storage writes may finish after
-        /// the list is published, but the list insert happens after the storage awaits and can miss
-        /// the sort.
+        /// the list is published; the list insert happens before the storage awaits and is
+        /// included in the sort.
         /// </summary>
         private async void HandleDischargeSurvey(List<CareUpdateItem> list)
         {
@@ -336,12 +336,6 @@ namespace NAVIGATER.ViewModels
                 SecureStorage.Remove(NavigaterConstants.ApplicationProperty.PatientGoneMessageDateTime);
 
                 return;
-            }
-
-            // Keeps the first discharge time seen; later reloads do not overwrite it.
-            if(await SecureStorage.GetAsync(NavigaterConstants.ApplicationProperty.PatientGoneMessageDateTime) == null)
-            {
-                await SecureStorage.SetAsync(NavigaterConstants.ApplicationProperty.PatientGoneMessageDateTime, dischargeMessage.DateTime.ToString());
             }
 
             var csnNumber = ZalriNor.Data.Utils.App.GetAttribute("navigater_csn_number", "");
@@ -369,6 +363,19 @@ namespace NAVIGATER.ViewModels
             else
             {
                 NavigaterNotifications.ClearPostDispoNotification();
+            }
+
+            try
+            {
+                // Keeps the first discharge time seen; later reloads do not overwrite it.
+                if(await SecureStorage.GetAsync(NavigaterConstants.ApplicationProperty.PatientGoneMessageDateTime) == null)
+                {
+                    await SecureStorage.SetAsync(NavigaterConstants.ApplicationProperty.PatientGoneMessageDateTime, dischargeMessage.DateTime.ToString());
+                }
+            }
+            catch (Exception)
+            {
+                // Storage is unavailable; the discharge time is recorded on a later reload.
             }
         }
     }
