@@ -33,9 +33,9 @@ namespace NAVIGATER.Views
             // Title and full name show the same text.
             TitleTex =  Account.FirstName + " " + Account.LastName;
             FullName = Account.FirstName + " " + Account.LastName;
-            // Keeps only the first 10 characters of the default string form of the birth date, so
-            // the shown date follows that format's field order.
-            DOBText = Account.DOB.ToString().Substring(0, 10);
+            // Shows the birth date in the culture's short date form, so the shown date follows
+            // that format's field order.
+            DOBText = Account.DOB.Date.ToShortDateString();
             DateText = DateTime.Now.ToShortDateString();
         }
 
