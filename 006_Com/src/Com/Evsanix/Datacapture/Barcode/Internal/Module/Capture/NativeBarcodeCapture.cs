@@ -306,6 +306,8 @@ namespace Com.Evsanix.Datacapture.Barcode.Internal.Module.Capture {
 			// Create is static on the Java class, so it goes through StaticMethods and needs no
 			// instance handle.
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __p);
+			GC.KeepAlive (context);
+			GC.KeepAlive (settings);
 			// The Java result's local reference is owned by the returned wrapper. If Java returns
 			// an instance of the abstract type, the runtime wraps it in
 			// NativeBarcodeCaptureInvoker.
