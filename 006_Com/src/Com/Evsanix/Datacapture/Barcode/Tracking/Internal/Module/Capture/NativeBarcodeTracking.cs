@@ -299,6 +299,8 @@ namespace Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Capture {
 				// return type is nullable.
 				return global::Java.Lang.Object.GetObject<global::Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Capture.NativeBarcodeTracking> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
+				global::System.GC.KeepAlive (context);
+				global::System.GC.KeepAlive (settings);
 			}
 		}
 
