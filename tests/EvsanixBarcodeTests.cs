@@ -18,10 +18,12 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
-        public void SixOrMoreChecksumsGiveAnEmptySet()
+        public void SixOrMoreChecksumsRoundTripThroughAJavaEnumSet()
         {
             var six = Checksum.Mod10 | Checksum.Mod11 | Checksum.Mod47 | Checksum.Mod103 | Checksum.Mod10AndMod10 | Checksum.Mod10AndMod11;
-            Assert.Equal(Checksum.None, six.GetEnumSet().GetChecksum());
+            Assert.Equal(six, six.GetEnumSet().GetChecksum());
+            var all = six | Checksum.Mod43 | Checksum.Mod16;
+            Assert.Equal(all, all.GetEnumSet().GetChecksum());
         }
 
         [Fact]

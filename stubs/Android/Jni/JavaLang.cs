@@ -194,6 +194,7 @@ namespace Java.Util
 		public static EnumSet Of (Object e1, Object e2, Object e3) => new EnumSet (e1, e2, e3);
 		public static EnumSet Of (Object e1, Object e2, Object e3, Object e4) => new EnumSet (e1, e2, e3, e4);
 		public static EnumSet Of (Object e1, Object e2, Object e3, Object e4, Object e5) => new EnumSet (e1, e2, e3, e4, e5);
+		public static EnumSet Of (Object first, params Object [] rest) => new EnumSet (rest) { items = { first } };
 		public bool Contains (Object o) => items.Contains (o);
 	}
 }

@@ -59,11 +59,11 @@ namespace Evsanix.DataCapture.Barcode.Additions
                 list.Add(ChecksumInternal.Mod43);
             if (value.HasFlag(Checksum.Mod16))
                 list.Add(ChecksumInternal.Mod16);
-            // EnumSet.Of is only called with one to five items. Six or more flags set, for example
-            // Mod10 through Mod10AndMod11, fall to the default and give an empty set, the same as
-            // no flags.
+            // EnumSet.Of takes one to five items directly; six or more use the overload with a
+            // trailing array. No flags set gives an empty set.
             return list.Count switch
             {
+                > 5 => EnumSet.Of(list[0], list.GetRange(1, list.Count - 1).ToArray()),
                 1 => EnumSet.Of(list[0]),
                 2 => EnumSet.Of(list[0], list[1]),
                 3 => EnumSet.Of(list[0], list[1], list[2]),
