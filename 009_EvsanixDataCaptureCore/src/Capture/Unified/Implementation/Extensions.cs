@@ -792,9 +792,10 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
             // empty image.
             data.Seek(0, System.IO.SeekOrigin.Begin);
 
+            var bytes = data.ToArray();
             return new Image
             {
-                Source = ImageSource.FromStream(() => data)
+                Source = ImageSource.FromStream(() => new System.IO.MemoryStream(bytes))
             };
         }
     }
