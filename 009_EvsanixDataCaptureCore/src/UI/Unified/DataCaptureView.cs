@@ -45,7 +45,7 @@ namespace Evsanix.DataCapture.Core.UI.Unified
         internal List<IDataCaptureViewListener> Listeners { get; private set; } = new List<IDataCaptureViewListener>();
 
         /// <summary>
-        /// Keyed by name. SetProperty uses Add, so the same name twice throws.
+        /// Keyed by name. SetProperty uses the indexer, so the same name twice replaces the value.
         /// </summary>
         internal Dictionary<string, object> Properties { get; private set; } = new Dictionary<string, object>();
 
@@ -507,7 +507,7 @@ namespace Evsanix.DataCapture.Core.UI.Unified
 
         /// <summary>
         /// The property is forwarded before it is recorded. A duplicate name is passed on and then
-        /// throws from Dictionary.Add.
+        /// replaces the recorded value.
         /// </summary>
         public void SetProperty(string name, object value)
         {
@@ -517,7 +517,7 @@ namespace Evsanix.DataCapture.Core.UI.Unified
             }
             if (IsSupported)
             {
-                Properties.Add(name, value);
+                Properties[name] = value;
             }
             else
             {
