@@ -56,6 +56,17 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void SettingAViewPropertyAgainReplacesItsValue()
+        {
+            var view = new DataCaptureView();
+
+            view.SetProperty("debugOverlay", 1);
+            view.SetProperty("debugOverlay", 2);
+
+            Assert.Equal(2, view.Properties["debugOverlay"]);
+        }
+
+        [Fact]
         public void ASessionWithoutBarcodesRaisesNothing()
         {
             var viewModel = new BarcodeScannerOverlayViewModel();
@@ -133,6 +144,18 @@ namespace NAVIGATER.Tests
             {
                 Assert.Equal(unit, unit.ToNative().FromNative());
             }
+        }
+
+        [Fact]
+        public void AnImageFromANativeBitmapLoadsMoreThanOnce()
+        {
+            var file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            var bitmap = new Xamarin.Forms.Platform.Android.FileImageSourceHandler().LoadImageAsync(ImageSource.FromFile(file), null).Result;
+            var source = bitmap.FromNative().Source;
+
+            Assert.NotNull(source.GetHandler().LoadImageAsync(source, null).Result);
+            Assert.NotNull(source.GetHandler().LoadImageAsync(source, null).Result);
         }
 
         [Theory]
