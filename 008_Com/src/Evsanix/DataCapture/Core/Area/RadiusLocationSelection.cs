@@ -33,7 +33,9 @@ namespace Evsanix.DataCapture.Core.Area
 		{
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((radius == null) ? IntPtr.Zero : ((global::Java.Lang.Object) radius).Handle);
-			return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Area.RadiusLocationSelection> (_members.StaticMethods.InvokeObjectMethod ("create.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)Lcom/evsanix/datacapture/core/area/RadiusLocationSelection;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Area.RadiusLocationSelection> (_members.StaticMethods.InvokeObjectMethod ("create.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)Lcom/evsanix/datacapture/core/area/RadiusLocationSelection;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			global::System.GC.KeepAlive (radius);
+			return __ret;
 		}
 
 		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit Radius {
