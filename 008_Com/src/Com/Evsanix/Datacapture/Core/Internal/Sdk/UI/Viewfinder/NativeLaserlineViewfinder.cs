@@ -278,6 +278,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder
 			// A null style is passed to Java as a null reference rather than rejected here.
 			__args [0] = new JniArgumentValue ((style == null) ? IntPtr.Zero : ((global::Java.Lang.Object) style).Handle);
 			JniObjectReference __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (style);
 			return global::Java.Lang.Object.GetObject<global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder.NativeLaserlineViewfinder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
