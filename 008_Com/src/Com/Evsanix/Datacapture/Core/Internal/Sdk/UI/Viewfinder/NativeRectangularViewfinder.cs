@@ -361,6 +361,8 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder
 			__args [1] = new JniArgumentValue ((lineStyle == null) ? IntPtr.Zero : ((global::Java.Lang.Object) lineStyle).Handle);
 			// The returned reference is owned by the wrapper, the same as in Create.
 			global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder.NativeRectangularViewfinder __ret = global::Java.Lang.Object.GetObject<global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder.NativeRectangularViewfinder> (_members.StaticMethods.InvokeObjectMethod (__id, __args).Handle, JniHandleOwnership.TransferLocalRef);
+			global::System.GC.KeepAlive (style);
+			global::System.GC.KeepAlive (lineStyle);
 			return __ret;
 		}
 
