@@ -41,7 +41,9 @@ namespace Evsanix.DataCapture.Core.Source
 		{
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((settings == null) ? IntPtr.Zero : ((global::Java.Lang.Object) settings).Handle);
-			return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Camera> (_members.StaticMethods.InvokeObjectMethod ("getDefaultCamera.(Lcom/evsanix/datacapture/core/source/CameraSettings;)Lcom/evsanix/datacapture/core/source/Camera;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Camera> (_members.StaticMethods.InvokeObjectMethod ("getDefaultCamera.(Lcom/evsanix/datacapture/core/source/CameraSettings;)Lcom/evsanix/datacapture/core/source/Camera;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			global::System.GC.KeepAlive (settings);
+			return __ret;
 		}
 
 		[Register ("getCamera", "(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/Camera;", "")]
@@ -49,7 +51,9 @@ namespace Evsanix.DataCapture.Core.Source
 		{
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((cameraPosition == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cameraPosition).Handle);
-			return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Camera> (_members.StaticMethods.InvokeObjectMethod ("getCamera.(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/Camera;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Camera> (_members.StaticMethods.InvokeObjectMethod ("getCamera.(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/Camera;", __args).Handle, JniHandleOwnership.TransferLocalRef);
+			global::System.GC.KeepAlive (cameraPosition);
+			return __ret;
 		}
 
 		public unsafe global::Evsanix.DataCapture.Core.Source.FrameSourceState CurrentState {
