@@ -410,7 +410,7 @@ namespace ZalriNor.Data
 
             TrackingInformationContainer.Reset();
 
-            NotificationManager.ClearKnownNotifications();
+            await NotificationManager.ClearKnownNotificationsAsync();
 
             // Properties are cleared and saved before the token services reset, so no stored
             // credentials survive a restart.

@@ -43,7 +43,7 @@ namespace ZalriNor.Helpers
             await ClearKnownNotificationsAsync();
         }
 
-        private static async Task ClearKnownNotificationsAsync()
+        internal static async Task ClearKnownNotificationsAsync()
         {
             try
             {
