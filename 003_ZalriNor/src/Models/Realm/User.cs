@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using ZalriNor.Constants;
 using ZalriNor.Data;
@@ -595,9 +596,9 @@ namespace ZalriNor.Models.Realm
 
             try
             {
-                // double.Parse uses the current culture's number format. Text it cannot parse, or
-                // a null value, returns defaultValue.
-                return double.Parse(attribute.Value);
+                // double.Parse uses the invariant number format. Text it cannot parse, or a null
+                // value, returns defaultValue.
+                return double.Parse(attribute.Value, CultureInfo.InvariantCulture);
             }
             catch
             {
