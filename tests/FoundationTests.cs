@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using ZalriNor.Constants;
 using ZalriNor.Data;
 using ZalriNor.Extensions;
+using ZalriNor.Models.Clinic;
 using ZalriNor.Models.Question;
 using ZalriNor.Models.Realm;
 using ZalriNor.RiskLevelTools;
@@ -59,6 +61,18 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void AChoiceInsertedFirstIsOnWhenSelected()
+        {
+            var list = new MultipleChoiceList().Add(new PelvomexQuestion("Q_B", "B")).Insert(new PelvomexQuestion("Q_A", "A"));
+            Assert.Equal("Q_A", list.Items[0].q.Id);
+            Assert.Equal(list.Items[1].On, list.Items[0].On);
+            Assert.NotEqual(list.Items[0].Off, list.Items[0].On);
+        }
+
+        [Fact]
+        public void AUserWithoutClaimsPrettyPrintsNothing() => Utils.PrettyPrint(new List<PelvomexClaim>());
+
+        [Fact]
         public void RegexCheckFollowsQuestionType()
         {
             Assert.False(Validation.IsValidWithRegex(QuestionType.ZIP, "abcde"));
@@ -88,6 +102,23 @@ namespace NAVIGATER.Tests
             Assert.Equal("2024-03-07T12:05:09", new DateTimeOffset(date, TimeSpan.FromHours(2)).ToServiceString());
             Assert.Equal(new DateTimeOffset(2024, 2, 1, 0, 0, 0, TimeSpan.FromHours(-7)),
                 new DateTimeOffset(2024, 1, 31, 22, 0, 0, TimeSpan.FromHours(-7)).MidnightTomorrow());
+        }
+
+        [Fact]
+        public void DotDecimalsReadTheSameOnACommaDecimalDevice()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(1.5, new UserAttribute("dose", "1.5").VaDo(0));
+                var task = new GarradexPatientAssessmentTask { Payload = new Dictionary<string, string> { ["score"] = "4.2" } };
+                Assert.Equal(4.2, task.GetPayloadValue("score", 0));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
