@@ -63,7 +63,7 @@ namespace ZalriNor.QuestionHandlers.Garradex
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM26", "MI").AddText(LANG.ES, "MI"))
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM27", "Migraines").AddText(LANG.ES, "Migrañas"))
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM28", "Renal Stones").AddText(LANG.ES, "Cálculos renales"))
-       .Add(new Q("NHSINTAKEHISTORYSIBLINGM29", "Stroke").AddText(LANG.ES, "Carrera"))
+       .Add(new Q("NHSINTAKEHISTORYSIBLINGM29", "Stroke").AddText(LANG.ES, "Accidente cerebrovascular"))
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM30", "TB Osteoarthritis").AddText(LANG.ES, "TB Osteoarthritis"))
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM31", "Osteopenia").AddText(LANG.ES, "Osteopenia"))
        .Add(new Q("NHSINTAKEHISTORYSIBLINGM32", "Osteoporosis").AddText(LANG.ES, "Osteoporosis"))
@@ -104,7 +104,7 @@ namespace ZalriNor.QuestionHandlers.Garradex
        .Add(new Q("NHSINTAKEHISTORYMOTHERM26", "MI").AddText(LANG.ES, "MI"))
        .Add(new Q("NHSINTAKEHISTORYMOTHERM27", "Migraines").AddText(LANG.ES, "Migrañas"))
        .Add(new Q("NHSINTAKEHISTORYMOTHERM28", "Renal Stones").AddText(LANG.ES, "Cálculos renales"))
-       .Add(new Q("NHSINTAKEHISTORYMOTHERM29", "Stroke").AddText(LANG.ES, "Carrera"))
+       .Add(new Q("NHSINTAKEHISTORYMOTHERM29", "Stroke").AddText(LANG.ES, "Accidente cerebrovascular"))
        .Add(new Q("NHSINTAKEHISTORYMOTHERM30", "TB Osteoarthritis").AddText(LANG.ES, "TB Osteoarthritis"))
        .Add(new Q("NHSINTAKEHISTORYMOTHERM31", "Osteopenia").AddText(LANG.ES, "Osteopenia"))
        .Add(new Q("NHSINTAKEHISTORYMOTHERM32", "Osteoporosis").AddText(LANG.ES, "Osteoporosis"))
@@ -144,7 +144,7 @@ namespace ZalriNor.QuestionHandlers.Garradex
        .Add(new Q("NHSINTAKEHISTORYFATHERM26", "MI").AddText(LANG.ES, "MI"))
        .Add(new Q("NHSINTAKEHISTORYFATHERM27", "Migraines").AddText(LANG.ES, "Migrañas"))
        .Add(new Q("NHSINTAKEHISTORYFATHERM28", "Renal Stones").AddText(LANG.ES, "Cálculos renales"))
-       .Add(new Q("NHSINTAKEHISTORYFATHERM29", "Stroke").AddText(LANG.ES, "Carrera"))
+       .Add(new Q("NHSINTAKEHISTORYFATHERM29", "Stroke").AddText(LANG.ES, "Accidente cerebrovascular"))
        .Add(new Q("NHSINTAKEHISTORYFATHERM30", "TB Osteoarthritis").AddText(LANG.ES, "TB Osteoarthritis"))
        .Add(new Q("NHSINTAKEHISTORYFATHERM31", "Osteopenia").AddText(LANG.ES, "Osteopenia"))
        .Add(new Q("NHSINTAKEHISTORYFATHERM32", "Osteoporosis").AddText(LANG.ES, "Osteoporosis"))
@@ -220,9 +220,9 @@ namespace ZalriNor.QuestionHandlers.Garradex
         .Add(new Q("NHSINTAKEREVIEWNEUROM1").AddText(LANG.EN, "Light headed / dizziness").AddText(LANG.ES, "Mareado / mareo"))
         .Add(new Q("NHSINTAKEREVIEWNEUROM2").AddText(LANG.EN, "Fainting").AddText(LANG.ES, "Desmayo"))
         .Add(new Q("NHSINTAKEREVIEWNEUROM3").AddText(LANG.EN, "Weakness").AddText(LANG.ES, "Debilidad"))
-        .Add(new Q("NHSINTAKEREVIEWNEUROM4").AddText(LANG.EN, "Stroke").AddText(LANG.ES, "Carrera"))
+        .Add(new Q("NHSINTAKEREVIEWNEUROM4").AddText(LANG.EN, "Stroke").AddText(LANG.ES, "Accidente cerebrovascular"))
         .Add(new Q("NHSINTAKEREVIEWNEUROM5").AddText(LANG.EN, "Tremor").AddText(LANG.ES, "Tremor"))
-        .Add(new Q("NHSINTAKEREVIEWNEUROM6").AddText(LANG.EN, "Seizure").AddText(LANG.ES, "Incautación"))
+        .Add(new Q("NHSINTAKEREVIEWNEUROM6").AddText(LANG.EN, "Seizure").AddText(LANG.ES, "Convulsión"))
         .Add(new Q("NHSINTAKEREVIEWNEUROM7").AddText(LANG.EN, "Memory loss").AddText(LANG.ES, "Pérdida de memoria"))
         .Add(new Q("NHSINTAKEREVIEWNEUROMNONE").AddText(LANG.EN, "None").AddText(LANG.ES, "Ninguno"));
 
@@ -588,7 +588,7 @@ namespace ZalriNor.QuestionHandlers.Garradex
                 .AddText(LANG.EN, "Other endocrine issues").AddText(LANG.ES, "Otros problemas endocrinos."));
 
             AddQuestion(new Q("NHSINTAKE32", new MCL(new MCLP { LastItemRemovesAll = true })
-                .Add(new Q("NHSINTAKEPASTNEUROM1").AddText(LANG.EN, "Stroke").AddText(LANG.ES, "Carrera"))
+                .Add(new Q("NHSINTAKEPASTNEUROM1").AddText(LANG.EN, "Stroke").AddText(LANG.ES, "Accidente cerebrovascular"))
                 .Add(new Q("NHSINTAKEPASTNEUROM2").AddText(LANG.EN, "Aneurysm").AddText(LANG.ES, "Aneurisma"))
                 .Add(new Q("NHSINTAKEPASTNEUROM3").AddText(LANG.EN, "Brain cancer").AddText(LANG.ES, "Cáncer de cerebro"))
                 .Add(new Q("NHSINTAKEPASTNEUROM4").AddText(LANG.EN, "Nerve injury").AddText(LANG.ES, "Lesión nerviosa"))
