@@ -236,6 +236,23 @@ namespace NAVIGATER.Tests
             Assert.Equal("3", form.Assessment.AtVa("SCORE_CAGE", null));
         }
 
+        [Fact]
+        public void Dast10CountsYesToQuestionThreeAsRisk()
+        {
+            // The patient picks "Yes" on question 3 ("unable to stop") and "No" on every other.
+            var questions = new Dast10QuestionHandler().Questions;
+            var form = Complete(new Dast10HomePage(), questions.Select((q, i) => q.AnswerValueList.GetValuePairValueByAnswerText(LANG.EN, i == 2 ? "Yes" : "No").ToString()).ToArray());
+            Assert.Equal("1", form.Assessment.AtVa("SCORE_DAST10", null));
+            Assert.NotNull(form.Assessment.AtVa("_DASTSCORERANGE_1_", null));
+        }
+
+        [Fact]
+        public void CssrsTimingAloneIsNotSuicidalBehavior()
+        {
+            var form = Complete(new CssrsHomePage(), "1", "0", "0", "0", "0", "0", "3");
+            Assert.Equal("Suicidal Ideation", form.Assessment.AtVa("CLASSIFICATION", null));
+        }
+
         [Theory]
         [InlineData(new[] { "4", "4", "4", "1" }, "13", true, false, false)]
         [InlineData(new[] { "4", "4", "4", "4" }, "16", true, true, false)]
