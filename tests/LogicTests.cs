@@ -133,6 +133,13 @@ namespace NAVIGATER.Tests
             Assert.Equal(OptionsQuestionHandler.SELECTED_COLUMN, handler.GetSubs(Answers(("OPTIONSM4Q3", "1")))["_OPTIONSM4Q3_"].ToString());
         }
 
+        [Fact]
+        public void GarvivexAsksForTheAddressWhenTheAnswerIsEmpty()
+        {
+            var handler = new ZalriNor.QuestionHandlers.Garvivex.GarvivexIntakeQuestionHandler();
+            Assert.Equal("Please enter your address", handler.IsValidInput(new Assessment(), "CHCINTAKEDEM07", ""));
+        }
+
         private static Assessment OpioidRiskAnswers(params (string Name, string Value)[] answers)
         {
             var assessment = Answers(("ENV_PATIENT_INFORMATION_P4", "0"), ("ENV_SOCIAL_HISTORY_S3", "0"));
