@@ -125,6 +125,27 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void SramReportsForSexuallyInactiveWhoSkipTheOptionalQuestions()
+        {
+            var subs = new SramQuestionHandler().GetSubs(Answers(("SRAM6", "0"), ("SRAM7", "0"), ("SRAM10", "1")));
+            Assert.Equal("No", subs["_SEXUALLY_ACTIVE_"].ToString());
+            Assert.Equal("N/A", subs["_SEXUAL_RISK_SUMMARY_"].ToString());
+            Assert.Equal("Strong", subs["_ABS_0_"].ToString());
+            Assert.Equal("N/A", subs["_ABS_1_"].ToString());
+        }
+
+        [Fact]
+        public void EpdsMarksTheRowOfTheGivenAnswer()
+        {
+            // EPDS1 lists its values 0 to 3, EPDS3 lists them 3 down to 0.
+            var subs = new EpdsQuestionHandler().GetSubs(Answers(("EPDS1", "1"), ("EPDS2", "0"), ("EPDS3", "3"), ("EPDS4", "0"), ("EPDS5", "0"),
+                ("EPDS6", "0"), ("EPDS7", "0"), ("EPDS8", "0"), ("EPDS9", "0"), ("EPDS10", "0")));
+            Assert.Equal("&#9724;", subs["_EPDS1_1_"].ToString());
+            Assert.Equal("&#9724;", subs["_EPDS3_0_"].ToString());
+            Assert.Equal("&#9723;", subs["_EPDS3_3_"].ToString());
+        }
+
+        [Fact]
         public void OptionsCountsOnlyConcernItemsOneToNineAsResiliencyChecked()
         {
             var handler = new OptionsQuestionHandler();
