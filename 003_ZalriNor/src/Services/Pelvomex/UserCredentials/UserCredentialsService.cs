@@ -80,14 +80,22 @@ namespace ZalriNor.Services.Pelvomex.UserCredentials
 		/// </summary>
 		public async Task<ServerResponse<UserCredentialsDto, int>> Get(Type[] userCredentialsDtos, Models.Other.PelvomexToken userToken)
 		{
-			var getAllResponse = await GetAll(userToken);
-			if (getAllResponse.Code != 200)
+			try
 			{
-				return new ServerResponse<UserCredentialsDto, int>(getAllResponse.Code);
-			}
+				var getAllResponse = await GetAll(userToken);
+				if (getAllResponse.Code != 200)
+				{
+					return new ServerResponse<UserCredentialsDto, int>(getAllResponse.Code);
+				}
 
-			var credential = FindCredential(getAllResponse.ResponseString, userCredentialsDtos);
-			return new ServerResponse<UserCredentialsDto, int>(credential);
+				var credential = FindCredential(getAllResponse.ResponseString, userCredentialsDtos);
+				return new ServerResponse<UserCredentialsDto, int>(credential);
+			}
+			catch (Exception e)
+			{
+				EventLogger.TrackError(GetType().Name + " Get", e);
+				return new ServerResponse<UserCredentialsDto, int>(new ServerResponse(e).Code);
+			}
 		}
 
 		public async Task<ServerResponse> GetAll(Models.Other.PelvomexToken userToken)
