@@ -26,7 +26,7 @@ namespace ZalriNor.ViewModels.Milestones
                         dateTime : 
                         DateTime.MinValue
                 )
-                .Where(a => a.MeVa("CLASSIFICATION").Equals(Classification))
+                .Where(a => string.Equals(a.MeVa("CLASSIFICATION"), Classification))
                 .Select(GetMilestoneListItemViewModel)
                 .ToList();
         }
