@@ -96,6 +96,19 @@ namespace NAVIGATER.Tests
             Assert.Null(await SecureStorage.GetAsync("humanapi_acccesstoken"));
         }
 
+        // The access token cached for one user is not handed to another user of the device.
+        [Fact]
+        public async Task AnotherUsersCachedAccessTokenIsNotServed()
+        {
+            var service = new HumanApiService();
+            var connected = Utils.NewGuid();
+            Assert.Null((await service.GetSessionToken(connected, "patient@example.com")).Error);
+            Assert.Null((await service.GetAccessToken(connected)).Error);
+
+            var token = await service.GetAccessToken(Utils.NewGuid());
+            Assert.Equal(403, token.Error?.StatusCode);
+        }
+
         // CodeVerificationPage: the code sent is approved, a wrong code is not.
         [Fact]
         public void ASentCodeIsApprovedAndAWrongOneRefused()
