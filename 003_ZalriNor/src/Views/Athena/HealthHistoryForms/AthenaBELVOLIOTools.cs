@@ -123,7 +123,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
                 {
                     // Removes null administered dates here in the same way surgery dates are
                     // handled above.
-                    question.Fields.Administered?.RemoveAll(surgerydate => surgerydate == null);
+                    question.Fields?.Administered?.RemoveAll(surgerydate => surgerydate == null);
                 }
             }
         }
