@@ -120,6 +120,22 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void ConfirmingNoAllergiesClearsTheAllergiesSavedBefore()
+        {
+            var survey = new PelvomexSurvey();
+            var form = Form(survey);
+            form.Assessment.UM("ALG_0_NAME", "Penicillin");
+            form.Assessment.UM("ALG_0_REACTION_0", "Rash");
+            PelvomexSurvey next = null;
+            var page = Shown(new AllergiesPage("ALG", survey, form, s => next = s));
+
+            Toolbar(page, "I have no known allergies");
+
+            Assert.Same(survey, next);
+            Assert.Empty(Saved(form, "ALG"));
+        }
+
+        [Fact]
         public void SurgeriesReplaceEarlierAnswersAndRemoveByReference()
         {
             var survey = new PelvomexSurvey { ShouldSkipVerifyInputs = true };
