@@ -14,7 +14,9 @@ using ZalriNor.Services.Athena.AthenaServiceModels.BELVOLIO;
 using ZalriNor.Surveys;
 using ZalriNor.Views.Athena;
 using ZalriNor.Views.Athena.HealthHistoryForms;
+using ZalriNor.Views.Athena.HealthHistoryForms.Allergy;
 using ZalriNor.Views.Athena.HealthHistoryForms.Surgical;
+using ZalriNor.Views.Athena.ViewModels;
 
 namespace NAVIGATER.Tests
 {
@@ -112,6 +114,34 @@ namespace NAVIGATER.Tests
             Assert.Equal("N", surgeries[1].Fields.Default);
             Assert.Empty(surgeries[1].Fields.Surgerydate);
             Assert.Empty(Section<AthenaBELVOLIOFamilyHistorySection>(container, "FAMILY").Questions[0].Fields);
+        }
+
+        [Fact]
+        public void AnUncheckedSurgeryWithoutFieldsIsMarkedNo()
+        {
+            var container = AthenaBELVOLIOSectionContainer.FromJson(@"[{'portalformsectionid':1,'type':'SURGICAL','questions':[{'portalformquestionid':'X96','text':'Bypass'}]}]".Replace('\'', '"'));
+            var survey = new PelvomexSurvey();
+            survey.AddForm(new AthenaBELVOLIOFilterQuestionsForm(survey, container));
+
+            AthenaBELVOLIOTools.CleanUpSectionsUsingFilterQuestions(survey, container);
+            AthenaBELVOLIOTools.UpdateAthenaBELVOLIOContainer(survey, container);
+
+            Assert.Equal("N", Section<AthenaBELVOLIOSurgicalSection>(container, "SURGICAL").Questions[0].Fields.Default);
+        }
+
+        [Fact]
+        public void DeletingAReactionKeepsTheOtherReactionsSeverities()
+        {
+            var section = (AthenaBELVOLIOAllergySection)AthenaBELVOLIOSectionContainer.FromJson((@"[{'portalformsectionid':4,'type':'ALLERGY','name':'Allergies',"
+                + @"'fielddata':{'allergyreactionid':{'dropdownvalues':[['7','Hives'],['8','Rash'],['9','Swelling']]},'severityid':{'dropdownvalues':[{'id':1,'description':'Mild'},{'id':2,'description':'Severe'}]}},"
+                + @"'questions':[{'name':'PEANUT','allergyid':5,'allergyreactionid':[7,8,9],'severityid':[1,2,1]}]}]").Replace('\'', '"')).Sections.Single();
+            var question = section.Questions[0];
+            var page = new AthenaAllergyEditPageBELVOLIO(new AthenaAllergyViewModelBELVOLIO { Question = question, CurrentSection = section }, section, _ => { });
+
+            page.DeleteReactionCallback(new AthenaAllergyReactionViewModelBELVOLIO(section, question) { ReactionId = 9, SeverityId = 1 });
+
+            Assert.Equal(new int?[] { 7, 8 }, question.Allergyreactionid);
+            Assert.Equal(new int?[] { 1, 2 }, question.Severityid);
         }
 
         [Fact]
