@@ -351,9 +351,9 @@ namespace ZalriNor.Views.Core.Components
                 return;
 
             // "MM" and "yyyy" always give two and four characters, so indexing up to 1 and 3 stays
-            // in range. The digit strings depend on the current culture.
-            var monthChars = date.Value.ToString("MM").ToCharArray();
-            var yearChars = date.Value.ToString("yyyy").ToCharArray();
+            // in range. The invariant culture matches the parse in TryParseDate.
+            var monthChars = date.Value.ToString("MM", System.Globalization.CultureInfo.InvariantCulture).ToCharArray();
+            var yearChars = date.Value.ToString("yyyy", System.Globalization.CultureInfo.InvariantCulture).ToCharArray();
 
             Entry3.Text = monthChars[0].ToString();
             Entry4.Text = monthChars[1].ToString();
@@ -402,9 +402,9 @@ namespace ZalriNor.Views.Core.Components
                 var monthYearString = $"{Entry3.Text}{Entry4.Text}/{Entry5.Text}{Entry6.Text}{Entry7.Text}{Entry8.Text}";
 
                 // TryParseExact with "MM/yyyy" needs exactly two month digits and four year
-                // digits, so any empty box makes the parse fail and Date becomes null. The null
-                // provider means the current culture is used.
-                if (DateTime.TryParseExact(monthYearString, "MM/yyyy", null, System.Globalization.DateTimeStyles.None, out DateTime dt))
+                // digits, so any empty box makes the parse fail and Date becomes null. The
+                // invariant culture keeps the slash and the Gregorian year whatever the device.
+                if (DateTime.TryParseExact(monthYearString, "MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dt))
                 {
                     // Setting the property here also runs DatePropertyChanged, which rewrites
                     // every box from the parsed date.
