@@ -160,6 +160,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Allergy
             }
             else if (searchText.Length < 3)
             {
+                _reqList.Clear();
                 Title = "";
                 ThreeCharLabel.IsVisible = true;
                 AllergiesListView.IsVisible = false;
@@ -200,7 +201,8 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Allergy
                             _reqList.Clear();
                             StartNextRequest(lastItem);
                         }
-                        else
+                        // One or two characters mean the results were cleared on purpose; they stay hidden.
+                        else if (SearchEntry.Text.Length == 0 || SearchEntry.Text.Length >= 3)
                         {
 	                        if (SearchEntry.Text.Length != 0 && resp.Code == 200)
 	                        {
