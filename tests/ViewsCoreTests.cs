@@ -84,6 +84,27 @@ namespace NAVIGATER.Tests
             Assert.Equal(typeof(SharedMessages).GetProperty(warning).GetValue(null), group.WarningMessage);
         }
 
+        [Theory]
+        [InlineData("ar-SA")]
+        [InlineData("th-TH")]
+        public void DateEntryGroupReadsTheSameDateWhateverTheDeviceCalendar(string culture)
+        {
+            var old = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo(culture);
+            try
+            {
+                var group = DateGroup("03072024");
+
+                Assert.Equal(new DateTime(2024, 3, 7), group.Date);
+                Assert.Equal("03072024", string.Concat(Enumerable.Range(1, 8).Select(i => group.FindByName<Entry>("Entry" + i).Text)));
+                Assert.Equal(new DateTime(2024, 3, 7), group.Date);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = old;
+            }
+        }
+
         [Fact]
         public void DateEntryGroupShowsASetDateAndClearsIt()
         {
