@@ -262,6 +262,19 @@ namespace NAVIGATER.Tests
             }
         }
 
+        [Fact]
+        public void AddressQuestionKeepsAStoredNaAnswerWhenReopened()
+        {
+            var survey = new PelvomexSurvey();
+            var form = new PelvomexForm(AssessmentName.DHI, survey, new TwoQuestionHandler());
+            form.Assessment.UM("Q", "N/A");
+            form.Assessment.UM("Q_LINE1", "N/A");
+
+            PelvomexQuestionViewFactory.Create(PelvomexQuestionViewModelFactory.Create(new PelvomexQuestion("Q", QuestionType.ADDRESS), form, survey));
+
+            Assert.Equal("N/A", form.Assessment.MeVa("Q", ""));
+        }
+
         sealed class TestQuestionnairePage
         {
             public readonly QuestionnairePage Page;
