@@ -419,7 +419,7 @@ namespace NAVIGATER.Views
             // sends the form that still contains '^'.
             Utils.App.SetAttribute("navigater_full_name", this.GetFullNameFromInputs().Replace('^', ' '));
             // The birth date is stored as text in month/day/year order, for example 12/28/1980.
-            Utils.App.SetAttribute("navigater_birth_date", DateEntryGroup.Date.Value.ToString("MM/dd/yyyy"));
+            Utils.App.SetAttribute("navigater_birth_date", DateEntryGroup.Date.Value.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private SingleCharacterEntry GetFirstEmptyEntry()
