@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace ZalriNor.Extensions
 {
@@ -79,13 +80,13 @@ namespace ZalriNor.Extensions
 
         public static string ToAzureString(this DateTime date) => date.ToString("yyyyMMdd_HHmmss");
 
-        public static string ToAthenaDateString(this DateTime date) => date.ToString("MM/dd/yyyy");
+        public static string ToAthenaDateString(this DateTime date) => date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
-        public static string ToAthenaDateTimeString(this DateTime date) => date.ToString("MM/dd/yyyy HH:mm:ss");
+        public static string ToAthenaDateTimeString(this DateTime date) => date.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
-        public static string ToAthenaDateString(this DateTimeOffset date) => date.ToString("MM/dd/yyyy");
+        public static string ToAthenaDateString(this DateTimeOffset date) => date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
-        public static string ToAthenaDateTimeString(this DateTimeOffset date) => date.ToString("MM/dd/yyyy HH:mm:ss");
+        public static string ToAthenaDateTimeString(this DateTimeOffset date) => date.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Round-trip "O" format keeps ticks and the Kind marker, such as a trailing Z for UTC.
