@@ -105,13 +105,14 @@ namespace ZalriNor.Views.IntakeMedications
 
         private async void NextButtonClick()
         {
-            // With no medications the user may continue, but SaveData is skipped, so answers
-            // written earlier under PREFIX remain in place.
+            // With no medications the user may continue once confirmed; the empty list is then
+            // saved and the assessment finalized, as on the other path.
             if (!Survey.ShouldSkipVerifyInputs && meds.Count == 0)
             {
                 var message = (Survey.Language == LANG.EN) ? "You did not enter any medications\nWould you like to continue?" : "No ingresaste ninguna medicación\n¿Te gustaria continuar?";
                 if (await DisplayAlert(null, message, SharedMessages.Yes, SharedMessages.No))
                 {
+                    SaveData();
                     NextPageCallback.Invoke(Survey);
                 }
                 return;
