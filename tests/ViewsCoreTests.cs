@@ -243,6 +243,25 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void QuestionnaireShowsAQuestionDisabledAtBuildOnceAnAnswerEnablesIt()
+        {
+            var survey = new PelvomexSurvey();
+            var page = new QuestionnairePage(new QuestionnairePageViewModel
+            {
+                Survey = survey,
+                Form = new PelvomexForm(AssessmentName.DHI, survey, new DependentQuestionHandler()),
+                NextButtonCallback = _ => { },
+            });
+            var views = page.FindByName<StackLayout>("QuestionListStackLayout").Children.Cast<PelvomexBaseQuestionView>().ToList();
+            Assert.Equal(new[] { "Q1" }, views.Where(v => v.ViewModel.Enabled).Select(v => v.ViewModel.Question.Id));
+
+            views[0].FillRandom("1");
+            views[0].ViewModel.DoEnableDisableOperationCallback();
+
+            Assert.Equal(new[] { "Q1", "Q2" }, views.Where(v => v.ViewModel.Enabled).Select(v => v.ViewModel.Question.Id));
+        }
+
+        [Fact]
         public void EveryQuestionTypeRendersAQuestionView()
         {
             var survey = new PelvomexSurvey();
@@ -308,6 +327,19 @@ namespace NAVIGATER.Tests
                 AddQuestion(new PelvomexQuestion("Q1", YesNo).AddText(LANG.EN, "First?"));
                 AddQuestion(new PelvomexQuestion("Q2", YesNo).AddText(LANG.EN, "Second?"));
             }
+        }
+
+        // Q2 starts disabled and is shown once Q1 is answered "1".
+        sealed class DependentQuestionHandler : AbstractPelvomexQuestionHandler
+        {
+            public DependentQuestionHandler()
+            {
+                AddQuestion(new PelvomexQuestion("Q1", YesNo).AddText(LANG.EN, "First?"));
+                AddQuestion(new PelvomexQuestion("Q2", YesNo) { Enabled = false }.AddText(LANG.EN, "Second?"));
+            }
+
+            public override void QuestionAnswered(Action<string, bool> enableQuestion, PelvomexSurvey survey, PelvomexForm form) =>
+                enableQuestion("Q2", form.Assessment.MeVa("Q1", "") == "1");
         }
 
         sealed class FakeLoginHelper : ILoginHelper
