@@ -198,6 +198,22 @@ namespace NAVIGATER.Tests
             Assert.Equal(new Dictionary<string, string> { ["S2_0_NAME"] = "Tonsillectomy", ["S2_0_MONTH"] = "", ["S2_0_YEAR"] = "", ["S2_0_NOTES"] = "", ["S2_0_QUESTIONID"] = "Q_TONS" }, Saved(form, "S2"));
         }
 
+        [Fact]
+        public void SurgeriesPage2ConfirmingNoSurgeriesClearsEarlierAnswers()
+        {
+            var survey = new PelvomexSurvey();
+            var form = Form(survey);
+            form.Assessment.UM("S2_0_NAME", "Tonsillectomy");
+            PelvomexSurvey next = null;
+            var page = Shown(new SurgeriesPage2("S2", survey, new List<Surgery>(), new List<Surgery>(), null, form, s => next = s));
+
+            Named<Button>(page, "NextButton").SendClicked();
+
+            Assert.Equal("Please confirm you have no known surgeries", _alerts.Single());
+            Assert.Same(survey, next);
+            Assert.Empty(Saved(form, "S2"));
+        }
+
         [Theory]
         [InlineData("", "Please enter the code")]
         [InlineData("12345", "Code must be 6 digits")]
