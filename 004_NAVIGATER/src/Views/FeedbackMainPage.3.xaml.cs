@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace NAVIGATER.Views
-{
-	public partial class FeedbackMainPage : ContentPage
-	{
-	}
-}
