@@ -37,9 +37,9 @@ namespace NAVIGATER.ViewModels
             // and CSN) feeds the info page.
             newNavPage = new PelvomexNavigationPage(new BeforeYouGetStartedPage(() =>
             {
-                _ = ((NavigationPage)newNavPage).PushAsync(new ScanBraceletMainPage((maskedName, csn) =>
+                _ = newNavPage.PushAsync(new ScanBraceletMainPage((maskedName, csn) =>
                   {
-                      _ = ((NavigationPage)newNavPage).PushAsync(new NavigaterMyInfoPage(maskedName, csn, async () =>
+                      _ = newNavPage.PushAsync(new NavigaterMyInfoPage(maskedName, csn, async () =>
                          {
                              // The completion flag is written before login starts, so a restart
                              // after this point does not repeat sign-up.
