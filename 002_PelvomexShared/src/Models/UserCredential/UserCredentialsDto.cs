@@ -67,7 +67,7 @@ namespace Pelvomex.Shared.Models.UserCredential
                     else
                     {
                         // Other types rely on IConvertible, so strings pass through unchanged.
-                        value = Convert.ChangeType((Object)kvp.Value, prop.PropertyType);
+                        value = Convert.ChangeType(kvp.Value, prop.PropertyType);
                     }
                     prop.SetValue(this, value);
                 }
