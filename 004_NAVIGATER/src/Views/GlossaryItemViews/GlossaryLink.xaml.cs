@@ -22,10 +22,10 @@ namespace NAVIGATER.Views.GlossaryItemViews
             EventLogger.LogEvent(this.GetType().Name + " GlossaryLinkView_Tapped");
             // The detail page gets the full list from this view's own view model, so the linked
             // term opens with every other term still browsable.
-            var t = new GlossaryDetailPage(new NAVIGATER.ViewModels.GlossaryDetailPageViewModel() { GlossaryList = ViewModel.All, PageTitle = "View All", ItemToDisplay = GlossaryItem });
+            var detailPage = new GlossaryDetailPage(new NAVIGATER.ViewModels.GlossaryDetailPageViewModel() { GlossaryList = ViewModel.All, PageTitle = "View All", ItemToDisplay = GlossaryItem });
             
             // PushAsync only works when this view sits inside a NavigationPage.
-            await Navigation.PushAsync(t);
+            await Navigation.PushAsync(detailPage);
         }
     }
 }
