@@ -25,7 +25,7 @@ namespace NAVIGATER.Views
             {
                 // Matches by Id rather than by reference, so ItemToDisplay need not be the same
                 // object held in GlossaryList. When nothing matches, nothing is expanded.
-                GlossaryItemViewModel foundItem = ViewModel.GlossaryList.FirstOrDefault(@as => @as.Item.Id == ViewModel.ItemToDisplay.Id);
+                GlossaryItemViewModel foundItem = ViewModel.GlossaryList.FirstOrDefault(itemViewModel => itemViewModel.Item.Id == ViewModel.ItemToDisplay.Id);
 
                 if(foundItem is not null)
                 {
