@@ -302,8 +302,8 @@ namespace NAVIGATER.ViewModels
         /// </summary>
         private void AddSurveyItem(List<CareUpdateItem> list, CareUpdateItem message, string questionId, int delayInMinutes)
         {
-            var triageQuestionHandler = new NavigatERCareJourneyQuestionHandler();
-            var question = triageQuestionHandler.GetQuestion(questionId);
+            var careJourneyQuestionHandler = new NavigatERCareJourneyQuestionHandler();
+            var question = careJourneyQuestionHandler.GetQuestion(questionId);
 
             var surveyItem = new SurveyCareUpdateItem
             {
