@@ -8,25 +8,25 @@ namespace NAVIGATER.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainTabbedPage
     {
-        readonly PelvomexNavigationPage navPage1, navPage2;
+        readonly PelvomexNavigationPage updatesNavPage, glossaryNavPage;
         public MainTabbedPage()
         {
             InitializeComponent();
 
-            navPage1 = new PelvomexNavigationPage(new CareUpdatesMainPage())
+            updatesNavPage = new PelvomexNavigationPage(new CareUpdatesMainPage())
             {
                 IconImageSource = "ic_person",
                 Title = "Updates"
             };
-            navPage2 = new PelvomexNavigationPage(new GlossaryMainPage())
+            glossaryNavPage = new PelvomexNavigationPage(new GlossaryMainPage())
             {
                 IconImageSource = "ic_glossary",
                 Title = "Glossary"
             };
 
             // The order of adding sets the tab order, so Updates comes first.
-            Children.Add(navPage1);
-            Children.Add(navPage2);
+            Children.Add(updatesNavPage);
+            Children.Add(glossaryNavPage);
 
             // Moves the Android tab bar from its default top position to the bottom, and is set
             // here, before the page is shown.
