@@ -161,7 +161,7 @@ namespace NAVIGATER.Views
                     {
                         entries[index - 1].Focus();
                     }
-                    // Moving back uses a two-thirds threshold while moving forward (line 170) uses
+                    // Moving back uses a two-thirds threshold while moving forward uses
                     // one third, so the strip jumps to its far end sooner when advancing than when
                     // retreating. With 9 entries, back scrolls to the end only from index 7 up,
                     // forward from index 4 up.
