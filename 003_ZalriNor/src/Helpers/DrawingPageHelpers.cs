@@ -20,8 +20,7 @@ namespace ZalriNor.Helpers
             var sourceImageWidth = ImageData.ActualImageWidth;
             var ourImageScreenWidth = ImageData.ImageWidthOnScreen;
 
-            float x = (float)(((px) * ourImageScreenWidth * bitmapWidthPixel / sourceImageWidth + (xDistanceOfBitmapFromLeftScreenPoint) * bitmapWidthPixel) / clientWidthPoint);
-            return x;
+            return (float)(((px) * ourImageScreenWidth * bitmapWidthPixel / sourceImageWidth + (xDistanceOfBitmapFromLeftScreenPoint) * bitmapWidthPixel) / clientWidthPoint);
         }
         public static float FromBodyPixelYToCop(SKCanvasView canvasView, ImageData ImageData, int py)
         {
@@ -32,8 +31,7 @@ namespace ZalriNor.Helpers
             var sourceImageHeight = ImageData.ActualImageHeight;
             var ourImageScreenHeight = ImageData.ImageHeightOnScreen;
             
-            float y = (float)((py * ourImageScreenHeight * bitmapHeightPixel / sourceImageHeight + (yDistanceOfBitmapFromTopScreenPoint) * bitmapHeightPixel) / clientHeightPoint);           
-            return y;
+            return (float)((py * ourImageScreenHeight * bitmapHeightPixel / sourceImageHeight + (yDistanceOfBitmapFromTopScreenPoint) * bitmapHeightPixel) / clientHeightPoint);
         }
         /// <summary>
         /// Inverse of FromBodyPixelXToCop; the result is truncated toward zero, so a round trip can
@@ -41,7 +39,6 @@ namespace ZalriNor.Helpers
         /// </summary>
         public static int ToBodyPixelX(SKCanvasView canvasView, ImageData ImageData, float centerXOfPoint)
         {
-            float x = centerXOfPoint;
             var clientWidthPoint = canvasView.Width;
             var bitmapWidthPixel = canvasView.CanvasSize.Width;
             
@@ -49,13 +46,11 @@ namespace ZalriNor.Helpers
             var sourceImageWidth = ImageData.ActualImageWidth;
             var ourImageScreenWidth = ImageData.ImageWidthOnScreen;
 
-            var x1 = (int)(((x * clientWidthPoint / bitmapWidthPixel) - xDistanceOfBitmapFromLeftScreenPoint) * sourceImageWidth / ourImageScreenWidth);
-            return x1;
+            return (int)(((centerXOfPoint * clientWidthPoint / bitmapWidthPixel) - xDistanceOfBitmapFromLeftScreenPoint) * sourceImageWidth / ourImageScreenWidth);
         }
         public static int ToBodyPixelY(SKCanvasView canvasView, ImageData ImageData, float centerYOfPoint)
         {
-            var y = (int)(((centerYOfPoint * canvasView.Height  / canvasView.CanvasSize.Height) - ImageData.ImageYOnScreen) * ImageData.ActualImageHeight / ImageData.ImageHeightOnScreen);
-            return y;
+            return (int)(((centerYOfPoint * canvasView.Height  / canvasView.CanvasSize.Height) - ImageData.ImageYOnScreen) * ImageData.ActualImageHeight / ImageData.ImageHeightOnScreen);
         }
     }
 }
