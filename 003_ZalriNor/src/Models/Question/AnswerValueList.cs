@@ -25,8 +25,7 @@ namespace ZalriNor.Models.Question
         public AnswerValueList GetAClone() {
             // Cloning goes through JSON, so ImageSource fields and each ValuePair's private
             // Payload do not carry over to the copy.
-            var res = JsonConvert.DeserializeObject<AnswerValueList>(JsonConvert.SerializeObject(this));
-            return res;
+            return JsonConvert.DeserializeObject<AnswerValueList>(JsonConvert.SerializeObject(this));
         }
 
 
