@@ -73,7 +73,7 @@ namespace ZalriNor.Services.Pelvomex
             EventLogger.LogEvent("ApplicationTokenService.RequestApplicationToken " + endpoint);
             try
             {
-                HttpRequestMessage request = PelvomexService.GetBaseRequest(HttpMethod.Post, "token/application");
+                HttpRequestMessage request = PelvomexService.GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.APP_TOKEN);
                 // The signature depends on server time, so this awaits a server-time call before
                 // the token request is sent.
                 request.Headers.Add("Authorization", await Tools.BuildAuthorizationHeader(API_KEY, SECRET));

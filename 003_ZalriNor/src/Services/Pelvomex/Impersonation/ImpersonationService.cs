@@ -40,7 +40,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
         {
             try
             {
-                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, "token/impersonationByPatientInfo", userToken.accessToken);
+                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.USER_TOKEN_PATIENT_INFO, userToken.accessToken);
 
                 var json = PelvomexService.SerializeObject(getUserTokenWithPatientInfoRequest);
                 request.Content = new StringContent(json, Encoding.UTF8, "application/json");
@@ -94,7 +94,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
                 {
                     TypeNameHandling = TypeNameHandling.Auto
                 });
-                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, "token/userByAlternateToken", appTokenResponse.AppToken.accessToken, body);
+                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.IMPERSONATION_TOKEN_ALT_CREDENTIALS, appTokenResponse.AppToken.accessToken, body);
                 var response = await (await PelvomexService.GetHttpClient()).SendAsync(request);
                 var responseString = await response.Content.ReadAsStringAsync();
                 var responseCode = (int)response.StatusCode;
@@ -167,7 +167,7 @@ namespace ZalriNor.Services.Pelvomex.Impersonation
             try
 			{
                 // PatientId is sent as the "pin" value.
-                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, "token/impersonationByPin", load.UserToken.accessToken);
+                var request = PelvomexService.GetBaseRequest(HttpMethod.Post, ServiceConstants.Route.IMPERSONATION_TOKEN, load.UserToken.accessToken);
                 var requestBody = new Dictionary<string, string>
                 {
                     {"pin", load.PatientId}

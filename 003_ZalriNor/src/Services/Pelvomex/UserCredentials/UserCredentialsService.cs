@@ -102,7 +102,7 @@ namespace ZalriNor.Services.Pelvomex.UserCredentials
         {
             try
             {
-                var request = PelvomexService.GetBaseRequest(System.Net.Http.HttpMethod.Get, "UserCredentials", userToken.accessToken);
+                var request = PelvomexService.GetBaseRequest(System.Net.Http.HttpMethod.Get, ServiceConstants.Route.USER_CREDENTIALS, userToken.accessToken);
                 using (var client = await PelvomexService.GetHttpClient())
                 {
                     var response = await client.SendAsync(request);
@@ -172,7 +172,7 @@ namespace ZalriNor.Services.Pelvomex.UserCredentials
                     {
                         TypeNameHandling = TypeNameHandling.Auto
                     });
-                var request = PelvomexService.GetBaseRequest(System.Net.Http.HttpMethod.Post, "UserCredentials", userToken.accessToken, body);
+                var request = PelvomexService.GetBaseRequest(System.Net.Http.HttpMethod.Post, ServiceConstants.Route.USER_CREDENTIALS, userToken.accessToken, body);
                 using (var client = await PelvomexService.GetHttpClient())
                 {
                     var response = await client.SendAsync(request);
