@@ -11,7 +11,7 @@ namespace ZalriNor.Effects
     {
         public static readonly BindableProperty EnabledProperty =
             BindableProperty.CreateAttached("Enabled", typeof(bool),
-                typeof(PelvomexShadowEffect), false, propertyChanged: OnCornerRadiusChanged);
+                typeof(PelvomexShadowEffect), false, propertyChanged: OnEnabledPropertyChanged);
 
         public PelvomexShadowEffect()
             : base("ZalriNor.Effects.PelvomexShadowEffect")
@@ -28,9 +28,9 @@ namespace ZalriNor.Effects
         }
 
         /// <summary>
-        /// Despite its name this handler reacts to Enabled; non-View targets are ignored.
+        /// Reacts to Enabled; non-View targets are ignored.
         /// </summary>
-        static void OnCornerRadiusChanged(BindableObject bindable, object oldValue, object newValue)
+        static void OnEnabledPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var view = bindable as View;
             if (view == null)
