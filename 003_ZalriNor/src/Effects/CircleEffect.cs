@@ -35,17 +35,17 @@ namespace ZalriNor.Effects
                 return;
 
             var isEnabled = (bool)newValue;
-            var shadowEffect = view.Effects.OfType<CircleEffect>().FirstOrDefault();
+            var circleEffect = view.Effects.OfType<CircleEffect>().FirstOrDefault();
 
             // Checks for an existing instance so setting true twice never stacks two effects.
-            if (isEnabled && shadowEffect == null)
+            if (isEnabled && circleEffect == null)
             {
                 view.Effects.Add(new CircleEffect());
             }
 
-            if (!isEnabled && shadowEffect != null)
+            if (!isEnabled && circleEffect != null)
             {
-                view.Effects.Remove(shadowEffect);
+                view.Effects.Remove(circleEffect);
             }
         }
     }
