@@ -58,7 +58,7 @@ namespace ZalriNor.Models.Touch
             // 100; the result over 100, times 255, becomes the stroke alpha.
             var alpha = (byte)((ConversionHelpers.ToRealValue((int)intensity, 20d, 100d) / 100) * 255);
             // SKColor.Parse throws on a malformed hex string.
-            Paint.Color = SKColor.Parse(ColorHex).WithAlpha(Convert.ToByte(alpha));
+            Paint.Color = SKColor.Parse(ColorHex).WithAlpha(alpha);
         }
     }
 }

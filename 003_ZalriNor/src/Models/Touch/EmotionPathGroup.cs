@@ -57,7 +57,7 @@ namespace ZalriNor.Models.Touch
             // Same alpha mapping as EmotionPaint.Init, so a group and its paint show the same
             // transparency.
             var alpha = (byte)((ConversionHelpers.ToRealValue((int)intensity, 20d, 100d) / 100) * 255);
-            Paint.Color = SKColor.Parse(ColorHex).WithAlpha(Convert.ToByte(alpha));
+            Paint.Color = SKColor.Parse(ColorHex).WithAlpha(alpha);
         }
 
         public List<UserAttribute> GetAllAsUserAttribute()
