@@ -16,7 +16,7 @@ namespace ZalriNor.QuestionHandlers.Other
     {
         public OpioidRiskQuestionHandler()
         {
-            // The score logic treats a stored value of 1 here as isMale, so the value assigned to
+            // The score logic treats a stored value of 1 here as isFemale, so the value assigned to
             // each choice drives the weighting in GetScore.
             AddQuestion(new PelvomexQuestion("OPIRISK1", new AnswerValueList(QuestionType.LIST_HORIZONTAL)
                 .Add(new ValuePair(0).AddText(LANG.EN, "Male"))
@@ -159,31 +159,31 @@ namespace ZalriNor.QuestionHandlers.Other
         public override double GetScore(Assessment assessment)
         {
             var score = 0.0;
-            // isMale is true only when OPIRISK1 stores 1. An unanswered OPIRISK1 reads as -1 and
+            // isFemale is true only when OPIRISK1 stores 1. An unanswered OPIRISK1 reads as -1 and
             // takes the other branch.
-            var isMale = assessment.MeVaDo("OPIRISK1", -1) == 1;
+            var isFemale = assessment.MeVaDo("OPIRISK1", -1) == 1;
 
-            // Family alcohol adds 1 when isMale and 3 otherwise. Family illegal drugs adds 2 or 3,
+            // Family alcohol adds 1 when isFemale and 3 otherwise. Family illegal drugs adds 2 or 3,
             // and family prescription drugs adds 4 either way.
             if (assessment.Measurements.FirstOrDefault(m => m.Name.Equals("OPIRISKFAMHISTM1")) != null)
             {
-                if (isMale) score += 1;
+                if (isFemale) score += 1;
                 else score += 3;
             }
 
             if (assessment.Measurements.FirstOrDefault(m => m.Name.Equals("OPIRISKFAMHISTM2")) != null)
             {
-                if (isMale) score += 2;
+                if (isFemale) score += 2;
                 else score += 3;
             }
 
             if (assessment.Measurements.FirstOrDefault(m => m.Name.Equals("OPIRISKFAMHISTM3")) != null)
             {
-                if (isMale) score += 4;
+                if (isFemale) score += 4;
                 else score += 4;
             }
 
-            // Personal history adds 3, 4 or 5 regardless of isMale. For example, personal alcohol
+            // Personal history adds 3, 4 or 5 regardless of isFemale. For example, personal alcohol
             // plus prescription drugs with nothing else scores 8, which lands in band 2.
             if (assessment.Measurements.FirstOrDefault(m => m.Name.Equals("OPIRISKPERHISTM1")) != null)
             {
@@ -202,10 +202,10 @@ namespace ZalriNor.QuestionHandlers.Other
 
             if (assessment.MeVaDo("OPIRISK4") == 1) score += 1;
 
-            // This item adds 3 only when isMale and nothing otherwise.
+            // This item adds 3 only when isFemale and nothing otherwise.
             if (assessment.MeVaDo("OPIRISK5") == 1)
             {
-                if (isMale) score += 3;
+                if (isFemale) score += 3;
             }
 
             if (assessment.MeVaDo("OPIRISK6") == 1) score += 2;
