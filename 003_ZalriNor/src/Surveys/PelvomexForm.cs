@@ -167,13 +167,10 @@ namespace ZalriNor.Surveys
         /// </summary>
         public JObject GetEmailSubs()
         {
-            JObject emailReplacements =
-                new JObject(
+            return new JObject(
                     new JProperty("_EMAIL_BODY_TITLE_", DeliveryOption.EmailBodyTitle),
                     new JProperty("_ASSESSMENT_DATE_", Assessment.DateTime.LocalDateTime.ToHumanDateTimeString()),
                     new JProperty("_PATIENT_ID_", Assessment.GetPIN()));
-
-            return emailReplacements;
         }
 
         /// <summary>
