@@ -657,7 +657,7 @@ namespace ZalriNor.ViewModels
             // survey has no CAD check-in form, Form is null.
             var form = survey.GetForm(AssessmentName.CAD_CHECK_IN);
 
-            var cadCheckIn = new QuestionnairePageViewModel
+            return new QuestionnairePageViewModel
             {
                 Form = form,
                 Survey = survey,
@@ -665,8 +665,6 @@ namespace ZalriNor.ViewModels
                 PageTitle = "Check-In",
                 NextButtonCallback = nextButtonCallback,
             };
-
-            return cadCheckIn;
         }
 
         /// <summary>
