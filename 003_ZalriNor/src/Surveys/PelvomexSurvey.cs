@@ -85,10 +85,10 @@ namespace ZalriNor.Surveys
                 SetPin(apiData.Patient.Patientid.ToString());
                 // If either name is null, string concatenation treats it as empty, so the full
                 // name can end up with a stray leading or trailing space.
-                AddDataForPages("PatientFullName", apiData.Patient.FirstName + " " + apiData.Patient.LastName);
-                AddDataForPages("PatientFirstName", apiData.Patient.FirstName);
-                AddDataForPages("PatientLastName", apiData.Patient.LastName);
-                AddDataForPages("DateOfBirth", apiData.Patient.Dob);
+                AddDataForPages(PelvomexSurveyConstants.DataForPages.PatientFullName, apiData.Patient.FirstName + " " + apiData.Patient.LastName);
+                AddDataForPages(PelvomexSurveyConstants.DataForPages.PatientFirstName, apiData.Patient.FirstName);
+                AddDataForPages(PelvomexSurveyConstants.DataForPages.PatientLastName, apiData.Patient.LastName);
+                AddDataForPages(PelvomexSurveyConstants.DataForPages.DateOfBirth, apiData.Patient.Dob);
                 AddDataForAssessments("COMMONPATIENTINFO_DOB", apiData.Patient.Dob);
             }
         }

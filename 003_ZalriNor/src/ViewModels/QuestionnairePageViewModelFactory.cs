@@ -611,7 +611,7 @@ namespace ZalriNor.ViewModels
 
             // A null date of birth is turned into an empty string, and an empty value leaves the
             // DOB measurement untouched rather than overwriting it with blank.
-            var dob = survey.GetDataForPages("DateOfBirth") ?? "";
+            var dob = survey.GetDataForPages(PelvomexSurveyConstants.DataForPages.DateOfBirth) ?? "";
             if (dob != "")
             {
                 commonPatientInfoViewModel.Form.Assessment.UM("COMMONPATIENTINFO_DOB", dob);
