@@ -225,8 +225,8 @@ namespace ZalriNor.QuestionHandlers.Options
             {
                 // The fallback of -1 can never equal 1.0, so a measurement that was never recorded
                 // counts as unchecked. Only an exact stored value of 1.0 counts as checked.
-                var question1Checked = assessment.MeVaDo($"OPTIONSM{i}Q{question}", -1);
-                if (question1Checked == 1.0)
+                var storedValue = assessment.MeVaDo($"OPTIONSM{i}Q{question}", -1);
+                if (storedValue == 1.0)
                 {
                     return true;
                 }
