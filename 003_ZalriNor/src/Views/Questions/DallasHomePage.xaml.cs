@@ -48,9 +48,9 @@ namespace ZalriNor.Views.Questions
                         AssessmentName = AssessmentName.DALLAS
                     };
                     survey.SetPin(pin);
-                    var f21 = PelvomexFormFactory.GetForm(AssessmentName.DALLAS, survey, null);
+                    var form = PelvomexFormFactory.GetForm(AssessmentName.DALLAS, survey, null);
 
-                    Continue(survey, f21);
+                    Continue(survey, form);
                 });
             },
             (error) => DisplayAlert(null, error, "OK"),
