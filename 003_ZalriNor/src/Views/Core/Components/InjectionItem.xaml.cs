@@ -41,13 +41,13 @@ namespace ZalriNor.Views.Core.Components
         void SetupInjectionButton()
         {
             leftButton.GestureRecognizers.Add(new TapGestureRecognizer {
-                Command = new Command(() => chw(0))
+                Command = new Command(() => ChooseSide(0))
             });
             rightButton.GestureRecognizers.Add(new TapGestureRecognizer {
-                Command = new Command(() => chw(1))
+                Command = new Command(() => ChooseSide(1))
             });
             blButton.GestureRecognizers.Add(new TapGestureRecognizer {
-                Command = new Command(() => chw(2))
+                Command = new Command(() => ChooseSide(2))
             });
             // The checkbox only toggles visibility; unchecking keeps any side already saved and
             // any location text.
@@ -61,7 +61,7 @@ namespace ZalriNor.Views.Core.Components
         /// Index 0 is left, 1 is right and 2 is bilateral; exactly one button is highlighted and
         /// the other two are reset to white.
         /// </summary>
-        void chw(int number)
+        void ChooseSide(int number)
         {
             leftButton.BackgroundColor = number == 0 ? Color.FromHex("#488ccb") : Color.White;
             ((Label)leftButton.Content).TextColor  = number == 0 ? Color.White   : Color.FromHex("#488ccb");
