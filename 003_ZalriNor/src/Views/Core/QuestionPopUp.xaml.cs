@@ -84,8 +84,7 @@ namespace ZalriNor.Views.Core
                     {
                         callBackDone = true;
                         Entry.Text = "N/A";
-                        var tempEntry = Entry.Text;
-                        Options.Callback(Options.Question, tempEntry);
+                        Options.Callback(Options.Question, Entry.Text);
                     }
                 })
             });
