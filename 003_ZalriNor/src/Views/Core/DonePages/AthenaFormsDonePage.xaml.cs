@@ -1555,10 +1555,8 @@ namespace ZalriNor.Views.Core.DonePages
                                        .FirstOrDefault(q => q.TemplateId == templateId);
                                     if (qs != null)
                                     {
-                                        AthenaQuestionnaireScreener _qs = container.QuestionnaireScreeners
-                                           .FirstOrDefault(q => q.TemplateId == templateId);
                                         SendQuestionnaire_PushQuestionsAndDocument(
-                                            _qs,
+                                            qs,
                                             job);
                                     }
                                     else
