@@ -153,20 +153,20 @@ namespace ZalriNor.Views.Athena.ViewModels
         {
             var viewModels = new List<AthenaMedicationViewModelBELVOLIO>();
 
-            foreach (var q in medications)
+            foreach (var medication in medications)
             {
-                var z = new AthenaBELVOLIOMedicationSectionQuestion
+                var question = new AthenaBELVOLIOMedicationSectionQuestion
                 {
-                    Medicationid = q.MedicationId,
-                    Name = q.Medication,
+                    Medicationid = medication.MedicationId,
+                    Name = medication.Medication,
                     NewMedication = true
                 };
 
                 viewModels.Add(new AthenaMedicationViewModelBELVOLIO
                 {
-                    Question = z,
+                    Question = question,
                     CurrentSection = currentSection,
-                    Medication = q
+                    Medication = medication
                 });
             }
 
