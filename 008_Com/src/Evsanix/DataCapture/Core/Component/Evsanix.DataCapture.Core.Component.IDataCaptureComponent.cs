@@ -9,7 +9,7 @@ namespace Evsanix.DataCapture.Core.Component {
 		string ComponentId {
 			// The property is called ComponentId, but it binds to the Java method getId. Its type
 			// is non-nullable string, so callers assume the Java side never returns null here.
-			[Register ("getId", "()Ljava/lang/String;", "GetGetComponentIdHandler:Evsanix.DataCapture.Core.Component.IDataCaptureComponentInvoker, ValriDex")]
+			[Register ("getId", "()Ljava/lang/String;", "GetGetComponentIdHandler:Evsanix.DataCapture.Core.Component.IDataCaptureComponentInvoker, Evsanix.DataCapture.Core.Android")]
 			get;
 		}
 	}

@@ -9,7 +9,7 @@ namespace Evsanix.DataCapture.Core.Data {
 			// This binds the Java method getImageBuffer. It is declared non-nullable, so the
 			// binding does not expect null. The buffer belongs to this frame, so use it between
 			// Retain and Release and not after the frame is released.
-			[Register ("getImageBuffer", "()Lcom/evsanix/datacapture/core/common/graphic/ImageBuffer;", "GetGetImageBufferHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, ValriDex")]
+			[Register ("getImageBuffer", "()Lcom/evsanix/datacapture/core/common/graphic/ImageBuffer;", "GetGetImageBufferHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, Evsanix.DataCapture.Core.Android")]
 			get;
 		}
 
@@ -17,16 +17,16 @@ namespace Evsanix.DataCapture.Core.Data {
 		int Orientation {
 			// Orientation comes back as a plain JNI int (I), with no enum or range check on this
 			// side. Callers must read the number themselves.
-			[Register ("getOrientation", "()I", "GetGetOrientationHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, ValriDex")]
+			[Register ("getOrientation", "()I", "GetGetOrientationHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, Evsanix.DataCapture.Core.Android")]
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.data']/interface[@name='FrameData']/method[@name='release' and count(parameter)=0]"
-		[Register ("release", "()V", "GetReleaseHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, ValriDex")]
+		[Register ("release", "()V", "GetReleaseHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, Evsanix.DataCapture.Core.Android")]
 		void Release ();
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.data']/interface[@name='FrameData']/method[@name='retain' and count(parameter)=0]"
-		[Register ("retain", "()V", "GetRetainHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, ValriDex")]
+		[Register ("retain", "()V", "GetRetainHandler:Evsanix.DataCapture.Core.Data.IFrameDataInvoker, Evsanix.DataCapture.Core.Android")]
 		void Retain ();
 	}
 }

@@ -5,7 +5,7 @@ namespace Com.Evsanix.Datacapture.Tools.Internal.Sdk {
 	[Register ("com/evsanix/datacapture/tools/internal/sdk/ProxyBaseClass", "", "Com.Evsanix.Datacapture.Tools.Internal.Sdk.IProxyBaseClassInvoker")]
 	public interface IProxyBaseClass : global::Java.Lang.Annotation.IAnnotation {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.tools.internal.sdk']/interface[@name='ProxyBaseClass']/method[@name='value' and count(parameter)=0]"
-		[Register ("value", "()Ljava/lang/Class;", "GetValueHandler:Com.Evsanix.Datacapture.Tools.Internal.Sdk.IProxyBaseClassInvoker, ValriDex")]
+		[Register ("value", "()Ljava/lang/Class;", "GetValueHandler:Com.Evsanix.Datacapture.Tools.Internal.Sdk.IProxyBaseClassInvoker, Evsanix.DataCapture.Core.Android")]
 		global::Java.Lang.Class? Value ();
 
 	}
