@@ -67,10 +67,10 @@ namespace Evsanix.DataCapture.Core.Source.Unified
         /// <returns>The default camera.</returns>
         public static Camera GetDefaultCamera()
         {
-            var nativeCamera = new Camera();
+            var camera = new Camera();
             // Returns null rather than a camera without an implementation, so callers must check
             // the result before use.
-            return nativeCamera.implementation != null ? nativeCamera : null;
+            return camera.implementation != null ? camera : null;
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace Evsanix.DataCapture.Core.Source.Unified
         /// <param name="settings">The settings to configure the camera with.</param>
         public static Camera GetDefaultCamera(CameraSettings settings)
         {
-            var nativeCamera = new Camera(settings);
-            return nativeCamera.implementation != null ? nativeCamera : null;
+            var camera = new Camera(settings);
+            return camera.implementation != null ? camera : null;
         }
 
         /// <summary>
@@ -92,8 +92,8 @@ namespace Evsanix.DataCapture.Core.Source.Unified
         public static Camera GetCamera(CameraPosition position)
         {
             // Null when no implementation exists for the requested position.
-            var nativeCamera = new Camera(position);
-            return nativeCamera.implementation != null ? nativeCamera : null;
+            var camera = new Camera(position);
+            return camera.implementation != null ? camera : null;
         }
         
         /// <summary>

@@ -34,8 +34,8 @@ namespace Evsanix.DataCapture.Core.UI.Unified.Implementation
             // The return value is ignored, so the listener receives a null view if no forms view
             // is registered for this native view.
             Additions.DependencyRegistry<DataCaptureView>.TryGet(view, out var formsView);
-            var formsOrientation = OrientationMapper.Value.MapRotationToOrientation(screenRotation);
-            redirector.OnSizeChanged(formsView, new Size(width, height), formsOrientation.FromNative());
+            var nativeOrientation = OrientationMapper.Value.MapRotationToOrientation(screenRotation);
+            redirector.OnSizeChanged(formsView, new Size(width, height), nativeOrientation.FromNative());
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Evsanix.DataCapture.Core.UI.Gestures.Unified.Shared
     /// Assigned inline, so IsSupported is true and each call creates a new native gesture.
     /// </summary>
     private static readonly Func<SwipeToZoom, SwipeToZoomAbstract> creator =
-      tapToFocus => new SwipeToZoomImplementation(tapToFocus);
+      swipeToZoom => new SwipeToZoomImplementation(swipeToZoom);
 
     public bool IsSupported => creator != null;
 
