@@ -49,7 +49,7 @@ namespace Evsanix.DataCapture.Core.UI.Style.Unified.Implementation
 
         public override float StrokeWidth
         {
-            get { return (float)PlatformImpl.StrokeWidth; }
+            get { return PlatformImpl.StrokeWidth; }
         }
     }
 }
