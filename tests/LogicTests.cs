@@ -59,7 +59,7 @@ namespace NAVIGATER.Tests
             return assessment;
         }
 
-        // J10 and J11: the names 004 passes reach the NAVIGATER questionnaires, with the CSN attached.
+        // The names the app passes reach the NAVIGATER questionnaires, with the CSN attached.
         [Fact]
         public void FactoriesBuildNavigaterQuestionnairesForTheNamesTheAppPasses()
         {
@@ -79,7 +79,7 @@ namespace NAVIGATER.Tests
             Assert.Equal("12345678", postDispo.Form.Assessment.AtVa("navigater_csn_number", ""));
         }
 
-        // J2 and J6: sign-in and identity checks fetch these through DependencyService.
+        // Sign-in and identity checks fetch these through DependencyService.
         [Fact]
         public void DependencyServiceFindsTheLibraryImplementations()
         {

@@ -83,7 +83,7 @@ namespace NAVIGATER.Tests
 
     /// <summary>
     /// Drives the app's client (PelvomexService and the token and impersonation services) against
-    /// the local server for each route the NAVIGATER jobs use.
+    /// the local server for each route the NAVIGATER app uses.
     /// </summary>
     [Collection(nameof(PelvomexApiTests))]
     public class PelvomexApiTests : IClassFixture<PelvomexApiServer>
