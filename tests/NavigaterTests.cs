@@ -215,7 +215,7 @@ namespace NAVIGATER.Tests
             using (var device = SignedInWithVisit("sleep@example.com"))
             {
                 device.Do("sleep");
-                device.SetSecureStorage("LastActiveDateTime", DateTime.Now.AddHours(-25).ToString());
+                device.SetSecureStorage(NavigaterConstants.ApplicationProperty.LastActiveDateTime, DateTime.Now.AddHours(-25).ToString());
                 Assert.Contains("There has been no activity for a a while", device.Do("resume"));
                 Assert.Contains("== LogoutPage", device.Screen);
             }
