@@ -104,11 +104,7 @@ namespace ZalriNor.QuestionHandlers.Other
 
                 // Behavior means CSSRS6 is exactly 1. A CSSRS7 timing code on its own does not
                 // count.
-                var suicideBehaviorVal = Questions.FirstOrDefault(q => new List<string>
-                {
-                    "CSSRS6",
-                    "CSSRS7"
-                }.Contains(q.Id) && assessment.MeVaDo("CSSRS6") == 1);
+                var suicideBehaviorVal = Questions.FirstOrDefault(q => q.Id == "CSSRS6" && assessment.MeVaDo(q.Id) == 1);
 
                 // The combined case must be tested first. The single-category branches below
                 // return early and would hide it.
@@ -172,11 +168,7 @@ namespace ZalriNor.QuestionHandlers.Other
                 "CSSRS5"
             }.Contains(q.Id) && assessment.MeVaDo(q.Id) == 1);
 
-            var suicideBehaviorVal = Questions.FirstOrDefault(q => new List<string>
-            {
-                "CSSRS6",
-                "CSSRS7"
-            }.Contains(q.Id) && assessment.MeVaDo("CSSRS6") == 1);
+            var suicideBehaviorVal = Questions.FirstOrDefault(q => q.Id == "CSSRS6" && assessment.MeVaDo(q.Id) == 1);
 
             // Uses the same precedence as FinalizeAssessment: both, then behavior, then ideation,
             // then None.
