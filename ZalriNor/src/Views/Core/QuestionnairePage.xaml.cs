@@ -101,7 +101,6 @@ namespace ZalriNor.Views.Core
             foreach (PelvomexQuestion question in ViewModel.Form.QuestionHandler.GetQuestions(ViewModel.QuestionIdList))
             {
                 var questionViewModel = PelvomexQuestionViewModelFactory.Create(question, ViewModel.Form, ViewModel.Survey);
-                questionViewModel.Enabled = question.Enabled;
                 questionViewModel.ScrollToNextQuestionCallback = this.ScrollToNextUnDone;
                 questionViewModel.UpdateNextButtonColorCallback = this.UpdateNextButtonColor;
                 questionViewModel.DoEnableDisableOperationCallback = this.DoEnableDisableOperation;
