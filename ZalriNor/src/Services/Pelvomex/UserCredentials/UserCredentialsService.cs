@@ -30,16 +30,9 @@ namespace ZalriNor.Services.Pelvomex.UserCredentials
 					return new ServerResponse<UserCredentialsDto, int>(userCredentialsResponse.Code);
 				}
 
-				var getAllResponse = await GetAll(userCredentialsResponse.UserToken);
-				if (getAllResponse.Code != 200)
-				{
-					return new ServerResponse<UserCredentialsDto, int>(getAllResponse.Code);
-				}
-
 				// A null credential with a 200 code means the list held no entry matching any of the
 				// given types.
-				var credential = FindCredential(getAllResponse.ResponseString, userCredentialsDtos);
-				return new ServerResponse<UserCredentialsDto, int>(credential);
+				return await Get(userCredentialsDtos, userCredentialsResponse.UserToken);
 			}
 			catch (Exception e)
 			{
