@@ -62,15 +62,14 @@ namespace Evsanix.DataCapture.Barcode.UI.Unified
         }
 
         /// <summary>
-        /// The implementation is built with the view first. Setting the property afterwards runs
-        /// HandleBarcodeCaptureChanged, which builds another implementation through the view-less
-        /// factory overload and stores that one in Implementation.
+        /// The property is set first, and its handler builds a view-less implementation. The
+        /// implementation built with the view then replaces it, so that one is kept.
         /// </summary>
         internal BarcodeCaptureOverlay(BarcodeCapture barcodeCapture, Core.UI.Unified.DataCaptureView view)
         {
-            Implementation = Factory.Create(barcodeCapture, view, this);
             // Stored so the BarcodeCapture getter returns the value given to Create.
             SetValue(BarcodeCaptureProperty, barcodeCapture);
+            Implementation = Factory.Create(barcodeCapture, view, this);
         }
 
         internal BarcodeCaptureOverlay(BarcodeCapture barcodeCapture)
