@@ -52,6 +52,12 @@ namespace NAVIGATER.Tests
 
         static AthenaBELVOLIOSectionContainer Container() => AthenaBELVOLIOSectionContainer.FromJson(Form.Replace('\'', '"'));
 
+        static AthenaBELVOLIOSectionContainer TwoOfEach() => AthenaBELVOLIOSectionContainer.FromJson(@"[
+ {'portalformsectionid':1,'type':'SURGICAL','questions':[{'portalformquestionid':'X93','text':'Appendectomy'}]},
+ {'portalformsectionid':2,'type':'FAMILY','questions':[{'portalformquestionid':'F1','text':'Diabetes'}]},
+ {'portalformsectionid':5,'type':'SURGICAL','questions':[{'portalformquestionid':'X95','text':'Bypass','fields':{'default':'Y','surgerydate':['01/02/2010',null]}}]},
+ {'portalformsectionid':6,'type':'FAMILY','questions':[{'portalformquestionid':'F3','text':'Gout','fields':[{'default':'Y','relation':'1'}]}]}]".Replace('\'', '"'));
+
         static T Section<T>(AthenaBELVOLIOSectionContainer c, string type) where T : AthenaBELVOLIOSection => (T)c.Sections.First(s => s.Type == type);
 
         static string[] OptionIds(AthenaBELVOLIOFilterQuestionHandler handler, string type) =>
@@ -63,13 +69,19 @@ namespace NAVIGATER.Tests
             var handler = new AthenaBELVOLIOFilterQuestionHandler(Container());
 
             Assert.Equal(new[] { "ATHENAHHFSURGICALSECTION", "ATHENAHHFFAMILYSECTION" }, handler.Questions.Select(q => q.Id));
-            // The second surgical section adds to the first question, after its "None".
-            Assert.Equal(new[] { "ATHENAHHFSURGICALMX93", "ATHENAHHFSURGICALMX94", "ATHENAHHFSURGICALMNONE", "ATHENAHHFSURGICALMX95" }, OptionIds(handler, "SURGICAL"));
+            // The second surgical section adds to the first question, before its "None".
+            Assert.Equal(new[] { "ATHENAHHFSURGICALMX93", "ATHENAHHFSURGICALMX94", "ATHENAHHFSURGICALMX95", "ATHENAHHFSURGICALMNONE" }, OptionIds(handler, "SURGICAL"));
             Assert.Equal(new[] { "ATHENAHHFFAMILYMF1", "ATHENAHHFFAMILYMF2", "ATHENAHHFFAMILYMNONE" }, OptionIds(handler, "FAMILY"));
             var family = handler.GetQuestion("ATHENAHHFFAMILYSECTION");
             Assert.True(family.MultipleChoiceList.Options.LastItemRemovesAll);
             Assert.Equal("", family.GetTitle(LANG.EN));
             Assert.Equal("Surgical History", handler.GetQuestion("ATHENAHHFSURGICALSECTION").GetTitle(LANG.EN));
+        }
+
+        [Fact]
+        public void ASecondFamilySectionsOptionsGoBeforeNone()
+        {
+            Assert.Equal(new[] { "ATHENAHHFFAMILYMF1", "ATHENAHHFFAMILYMF3", "ATHENAHHFFAMILYMNONE" }, OptionIds(new AthenaBELVOLIOFilterQuestionHandler(TwoOfEach()), "FAMILY"));
         }
 
         [Fact]

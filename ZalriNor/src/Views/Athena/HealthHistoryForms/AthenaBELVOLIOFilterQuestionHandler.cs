@@ -70,14 +70,13 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
             }
             else  // section already exists. add all missing questions
             {
-                // When the question already exists, options are added to its list without a new
-                // "None", which keeps "None" where it was placed. Options are not checked for
-                // duplicate ids before being added.
+                // When the question already exists, options are inserted before its "None", so
+                // "None" stays last. Options are not checked for duplicate ids before being added.
                 var multipleChoiceList = existingPelvomexQuestion.MultipleChoiceList;
                 foreach (AthenaBELVOLIOSurgicalSectionQuestion q in section.Questions)
                 {
                     // ex. __1Q__SURGICALMX93
-                    multipleChoiceList.Add(new PelvomexQuestion(AthenaBELVOLIOConstants.QuestionPrefix + section.Type + "M" + q.Portalformquestionid).AddText(LANG.EN, q.Text));
+                    multipleChoiceList.Insert(new PelvomexQuestion(AthenaBELVOLIOConstants.QuestionPrefix + section.Type + "M" + q.Portalformquestionid).AddText(LANG.EN, q.Text), multipleChoiceList.Items.Count - 1);
                 }
             }
         }
@@ -111,7 +110,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
                 var multipleChoiceList = existingPelvomexQuestion.MultipleChoiceList;
                 foreach (var q in section.Questions)
                 {
-                    multipleChoiceList.Add(new PelvomexQuestion(AthenaBELVOLIOConstants.QuestionPrefix + section.Type + "M" + q.Portalformquestionid).AddText(LANG.EN, q.Text));
+                    multipleChoiceList.Insert(new PelvomexQuestion(AthenaBELVOLIOConstants.QuestionPrefix + section.Type + "M" + q.Portalformquestionid).AddText(LANG.EN, q.Text), multipleChoiceList.Items.Count - 1);
                 }
             }
         }
