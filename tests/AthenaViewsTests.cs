@@ -142,6 +142,24 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
+        public void UncheckedOptionsInALaterSectionWipeTheirDetailsToo()
+        {
+            var container = TwoOfEach();
+            var survey = new PelvomexSurvey();
+            var filter = new AthenaBELVOLIOFilterQuestionsForm(survey, container);
+            filter.Assessment.UM("ATHENAHHFSURGICALMX95", "0");
+            filter.Assessment.UM("ATHENAHHFFAMILYMF3", "0");
+            survey.AddForm(filter);
+
+            AthenaBELVOLIOTools.CleanUpSectionsUsingFilterQuestions(survey, container);
+
+            var surgery = ((AthenaBELVOLIOSurgicalSection)container.Sections[2]).Questions[0];
+            Assert.Equal("N", surgery.Fields.Default);
+            Assert.Empty(surgery.Fields.Surgerydate);
+            Assert.Empty(((AthenaBELVOLIOFamilyHistorySection)container.Sections[3]).Questions[0].Fields);
+        }
+
+        [Fact]
         public void DeletingAReactionKeepsTheOtherReactionsSeverities()
         {
             var section = (AthenaBELVOLIOAllergySection)AthenaBELVOLIOSectionContainer.FromJson((@"[{'portalformsectionid':4,'type':'ALLERGY','name':'Allergies',"
@@ -168,6 +186,16 @@ namespace NAVIGATER.Tests
             Assert.Equal(new int?[] { 2 }, allergies[0].Severityid);
             Assert.Equal(new int?[] { 8, null }, allergies[1].Allergyreactionid);
             Assert.Equal(new[] { "01/02/2010" }, Section<AthenaBELVOLIOSurgicalSection>(container, "SURGICAL").Questions[0].Fields.Surgerydate);
+        }
+
+        [Fact]
+        public void UpdateDropsNullSurgeryDatesInALaterSurgicalSection()
+        {
+            var container = TwoOfEach();
+
+            AthenaBELVOLIOTools.UpdateAthenaBELVOLIOContainer(new PelvomexSurvey(), container);
+
+            Assert.Equal(new[] { "01/02/2010" }, ((AthenaBELVOLIOSurgicalSection)container.Sections[2]).Questions[0].Fields.Surgerydate);
         }
 
         [Fact]

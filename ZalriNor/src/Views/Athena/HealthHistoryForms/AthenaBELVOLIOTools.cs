@@ -21,11 +21,9 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
         public static void CleanUpSectionsUsingFilterQuestions(PelvomexSurvey survey, AthenaBELVOLIOSectionContainer container)
         {
             var filterForm = survey.GetForm(AssessmentName.ATHENA_BELVOLIO_FILTER);
-            var surgicalSection = container.Sections.FirstOrDefault(s => s.Type.Equals("SURGICAL"));
-            var familyHistorySection = container.Sections.FirstOrDefault(s => s.Type.Equals("FAMILY"));
             if (filterForm != null)
             {
-                if (surgicalSection != null)
+                foreach (var surgicalSection in container.Sections.Where(s => s.Type.Equals("SURGICAL")))
                 {
                     // remove surgery dates from questions that our patient didn't check
                     var ss = surgicalSection as AthenaBELVOLIOSurgicalSection;
@@ -44,7 +42,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
                     }
                 }
 
-                if (familyHistorySection != null)
+                foreach (var familyHistorySection in container.Sections.Where(s => s.Type.Equals("FAMILY")))
                 {
                     // remove age debut list
                     var fhs = familyHistorySection as AthenaBELVOLIOFamilyHistorySection;
@@ -102,8 +100,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms
             }
 
             // Surgical section
-            var surgicalSection = container.Sections.FirstOrDefault(s => s.Type.Equals("SURGICAL"));
-            if (surgicalSection != null)
+            foreach (var surgicalSection in container.Sections.Where(s => s.Type.Equals("SURGICAL")))
             {
                 var ss = surgicalSection as AthenaBELVOLIOSurgicalSection;
                 // clean up null elements
