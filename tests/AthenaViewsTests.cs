@@ -244,6 +244,20 @@ namespace NAVIGATER.Tests
             Assert.Equal(new[] { "05/06/2011" }, section.Questions.First(q => q.Portalformquestionid == "X93").Fields.Surgerydate);
         }
 
+        [Fact]
+        public void SurgicalPageShowsACheckedSurgeryThatHasNoFields()
+        {
+            var container = AthenaBELVOLIOSectionContainer.FromJson(@"[{'portalformsectionid':1,'type':'SURGICAL','questions':[{'portalformquestionid':'X96','text':'Bypass'}]}]".Replace('\'', '"'));
+            var filter = new AthenaBELVOLIOFilterQuestionsForm(new PelvomexSurvey(), container);
+            filter.Assessment.UM("ATHENAHHFSURGICALMX96", "1");
+            var section = Section<AthenaBELVOLIOSurgicalSection>(container, "SURGICAL");
+
+            var page = new AthenaBELVOLIOSurgicalPage(filter.Assessment, section, _ => { });
+
+            Assert.Single(page.FindByName<Grid>("QuestionContainer").Children);
+            Assert.Equal("Y", section.Questions[0].Fields.Default);
+        }
+
         sealed class FakeApp : IPelvomexApplication
         {
             public void InitiateLoginProcess(bool pullAttributes) { }

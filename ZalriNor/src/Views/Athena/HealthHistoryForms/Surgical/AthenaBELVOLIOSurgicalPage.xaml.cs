@@ -60,7 +60,8 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Surgical
                 {
                     // Every question shown is marked answered "Y", even before any date is
                     // entered.
-                    currentQuestion.Fields!.Default = "Y";
+                    currentQuestion.Fields ??= new AthenaBELVOLIOSurgicalSectionFields();
+                    currentQuestion.Fields.Default = "Y";
                     QuestionContainer.Children.Add(
                         new AthenaBELVOLIOSurgicalQuestionContainer(currentQuestion), col,
                         row);
