@@ -11,6 +11,7 @@ using ZalriNor.Services.Athena;
 using ZalriNor.Services.Athena.AthenaServiceModels;
 using ZalriNor.Services.Athena.AthenaServiceModels.BELVOLIO;
 using ZalriNor.Services.Pelvomex;
+using ZalriNor.Views.Athena.ViewModels;
 
 namespace NAVIGATER.Tests
 {
@@ -119,6 +120,23 @@ namespace NAVIGATER.Tests
             Assert.Equal(401, (await Call(c => AthenaServices.GetPatient("3001", apiData, c))).Code);
             Assert.Null(await AthenaServices.GetTokenFromSecureStorage());
             Assert.Equal(200, (await Call(c => AthenaServices.GetPatient("3001", apiData, c))).Code);
+        }
+    }
+
+    /// <summary>
+    /// The Athena models read through the app's own FromJson, with no server.
+    /// </summary>
+    public class AthenaModelTests
+    {
+        [Fact]
+        public void ClinicalProviderKeepsItsZipAsSent()
+        {
+            const string json = "{\"totalcount\":3,\"clinicalproviders\":["
+                + "{\"name\":\"A\",\"firstname\":\"A\",\"city\":\"Boston\",\"state\":\"MA\",\"zip\":\"02134\"},"
+                + "{\"name\":\"B\",\"firstname\":\"B\",\"city\":\"Chicago\",\"state\":\"IL\",\"zip\":\"60601-1234\"},"
+                + "{\"name\":\"C\",\"firstname\":\"C\",\"city\":\"Chicago\",\"state\":\"IL\",\"zip\":60601}]}";
+            Assert.Equal(new[] { "Boston, MA, 02134", "Chicago, IL, 60601-1234", "Chicago, IL, 60601" },
+                AthenaClinicalProviderViewModel.FromJsonToList(json, false).Select(p => p.Address));
         }
     }
 

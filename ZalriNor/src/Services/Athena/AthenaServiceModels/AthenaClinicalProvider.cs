@@ -24,11 +24,10 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         public string Name { get; set; }
 
         /// <summary>
-        /// Parsed as an int, so a zip with a leading zero loses it, and a zip+4 string with a
-        /// hyphen fails to deserialize.
+        /// Kept as text, so a zip with a leading zero keeps it and a zip+4 keeps its hyphen.
         /// </summary>
         [JsonProperty("zip")]
-        public int Zip { get; set; }
+        public string Zip { get; set; }
 
         [JsonProperty("pharmacytype", NullValueHandling = NullValueHandling.Ignore)]
         public string PharmacyType { get; set; }

@@ -106,8 +106,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         public string Phone { get; set; }
 
         /// <summary>
-        /// This zip is a string, unlike the int zip on AthenaClinicalProvider, so leading zeros and
-        /// zip+4 survive here.
+        /// This zip is a string, as on AthenaClinicalProvider, so leading zeros and zip+4 survive.
         /// </summary>
         [JsonProperty("zip")]
         public string Zip { get; set; }

@@ -38,10 +38,7 @@ namespace ZalriNor.Views.Athena.ViewModels
 
         public string Name => ClinicalProvider.Name;
         public string Street => ClinicalProvider.Address ?? "";
-        /// <summary>
-        /// The F0 format renders a numeric Zip with no decimal places.
-        /// </summary>
-        public string Address => $"{ClinicalProvider.City}, {ClinicalProvider.State}, {ClinicalProvider.Zip:F0}";
+        public string Address => $"{ClinicalProvider.City}, {ClinicalProvider.State}, {ClinicalProvider.Zip}";
         public string Phone => ClinicalProvider.Phone ?? "";
         public string Distance => $"Distance: {ClinicalProvider.Distance} mi";
 
