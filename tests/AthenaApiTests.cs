@@ -138,6 +138,12 @@ namespace NAVIGATER.Tests
             Assert.Equal(new[] { "Boston, MA, 02134", "Chicago, IL, 60601-1234", "Chicago, IL, 60601" },
                 AthenaClinicalProviderViewModel.FromJsonToList(json, false).Select(p => p.Address));
         }
+
+        [Theory]
+        [InlineData("02134")]
+        [InlineData("60601-1234")]
+        public void FacilityKeepsItsZipAsSent(string zip) =>
+            Assert.Contains($"\"zipcode\":\"{zip}\"", AthenaFacility.FromJson($"[{{\"zipcode\":\"{zip}\"}}]").Single().ToJson());
     }
 
     /// <summary>

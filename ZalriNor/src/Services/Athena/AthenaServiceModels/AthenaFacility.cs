@@ -20,8 +20,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         public string Name { get; set; }
 
         /// <summary>
-        /// Double IDs and zip codes drop leading zeros and can print as, say, 1E+05 when converted
-        /// back to text.
+        /// A double ID drops leading zeros and can print as, say, 1E+05 when converted back to text.
         /// </summary>
         [JsonProperty("facilityid")]
         public double FacilityId { get; set; }
@@ -33,7 +32,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         public string City { get; set; }
 
         [JsonProperty("zipcode")]
-        public double ZipCode { get; set; }
+        public string ZipCode { get; set; }
 
         [JsonProperty("phonenumber")]
         public string PhoneNumber { get; set; }
