@@ -144,6 +144,15 @@ namespace NAVIGATER.Tests
         [InlineData("60601-1234")]
         public void FacilityKeepsItsZipAsSent(string zip) =>
             Assert.Contains($"\"zipcode\":\"{zip}\"", AthenaFacility.FromJson($"[{{\"zipcode\":\"{zip}\"}}]").Single().ToJson());
+
+        [Fact]
+        public void ATenDigitNpiAboveTheIntLimitReadsAndWrites()
+        {
+            Assert.Contains("\"clinicalprovidernpi\":2345678901",
+                AthenaClinicalProvidersContainer.FromJson("{\"clinicalproviders\":[{\"clinicalprovidernpi\":2345678901}]}").ToJson());
+            Assert.Contains("\"npi\":\"2345678901\"",
+                AthenaCareTeamMemberContainer.FromJson("{\"members\":[{\"memberid\":\"7\",\"npi\":\"2345678901\"}]}").ToJson());
+        }
     }
 
     /// <summary>

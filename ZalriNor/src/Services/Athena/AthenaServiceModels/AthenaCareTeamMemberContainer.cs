@@ -59,11 +59,11 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
 
         /// <summary>
         /// Nullable so that a JSON null is allowed; the converter returns null for it and otherwise
-        /// parses the string.
+        /// parses the string as a long, since a ten-digit NPI can exceed the int range.
         /// </summary>
         [JsonProperty("npi", NullValueHandling = NullValueHandling.Ignore)]
         [JsonConverter(typeof(AthenaCareTeamMemberParseStringConverter))]
-        public int? Npi { get; set; }
+        public long? Npi { get; set; }
 
         [JsonProperty("city", NullValueHandling = NullValueHandling.Ignore)]
         public string City { get; set; }
@@ -96,17 +96,22 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
     }
 
     /// <summary>
-    /// Same string-to-int logic as the appointment converter, applied to care team ids and NPI.
+    /// Same string-to-int logic as the appointment converter, applied to care team ids; the NPI is
+    /// read as a long.
     /// </summary>
     internal class AthenaCareTeamMemberParseStringConverter : JsonConverter
     {
-        public override bool CanConvert(Type t) => t == typeof(int) || t == typeof(int?);
+        public override bool CanConvert(Type t) => t == typeof(int) || t == typeof(int?) || t == typeof(long?);
 
         public override object ReadJson(JsonReader reader, Type t, object existingValue, JsonSerializer serializer)
         {
             // A null token gives null, which suits Npi but fails for the non-nullable MemberId.
             if (reader.TokenType == JsonToken.Null) return null;
             var value = serializer.Deserialize<string>(reader);
+            if (t == typeof(long?) && long.TryParse(value, out var npi))
+            {
+                return npi;
+            }
             if (int.TryParse(value, out var l))
             {
                 return l;
@@ -121,7 +126,7 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
                 serializer.Serialize(writer, null);
                 return;
             }
-            var value = (int)untypedValue;
+            var value = Convert.ToInt64(untypedValue);
             serializer.Serialize(writer, value.ToString());
         }
 

@@ -45,10 +45,11 @@ namespace ZalriNor.Services.Athena.AthenaServiceModels
         public string Phone { get; set; }
 
         /// <summary>
-        /// Nullable so that a provider without an NPI reads as null instead of zero.
+        /// Nullable so that a provider without an NPI reads as null instead of zero; a long, since a
+        /// ten-digit NPI can exceed the int range.
         /// </summary>
         [JsonProperty("clinicalprovidernpi", NullValueHandling = NullValueHandling.Ignore)]
-        public int? ClinicalProviderNpi { get; set; }
+        public long? ClinicalProviderNpi { get; set; }
 
         [JsonProperty("firstname", NullValueHandling = NullValueHandling.Ignore)]
         public string FirstName { get; set; }
