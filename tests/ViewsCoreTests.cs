@@ -294,6 +294,29 @@ namespace NAVIGATER.Tests
             Assert.Equal("N/A", form.Assessment.MeVa("Q", ""));
         }
 
+        [Theory]
+        [InlineData(QuestionType.DATE, null, "Please enter a valid entry")]
+        [InlineData(QuestionType.DATE, "2021-03-01", "No dates after 2020")]
+        [InlineData(QuestionType.MONTHYEAR, null, "Please enter a valid entry")]
+        [InlineData(QuestionType.MONTHYEAR, "2021-03-01", "No dates after 2020")]
+        public void DateQuestionsShowWhyAMandatoryDateIsRefused(QuestionType type, string date, string warning)
+        {
+            var survey = new PelvomexSurvey();
+            var form = new PelvomexForm(AssessmentName.DHI, survey, new RejectingHandler());
+            var question = new PelvomexQuestion("Q", type);
+            question.Options.Mandatory = true;
+            var view = PelvomexQuestionViewFactory.Create(PelvomexQuestionViewModelFactory.Create(question, form, survey));
+            view.ViewModel.UserHasInteractedWithTheQuestion = true;
+            if (date != null)
+                view.FillRandom(date);
+
+            Assert.False(view.IsValid());
+            view.ShowNecessaryWarning();
+
+            Assert.True(view.FindByName<Label>("WarningLabel").IsVisible);
+            Assert.Equal(warning, view.FindByName<Label>("WarningLabel").Text);
+        }
+
         sealed class TestQuestionnairePage
         {
             public readonly QuestionnairePage Page;
@@ -327,6 +350,11 @@ namespace NAVIGATER.Tests
                 AddQuestion(new PelvomexQuestion("Q1", YesNo).AddText(LANG.EN, "First?"));
                 AddQuestion(new PelvomexQuestion("Q2", YesNo).AddText(LANG.EN, "Second?"));
             }
+        }
+
+        sealed class RejectingHandler : AbstractPelvomexQuestionHandler
+        {
+            public override string IsValidInput(Assessment assessment, string id, string answer) => "No dates after 2020";
         }
 
         // Q2 starts disabled and is shown once Q1 is answered "1".

@@ -175,8 +175,8 @@ namespace ZalriNor.Views.Core.Components.Questions
         }
 
         /// <summary>
-        /// Shows only a WarningMessage set from outside; an invalid date or a rejection by the
-        /// handler shows nothing here.
+        /// Shows a WarningMessage set from outside first; otherwise a missing date or a rejection
+        /// by the handler shows its warning.
         /// </summary>
         public override void ShowNecessaryWarning()
         {
@@ -194,7 +194,16 @@ namespace ZalriNor.Views.Core.Components.Questions
 
 
             if (!DateEntryGroup.Date.HasValue)
+            {
+                ShowWarning("Please enter a valid entry");
                 return;
+            }
+
+            string message = GetMessage(DateEntryGroup.Date.ToString());
+            if (!message.Equals(""))
+            {
+                ShowWarning(message);
+            }
         }
 
         /// <summary>

@@ -167,6 +167,16 @@ namespace ZalriNor.Views.Core.Components.Questions
                 ShowWarning(WarningMessage);
                 return;
             }
+            if (MonthYearEntryGroup.DateFromDateProperty == null)
+            {
+                ShowWarning("Please enter a valid entry");
+                return;
+            }
+            string message = GetMessage(MonthYearEntryGroup.Date.Value.ToString("MM/yyyy", CultureInfo.InvariantCulture));
+            if (!message.Equals(""))
+            {
+                ShowWarning(message);
+            }
         }
 
         /// <summary>
