@@ -317,6 +317,20 @@ namespace NAVIGATER.Tests
             Assert.Equal(warning, view.FindByName<Label>("WarningLabel").Text);
         }
 
+        [Fact]
+        public void WeightQuestionKeepsASavedKilogramUnitWhenSavedAgain()
+        {
+            var survey = new PelvomexSurvey();
+            var form = new PelvomexForm(AssessmentName.DHI, survey, new TwoQuestionHandler());
+            form.Assessment.UM(new Measurement("Q", "70").SetAttribute("weight_unit", "kg"));
+
+            var view = PelvomexQuestionViewFactory.Create(PelvomexQuestionViewModelFactory.Create(new PelvomexQuestion("Q", QuestionType.WEIGHT), form, survey));
+            view.Entry_DoneButtonTapped.Execute(null);
+
+            Assert.Equal("70", form.Assessment.MeVa("Q", ""));
+            Assert.Equal("kg", form.Assessment.Me("Q").AtVa("weight_unit"));
+        }
+
         sealed class TestQuestionnairePage
         {
             public readonly QuestionnairePage Page;

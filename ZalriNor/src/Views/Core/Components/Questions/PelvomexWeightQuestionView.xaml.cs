@@ -20,14 +20,14 @@ namespace ZalriNor.Views.Core.Components.Questions
         private readonly List<string> _unitList = new List<string> { "lbs", "kg" };
 
         /// <summary>
-        /// Weight screen; the unit always starts at "lbs" because only the number is restored, not
-        /// any saved unit.
+        /// Weight screen; the number and its saved unit are restored, and the unit starts at "lbs"
+        /// when none is saved.
         /// </summary>
         public PelvomexWeightQuestionView(PelvomexQuestionViewViewModel vm): base(vm)
         {
             InitializeComponent();
             SegmentedControl.ItemsSource = _unitList;
-            SegmentedControl.SelectedIndex = 0;
+            SegmentedControl.SelectedIndex = Math.Max(0, _unitList.IndexOf(vm.Form?.Assessment?.Me(vm.Question.Id)?.AtVa("weight_unit")));
             Entry.Text = vm.Form?.Assessment?.MeVa(vm.Question.Id);
             // A restored non-empty value counts as interaction, so an earlier answer is valid
             // without touching it again.
