@@ -245,9 +245,9 @@ namespace NAVIGATER.Tests
         }
 
         [Fact]
-        public void SurgicalPageShowsACheckedSurgeryThatHasNoFields()
+        public void SurgicalPageShowsTheCheckedSurgeryAloneEvenWithoutFields()
         {
-            var container = AthenaBELVOLIOSectionContainer.FromJson(@"[{'portalformsectionid':1,'type':'SURGICAL','questions':[{'portalformquestionid':'X96','text':'Bypass'}]}]".Replace('\'', '"'));
+            var container = AthenaBELVOLIOSectionContainer.FromJson(@"[{'portalformsectionid':1,'type':'SURGICAL','questions':[{'portalformquestionid':'X96','text':'Bypass'},{'portalformquestionid':'X97','text':'Appendectomy'}]}]".Replace('\'', '"'));
             var filter = new AthenaBELVOLIOFilterQuestionsForm(new PelvomexSurvey(), container);
             filter.Assessment.UM("ATHENAHHFSURGICALMX96", "1");
             var section = Section<AthenaBELVOLIOSurgicalSection>(container, "SURGICAL");

@@ -56,7 +56,7 @@ namespace ZalriNor.Views.Athena.HealthHistoryForms.Surgical
                 // is this question included?
                 if (FilterQuestionAssessment.MeVaDo(
                     AthenaBELVOLIOConstants.QuestionPrefix + CurrentSection.Type + "M" +
-                    currentQuestion.Portalformquestionid) == 1)
+                    currentQuestion.Portalformquestionid, 0) == 1)
                 {
                     // Every question shown is marked answered "Y", even before any date is
                     // entered.
