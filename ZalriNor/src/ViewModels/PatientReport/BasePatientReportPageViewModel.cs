@@ -341,12 +341,11 @@ namespace ZalriNor.ViewModels.PatientReport
         public void PrepareMedications()
         {
             EventLogger.LogEvent(GetType().Name + ".PrepareMedications");
-            // Only doses with no end date pass the first filter, so every dose kept runs to
-            // endDate. The EndDate checks that follow then always take the open-ended branch.
+            // A dose is kept when it overlaps the 30-day window; an ended dose is drawn up to
+            // its end date.
             var allMedications = DoseWithProductViewModel.GetAsList(User.SI.GetAllSafeDosesDescending());
             var endDate = StartDate.AddDays(29);
             var medications = allMedications
-                .Where(medication => !medication.Dose.EndDate.HasValue)
                 .Where(medication => medication.Dose.StartDate <= endDate && (!medication.Dose.EndDate.HasValue || medication.Dose.EndDate.Value.LocalDateTime.Date >= StartDate)).ToArray();
             for (var i = 0; i < medications.Length; i++)
             {
