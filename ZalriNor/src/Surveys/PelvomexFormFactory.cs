@@ -6,8 +6,8 @@ using ZalriNor.QuestionHandlers.Other;
 namespace ZalriNor.Surveys
 {
     /// <summary>
-    /// Builds forms for three assessments with their delivery settings; any other assessment name
-    /// throws rather than returning a form without delivery options.
+    /// Builds forms for three assessments: DALLAS and SOAPP14 with their delivery settings, and the
+    /// staff-facing new-patient screener with none. Any other assessment name throws.
     /// </summary>
     [System.Obsolete("Try to use QuestionnairePageViewModelFactory")]
     public static class PelvomexFormFactory
